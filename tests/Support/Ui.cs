@@ -1,0 +1,94 @@
+using System;
+using System.Collections.Concurrent;
+using System.Collections.Generic;
+using System.Linq;
+using System.Runtime.ExceptionServices;
+using System.Threading;
+using System.Windows.Forms;
+using Xunit;
+
+[assembly: CollectionBehavior(DisableTestParallelization = true)]
+
+namespace HanbaiKanri.Tests
+{
+    /// <summary>
+    /// Runs test bodies on one UI thread, as the program runs, and answers the message boxes that
+    /// the screens show (under Mono a MessageBox is a form listed in Application.OpenForms).
+    /// </summary>
+    public static class Ui
+    {
+        static readonly BlockingCollection<Action> queue = new BlockingCollection<Action>();
+        static readonly Thread thread = StartThread();
+
+        static Thread StartThread()
+        {
+            var t = new Thread(() => { foreach (var a in queue.GetConsumingEnumerable()) a(); });
+            t.SetApartmentState(ApartmentState.STA);
+            t.IsBackground = true;
+            t.Start();
+            return t;
+        }
+
+        /// <summary>Runs the action on the UI thread and rethrows what it throws.</summary>
+        public static void Run(Action action)
+        {
+            Exception error = null;
+            using (var done = new ManualResetEventSlim())
+            {
+                queue.Add(() =>
+                {
+                    try { action(); }
+                    catch (Exception e) { error = e; }
+                    finally { done.Set(); }
+                });
+                if (!done.Wait(TimeSpan.FromMinutes(3))) throw new TimeoutException("UI action did not finish");
+            }
+            if (error != null) ExceptionDispatchInfo.Capture(error).Throw();
+        }
+
+        /// <summary>Texts of the message boxes answered so far (cleared by Messages.Clear()).</summary>
+        public static readonly List<string> Messages = new List<string>();
+
+        static readonly Queue<DialogResult> answers = new Queue<DialogResult>();
+        static System.Windows.Forms.Timer timer;
+
+        /// <summary>
+        /// From now on, every message box is answered: with the queued answers first, then with OK
+        /// (or Yes). Its text is kept in Messages. Call on the UI thread.
+        /// </summary>
+        public static void AnswerMessageBoxes(params DialogResult[] next)
+        {
+            foreach (var r in next) answers.Enqueue(r);
+            if (timer != null) return;
+            timer = new System.Windows.Forms.Timer { Interval = 50 };
+            timer.Tick += (s, e) =>
+            {
+                foreach (Form f in Application.OpenForms.Cast<Form>().ToList())
+                {
+                    if (!f.GetType().FullName.Contains("MessageBox")) continue;
+                    Messages.Add(string.Join(" ", AllTexts(f)));
+                    f.DialogResult = answers.Count > 0 ? answers.Dequeue() : DialogResult.OK;
+                    f.Close();
+                }
+            };
+            timer.Start();
+        }
+
+        static IEnumerable<string> AllTexts(Control c)
+        {
+            if (!string.IsNullOrEmpty(c.Text)) yield return c.Text;
+            // Mono's message box draws its text itself and keeps it in a private field.
+            foreach (var field in c.GetType().GetFields(System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic))
+                if (field.FieldType == typeof(string) && field.GetValue(c) is string s && s.Length > 0) yield return s;
+            foreach (Control child in c.Controls)
+                foreach (var t in AllTexts(child)) yield return t;
+        }
+
+        /// <summary>Lets queued events run (timers, paints) for the given time.</summary>
+        public static void Pump(int milliseconds)
+        {
+            var end = DateTime.Now.AddMilliseconds(milliseconds);
+            while (DateTime.Now < end) { Application.DoEvents(); Thread.Sleep(10); }
+        }
+    }
+}
