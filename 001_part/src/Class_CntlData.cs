@@ -1868,7 +1868,7 @@ namespace 販売管理システム２
                 "insert into 仕れ先データファイル ( " +
                 " code" +
                 ",nendo" +
-                " den" +
+                ",den" +
                 ",kuri" +
                 ",harai" +
                 ",cyo" +
@@ -1876,7 +1876,7 @@ namespace 販売管理システム２
                 ",hen" +
                 ",zei" +
                 ",mharai" +
-                ",ncyo" +
+                ",mcyo" +
                 ",msir" +
                 ",mhen" +
                 ",mzei" +
@@ -1890,86 +1890,86 @@ namespace 販売管理システム２
                 {
                     str = str + com.ConvToString(sirdata_rec.den[i]) + ",";
                 }
-                sql = sql + " den = '" + str + "'";
+                sql = sql + ",'" + str + "'";
 
                 str = "";
                 for (i = 0; i < 3; i++)
                 {
                     str = str + com.ConvToString(sirdata_rec.kuri[i]) + ",";
                 }
-                sql = sql + ",kuri = '" + str + "'";
+                sql = sql + ",'" + str + "'";
 
                 str = "";
                 for (i = 0; i < 3; i++)
                 {
                     str = str + com.ConvToString(sirdata_rec.harai[i]) + ",";
                 }
-                sql = sql + ",harai = '" + str + "'";
+                sql = sql + ",'" + str + "'";
 
                 str = "";
                 for (i = 0; i < 3; i++)
                 {
                     str = str + com.ConvToString(sirdata_rec.cyo[i]) + ",";
                 }
-                sql = sql + ",cyo = '" + str + "'";
+                sql = sql + ",'" + str + "'";
 
                 str = "";
                 for (i = 0; i < 3; i++)
                 {
                     str = str + com.ConvToString(sirdata_rec.sir[i]) + ",";
                 }
-                sql = sql + ",sir = '" + str + "'";
+                sql = sql + ",'" + str + "'";
 
                 str = "";
                 for (i = 0; i < 3; i++)
                 {
                     str = str + com.ConvToString(sirdata_rec.hen[i]) + ",";
                 }
-                sql = sql + ",hen = '" + str + "'";
+                sql = sql + ",'" + str + "'";
 
                 str = "";
                 for (i = 0; i < 3; i++)
                 {
                     str = str + com.ConvToString(sirdata_rec.zei[i]) + ",";
                 }
-                sql = sql + ",zei = '" + str + "'";
+                sql = sql + ",'" + str + "'";
 
                 str = "";
                 for (i = 0; i < 13; i++)
                 {
                     str = str + com.ConvToString(sirdata_rec.mharai[i]) + ",";
                 }
-                sql = sql + ",mharai = '" + str + "'";
+                sql = sql + ",'" + str + "'";
 
                 str = "";
                 for (i = 0; i < 13; i++)
                 {
                     str = str + com.ConvToString(sirdata_rec.mcyo[i]) + ",";
                 }
-                sql = sql + ",mcyo = '" + str + "'";
+                sql = sql + ",'" + str + "'";
 
                 str = "";
                 for (i = 0; i < 13; i++)
                 {
                     str = str + com.ConvToString(sirdata_rec.msir[i]) + ",";
                 }
-                sql = sql + ",msir = '" + str + "'";
+                sql = sql + ",'" + str + "'";
 
                 str = "";
                 for (i = 0; i < 13; i++)
                 {
                     str = str + com.ConvToString(sirdata_rec.mhen[i]) + ",";
                 }
-                sql = sql + ",mhen = '" + str + "'";
+                sql = sql + ",'" + str + "'";
 
                 str = "";
                 for (i = 0; i < 13; i++)
                 {
                     str = str + com.ConvToString(sirdata_rec.mzei[i]) + ",";
                 }
-                sql = sql + ",mzei = '" + str + "'";
+                sql = sql + ",'" + str + "'";
 
-                sql = sql + ",mei = " + sirdata_rec.mei;
+                sql = sql + "," + sirdata_rec.mei;
                 sql = sql + " )";
             }
 
@@ -2565,42 +2565,42 @@ namespace 販売管理システム２
                 " ) VALUES ( " +
                 " " + tanto_rec.code;                                       // 担当者コード
                 sql = sql + "," + tanto_rec.nendo;                                        // 年度
-                sql = sql + " name1 = '" + SqlText(tanto_rec.name) + "'";                    // 担当者名称１
+                sql = sql + ",'" + SqlText(tanto_rec.name) + "'";                    // 担当者名称１
 
                 str = "";
                 for (i = 0; i < 13; i++)
                 {
                     str = str + com.ConvToString(tanto_rec.umok[i]) + ",";
                 }
-                sql = sql + ",umok = '" + str + "'";                             // 売上目標
+                sql = sql + ",'" + str + "'";                             // 売上目標
 
                 str = "";
                 for (i = 0; i < 13; i++)
                 {
                     str = str + com.ConvToString(tanto_rec.amok[i]) + ",";
                 }
-                sql = sql + ",amok = '" + str + "'";                             // 粗利目標
+                sql = sql + ",'" + str + "'";                             // 粗利目標
 
                 str = "";
                 for (i = 0; i < 13; i++)
                 {
                     str = str + com.ConvToString(tanto_rec.uri[i]) + ",";
                 }
-                sql = sql + ",uri = '" + str + "'";                              // 売上実績
+                sql = sql + ",'" + str + "'";                              // 売上実績
 
                 str = "";
                 for (i = 0; i < 13; i++)
                 {
                     str = str + com.ConvToString(tanto_rec.ara[i]) + ",";
                 }
-                sql = sql + ",ara = '" + str + "'";                              // 粗利実績
+                sql = sql + ",'" + str + "'";                              // 粗利実績
 
                 str = "";
                 for (i = 0; i < 2; i++)
                 {
                     str = str + com.ConvToString(tanto_rec.mkin[i]) + ",";
                 }
-                sql = sql + ",mkin = '" + str + "'";                             // 通知
+                sql = sql + ",'" + str + "'";                             // 通知
                 sql = sql + " )";
 
             }

@@ -1,4 +1,3 @@
-using 販売管理システム２.BRLIB2;
 using CalsaLio;
 using System;
 using System.Linq;

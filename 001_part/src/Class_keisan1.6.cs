@@ -2,7 +2,6 @@ using System;
 using System.Linq;
 using System.Windows.Forms;
 using System.Data.SqlTypes;
-using BtLib;
 using System.Data.OleDb;
 using System.Net.Mail;
 using ADODB;
@@ -736,6 +735,114 @@ namespace 販売管理システム２
                         break;
                 }
             }
+        }
+        /// <summary>
+        /// 商品集計クリア
+        /// </summary>
+        /// <param name="kbn">区分　1.出庫　2.入庫　3.全て</param>
+        /// <param name="hani_flag">期間　0,3.累計をクリア　1,4.月別をクリア　2.クリアしない</param>
+        public void hin_cls(int kbn, int hani_flag)
+        {
+            int i;
+
+            switch (hani_flag)
+            {
+                case 0:
+                case 3:
+                    if (kbn == 1 || kbn == 3)   //	出庫
+                    {
+                        bf.hindata_rec.syusu = 0;
+                        bf.hindata_rec.syu = 0;
+                        bf.hindata_rec.ara = 0;
+                        bf.hindata_rec.uri = 0;
+                    }
+                    if (kbn == 2 || kbn == 3)   //	入庫
+                    {
+                        bf.hindata_rec.nyusu = 0;
+                        bf.hindata_rec.nyu = 0;
+                    }
+                    break;
+                case 1:
+                case 4:
+                    for (i = 0; i < 13; i++)
+                    {
+                        if (kbn == 1 || kbn == 3)   //	出庫
+                        {
+                            bf.hindata_rec.syukosu[i] = 0;
+                            bf.hindata_rec.syukokin[i] = 0;
+                            bf.hindata_rec.ararikin[i] = 0;
+                            bf.hindata_rec.urikin[i] = 0;
+                        }
+                        if (kbn == 2 || kbn == 3)   //	入庫
+                        {
+                            bf.hindata_rec.nyukosu[i] = 0;
+                            bf.hindata_rec.nyukokin[i] = 0;
+                        }
+                    }
+                    break;
+                case 2:
+                    break;
+            }
+        }
+        /// <summary>
+        /// 商品累積残作成: puts into su10 and kin10 the stock quantity and value carried into the
+        /// month of ymd, from the year's carry-over (kurisu, kurikin) and the stock-in minus
+        /// stock-out of each earlier fiscal month, as tok_zan_data_set does for customers.
+        /// </summary>
+        /// <param name="syu_pri">callers pass 0; not used</param>
+        /// <param name="my_syu_pri">callers pass 0; not used</param>
+        public void hin_zan_data_set(int ymd, int syu_pri, int my_syu_pri)
+        {
+            cf.cntl_read();
+            int cnt = cf.cntl_rec.hizuke[0] % 10000 / 100 - 1;
+            int m;
+            int st_m;
+            int w_cnt;
+
+            if (ymd > cf.cntl_rec.hizuke[1])
+                st_m = 12;
+            else
+            {
+                m = (ymd % 10000) / 100 - 1;
+                st_m = 0;
+                w_cnt = cnt;
+                while (w_cnt != m)
+                {
+                    st_m++;
+                    w_cnt++;
+                    if (w_cnt == 12)
+                        w_cnt = 0;
+                }
+            }
+            su10 = bf.hindata_rec.kurisu;
+            kin10 = bf.hindata_rec.kurikin;
+            for (int i = 0; i < st_m; i++)
+            {
+                su10 = su10 + bf.hindata_rec.nyukosu[cnt] - bf.hindata_rec.syukosu[cnt];
+                kin10 = kin10 + bf.hindata_rec.nyukokin[cnt] - bf.hindata_rec.syukokin[cnt];
+                cnt++;
+                if (cnt == 12)
+                    cnt = 0;
+            }
+        }
+        /// <summary>
+        /// 商品データ作成: runs hin_data_set for every product of 商品マスタファイル.
+        /// </summary>
+        /// <param name="kbn">区分　1.出庫　2.入庫　3.全て</param>
+        /// <param name="hani_flag">期間 (hin_data_set)　0.当月のみ　1.年度開始より計算</param>
+        /// <param name="ymd">処理年月日</param>
+        public int hin_new_data_set(int kbn, int hani_flag, int ymd)
+        {
+            string SQL = "select * from 商品マスタファイル order by code";
+            if (m_hirmas2.Open(SQL, db.GetConnection))
+            {
+                while (!m_hirmas2.EOF())
+                {
+                    hin_data_set(kbn, com.ConvToString(m_hirmas2.OReader("code")), 1, hani_flag, ymd);
+                    m_hirmas2.MoveNext();
+                }
+            }
+            return 0;
         }
     }
 }

@@ -4,7 +4,7 @@ using CalsaLio;
 
 namespace 販売管理システム２
 {
-    class Class_keisan1
+    partial class Class_keisan1
     {
         // file
         private Class_CntlData bf;        // データファイル

@@ -61,17 +61,17 @@ namespace 販売管理システム２
             // fcDate2
             // 
             this.fcDate2.FC_CalendarBtn = false;
-            this.fcDate2.FC_DateFormat = DorvoZa.Control.FcDate.eDateFromat.和暦年月日;
+            this.fcDate2.FC_DateFormat = DorvoZa.Control.FcDate.eDateFromat.JpnDateYMD_Model2;
             this.fcDate2.FC_DateFormatCustom = "";
             this.fcDate2.FC_DefaultDate = true;
             this.fcDate2.FC_EnterMove = false;
             this.fcDate2.FC_EventBtn = false;
-            this.fcDate2.FC_NengoSelect = DorvoZa.Control.FcDate.eNengoSelect.None;
-            this.fcDate2.FC_ShiftKeyDateControl = DorvoZa.Control.FcDate.eKeyDateControl.None;
-            this.fcDate2.FC_ShiftKeyTimeControl = DorvoZa.Control.FcDate.eKeyTimeControl.None;
-            this.fcDate2.FC_SpaceKeyDateControl = DorvoZa.Control.FcDate.eKeyDateControl.Today;
-            this.fcDate2.FC_SpaceKeyTimeControl = DorvoZa.Control.FcDate.eKeyTimeControl.Now;
-            this.fcDate2.FC_TimeZoneSelect = DorvoZa.Control.FcDate.eTimeZoneSelect.None;
+            this.fcDate2.FC_NengoSelect = DorvoZa.Control.FcDate.eNengoSelect.Nomal;
+            this.fcDate2.FC_ShiftKeyDateControl = DorvoZa.Control.FcDate.eKeyDateControl.False;
+            this.fcDate2.FC_ShiftKeyTimeControl = DorvoZa.Control.FcDate.eKeyTimeControl.False;
+            this.fcDate2.FC_SpaceKeyDateControl = DorvoZa.Control.FcDate.eKeyDateControl.DrpoDownCalendar;
+            this.fcDate2.FC_SpaceKeyTimeControl = DorvoZa.Control.FcDate.eKeyTimeControl.False;
+            this.fcDate2.FC_TimeZoneSelect = DorvoZa.Control.FcDate.eTimeZoneSelect.Nomal;
             this.fcDate2.FC_UpDownEnable = true;
             this.fcDate2.ImeMode = System.Windows.Forms.ImeMode.Off;
             this.fcDate2.Location = new System.Drawing.Point(336, 36);
@@ -219,17 +219,17 @@ namespace 販売管理システム２
             // fcDate1
             // 
             this.fcDate1.FC_CalendarBtn = false;
-            this.fcDate1.FC_DateFormat = DorvoZa.Control.FcDate.eDateFromat.和暦年月;
+            this.fcDate1.FC_DateFormat = DorvoZa.Control.FcDate.eDateFromat.JpnDateYM_Model2;
             this.fcDate1.FC_DateFormatCustom = "";
             this.fcDate1.FC_DefaultDate = true;
             this.fcDate1.FC_EnterMove = false;
             this.fcDate1.FC_EventBtn = false;
-            this.fcDate1.FC_NengoSelect = DorvoZa.Control.FcDate.eNengoSelect.None;
-            this.fcDate1.FC_ShiftKeyDateControl = DorvoZa.Control.FcDate.eKeyDateControl.None;
-            this.fcDate1.FC_ShiftKeyTimeControl = DorvoZa.Control.FcDate.eKeyTimeControl.None;
-            this.fcDate1.FC_SpaceKeyDateControl = DorvoZa.Control.FcDate.eKeyDateControl.Today;
-            this.fcDate1.FC_SpaceKeyTimeControl = DorvoZa.Control.FcDate.eKeyTimeControl.Now;
-            this.fcDate1.FC_TimeZoneSelect = DorvoZa.Control.FcDate.eTimeZoneSelect.None;
+            this.fcDate1.FC_NengoSelect = DorvoZa.Control.FcDate.eNengoSelect.Nomal;
+            this.fcDate1.FC_ShiftKeyDateControl = DorvoZa.Control.FcDate.eKeyDateControl.False;
+            this.fcDate1.FC_ShiftKeyTimeControl = DorvoZa.Control.FcDate.eKeyTimeControl.False;
+            this.fcDate1.FC_SpaceKeyDateControl = DorvoZa.Control.FcDate.eKeyDateControl.DrpoDownCalendar;
+            this.fcDate1.FC_SpaceKeyTimeControl = DorvoZa.Control.FcDate.eKeyTimeControl.False;
+            this.fcDate1.FC_TimeZoneSelect = DorvoZa.Control.FcDate.eTimeZoneSelect.Nomal;
             this.fcDate1.FC_UpDownEnable = true;
             this.fcDate1.ImeMode = System.Windows.Forms.ImeMode.Off;
             this.fcDate1.Location = new System.Drawing.Point(336, 175);
@@ -250,8 +250,8 @@ namespace 販売管理システム２
             this.fcNumber3.FC_CalcBtn = false;
             this.fcNumber3.FC_EnterMove = true;
             this.fcNumber3.FC_EventBtn = false;
-            this.fcNumber3.FC_MinusColor = DorvoZa.Control.FcNumber.eMinusColor.None;
-            this.fcNumber3.FC_MinusSymbol = DorvoZa.Control.FcNumber.eMinusSymbol.Minus;
+            this.fcNumber3.FC_MinusColor = DorvoZa.Control.FcNumber.eMinusColor.Color_Origin;
+            this.fcNumber3.FC_MinusSymbol = DorvoZa.Control.FcNumber.eMinusSymbol.Symbol_minus;
             this.fcNumber3.FC_MoneyDisp = DorvoZa.Control.FcNumber.eMoneyDisp.None;
             this.fcNumber3.FC_NullInfoDisp = false;
             this.fcNumber3.FC_NullInfoText = "入力してください。";
@@ -290,8 +290,8 @@ namespace 販売管理システム２
             this.fcNumber2.FC_CalcBtn = false;
             this.fcNumber2.FC_EnterMove = true;
             this.fcNumber2.FC_EventBtn = false;
-            this.fcNumber2.FC_MinusColor = DorvoZa.Control.FcNumber.eMinusColor.None;
-            this.fcNumber2.FC_MinusSymbol = DorvoZa.Control.FcNumber.eMinusSymbol.Minus;
+            this.fcNumber2.FC_MinusColor = DorvoZa.Control.FcNumber.eMinusColor.Color_Origin;
+            this.fcNumber2.FC_MinusSymbol = DorvoZa.Control.FcNumber.eMinusSymbol.Symbol_minus;
             this.fcNumber2.FC_MoneyDisp = DorvoZa.Control.FcNumber.eMoneyDisp.None;
             this.fcNumber2.FC_NullInfoDisp = false;
             this.fcNumber2.FC_NullInfoText = "入力してください。";

@@ -109,13 +109,13 @@ namespace 販売管理システム２
             // nkbn 1 shows era dates in the inputs; any other value shows Western dates.
             if (cf.cntl_rec.nkbn == 1)       //元号表示区分
             {
-                fcDate2.FC_DateFormat = DorvoZa.Control.FcDate.eDateFromat.和暦年月日;
-                fcDate1.FC_DateFormat = DorvoZa.Control.FcDate.eDateFromat.和暦年月;
+                fcDate2.FC_DateFormat = DorvoZa.Control.FcDate.eDateFromat.JpnDateYMD_Model2;
+                fcDate1.FC_DateFormat = DorvoZa.Control.FcDate.eDateFromat.JpnDateYM_Model2;
             }
             else
             {
-                fcDate2.FC_DateFormat = DorvoZa.Control.FcDate.eDateFromat.西暦年月日;
-                fcDate1.FC_DateFormat = DorvoZa.Control.FcDate.eDateFromat.西暦年月;
+                fcDate2.FC_DateFormat = DorvoZa.Control.FcDate.eDateFromat.DateYMD_Model2;
+                fcDate1.FC_DateFormat = DorvoZa.Control.FcDate.eDateFromat.DateYM_Model2;
             }
             // sire_sw 0 means customers only, and the supplier option is disabled further down.
             if (cf.cntl_rec.sire_sw == 0)
@@ -673,6 +673,14 @@ namespace 販売管理システム２
                 frmT.hani_kbn = 2;
             }
             frmT.ShowDialog();
+            // The sub only totals the month; the A4 loops print it from these fields.
+            today = com.ConvToInt(fcDate2.ValueNumberDate);
+            syori_ymd = com.ConvToInt(fcDate2.ValueNumberDate);
+            st_code = frmT.st_code;
+            en_code = frmT.ed_code;
+            dflg = frmT.zerokbn;
+            if (frmT.sykbn == 3) A4_tok_loop1();
+            else A4_sir_loop1();
             fcDate1.Focus();
         }
 

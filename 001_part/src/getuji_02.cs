@@ -577,7 +577,7 @@ namespace 販売管理システム２
         {
           this.m_TANTO.MoveFirst();
           // Each row is read again by code through bf so that tanto_rec holds the whole record.
-          this.bf.tanto_sql = "select * from 担当者マスタファイル where code = " + this.com.ConvToInt(this.m_TANTO.OReader((object) "code")).ToString();
+          this.bf.tanto_sql = "select * from 担当者マスタファイル where code = " + this.com.ConvToInt(this.m_TANTO.OReader("code")).ToString();
           this.bf.tanto_sql = this.bf.tanto_sql + " and nendo = " + this.cf.cntl_rec.nendo.ToString();
           num = this.bf.Tanto_read();
           // kousei is the denominator for the share column and needs the whole range before the
@@ -617,7 +617,7 @@ namespace 販売管理システム２
             this.m_TANTO.MoveNext();
             if (!this.m_TANTO.EOF())
             {
-              this.bf.tanto_sql = "select * from 担当者マスタファイル where code = " + this.com.ConvToInt(this.m_TANTO.OReader((object) "code")).ToString();
+              this.bf.tanto_sql = "select * from 担当者マスタファイル where code = " + this.com.ConvToInt(this.m_TANTO.OReader("code")).ToString();
               this.bf.tanto_sql = this.bf.tanto_sql + " and nendo = " + this.cf.cntl_rec.nendo.ToString();
               num = this.bf.Tanto_read();
             }
@@ -648,7 +648,7 @@ namespace 販売管理システム２
         if (!this.m_TANTO.EOF())
         {
           this.m_TANTO.MoveFirst();
-          this.bf.tanto_sql = "select * from 担当者マスタファイル where code = " + this.com.ConvToInt(this.m_TANTO.OReader((object) "code")).ToString();
+          this.bf.tanto_sql = "select * from 担当者マスタファイル where code = " + this.com.ConvToInt(this.m_TANTO.OReader("code")).ToString();
           this.bf.tanto_sql = this.bf.tanto_sql + " and nendo = " + this.cf.cntl_rec.nendo.ToString();
           num5 = this.bf.Tanto_read();
           while (num5 == 0 && this.bf.tanto_rec.nendo == this.cf.cntl_rec.nendo && this.bf.tanto_rec.code <= this.en_code)
@@ -684,7 +684,7 @@ namespace 販売管理システム２
             this.m_TANTO.MoveNext();
             if (!this.m_TANTO.EOF())
             {
-              this.bf.tanto_sql = "select * from 担当者マスタファイル where code = " + this.com.ConvToInt(this.m_TANTO.OReader((object) "code")).ToString();
+              this.bf.tanto_sql = "select * from 担当者マスタファイル where code = " + this.com.ConvToInt(this.m_TANTO.OReader("code")).ToString();
               this.bf.tanto_sql = this.bf.tanto_sql + " and nendo = " + this.cf.cntl_rec.nendo.ToString();
               num5 = this.bf.Tanto_read();
             }
@@ -982,7 +982,7 @@ namespace 販売管理システム２
         {
           this.m_BUNRUI.MoveFirst();
           this.bf.bunrui_sql = "select * from 分類マスタファイル where nendo = " + this.cf.cntl_rec.nendo.ToString();
-          this.bf.bunrui_sql = this.bf.bunrui_sql + " and code = " + this.com.ConvToInt(this.m_BUNRUI.OReader((object) "code")).ToString();
+          this.bf.bunrui_sql = this.bf.bunrui_sql + " and code = " + this.com.ConvToInt(this.m_BUNRUI.OReader("code")).ToString();
           int num1 = this.bf.Bunrui_read();
           this.kousei = 0.0;
           while (num1 == 0 && this.bf.bunrui_rec.nendo == this.cf.cntl_rec.nendo && this.bf.bunrui_rec.code <= this.en_code)
@@ -1015,7 +1015,7 @@ namespace 販売管理システム２
             if (!this.m_BUNRUI.EOF())
             {
               this.bf.bunrui_sql = "select * from 分類マスタファイル where nendo = " + this.cf.cntl_rec.nendo.ToString();
-              this.bf.bunrui_sql = this.bf.bunrui_sql + " and code = " + this.com.ConvToInt(this.m_BUNRUI.OReader((object) "code")).ToString();
+              this.bf.bunrui_sql = this.bf.bunrui_sql + " and code = " + this.com.ConvToInt(this.m_BUNRUI.OReader("code")).ToString();
               num1 = this.bf.Bunrui_read();
             }
             else
@@ -1038,7 +1038,7 @@ namespace 販売管理システム２
         {
           this.m_BUNRUI.MoveFirst();
           this.bf.bunrui_sql = "select * from 分類マスタファイル where nendo = " + this.cf.cntl_rec.nendo.ToString();
-          this.bf.bunrui_sql = this.bf.bunrui_sql + " and code = " + this.com.ConvToInt(this.m_BUNRUI.OReader((object) "code")).ToString();
+          this.bf.bunrui_sql = this.bf.bunrui_sql + " and code = " + this.com.ConvToInt(this.m_BUNRUI.OReader("code")).ToString();
           int num1 = this.bf.Bunrui_read();
           while (num1 == 0 && this.bf.bunrui_rec.nendo == this.cf.cntl_rec.nendo && this.bf.bunrui_rec.code <= this.en_code)
           {
@@ -1098,7 +1098,7 @@ namespace 販売管理システム２
             if (!this.m_BUNRUI.EOF())
             {
               this.bf.bunrui_sql = "select * from 分類マスタファイル where nendo = " + this.cf.cntl_rec.nendo.ToString();
-              this.bf.bunrui_sql = this.bf.bunrui_sql + " and code = " + this.com.ConvToInt(this.m_BUNRUI.OReader((object) "code")).ToString();
+              this.bf.bunrui_sql = this.bf.bunrui_sql + " and code = " + this.com.ConvToInt(this.m_BUNRUI.OReader("code")).ToString();
               num1 = this.bf.Bunrui_read();
             }
             else

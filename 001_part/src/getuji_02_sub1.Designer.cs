@@ -159,17 +159,17 @@ namespace 販売管理システム２
             // fcDate1
             // 
             this.fcDate1.FC_CalendarBtn = false;
-            this.fcDate1.FC_DateFormat = DorvoZa.Control.FcDate.eDateFromat.Japanese_Word_YM;
+            this.fcDate1.FC_DateFormat = DorvoZa.Control.FcDate.eDateFromat.JpnDateYM_Model2;
             this.fcDate1.FC_DateFormatCustom = "";
             this.fcDate1.FC_DefaultDate = true;
             this.fcDate1.FC_EnterMove = false;
             this.fcDate1.FC_EventBtn = false;
-            this.fcDate1.FC_NengoSelect = DorvoZa.Control.FcDate.eNengoSelect.None;
-            this.fcDate1.FC_ShiftKeyDateControl = DorvoZa.Control.FcDate.eKeyDateControl.None;
-            this.fcDate1.FC_ShiftKeyTimeControl = DorvoZa.Control.FcDate.eKeyTimeControl.None;
-            this.fcDate1.FC_SpaceKeyDateControl = DorvoZa.Control.FcDate.eKeyDateControl.Today;
-            this.fcDate1.FC_SpaceKeyTimeControl = DorvoZa.Control.FcDate.eKeyTimeControl.Now;
-            this.fcDate1.FC_TimeZoneSelect = DorvoZa.Control.FcDate.eTimeZoneSelect.None;
+            this.fcDate1.FC_NengoSelect = DorvoZa.Control.FcDate.eNengoSelect.Nomal;
+            this.fcDate1.FC_ShiftKeyDateControl = DorvoZa.Control.FcDate.eKeyDateControl.False;
+            this.fcDate1.FC_ShiftKeyTimeControl = DorvoZa.Control.FcDate.eKeyTimeControl.False;
+            this.fcDate1.FC_SpaceKeyDateControl = DorvoZa.Control.FcDate.eKeyDateControl.DrpoDownCalendar;
+            this.fcDate1.FC_SpaceKeyTimeControl = DorvoZa.Control.FcDate.eKeyTimeControl.False;
+            this.fcDate1.FC_TimeZoneSelect = DorvoZa.Control.FcDate.eTimeZoneSelect.Nomal;
             this.fcDate1.FC_UpDownEnable = true;
             this.fcDate1.ImeMode = System.Windows.Forms.ImeMode.Off;
             this.fcDate1.Location = new System.Drawing.Point(454, 34);

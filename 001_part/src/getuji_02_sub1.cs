@@ -152,11 +152,11 @@ namespace 販売管理システム２
             }
             if (cf.cntl_rec.nkbn == 1)
             {
-                this.fcDate1.FC_DateFormat = FcDate.eDateFromat.Japanese_Word_YM;
+                this.fcDate1.FC_DateFormat = FcDate.eDateFromat.JpnDateYM_Model2;
             }
             else
             {
-                this.fcDate1.FC_DateFormat = FcDate.eDateFromat.Japanese_YM;
+                this.fcDate1.FC_DateFormat = FcDate.eDateFromat.DateYM_Model2;
             }
 
             button5.BackColor = System.Drawing.Color.Aquamarine;
@@ -213,9 +213,9 @@ namespace 販売管理システム２
             this.fcGrid1.SetGrid_YHeight = "0,1,1,1";
             this.fcGrid1.SetGrid_DefaultFontName = "MS UI Gothic";
             this.fcGrid1.SetGrid_DefaultFontSize = 14;
-            this.fcGrid1.SetGrid_ScrollBar = FcGrid.eScrollBer.NONE;
+            this.fcGrid1.SetGrid_ScrollBar = FcGrid.eScrollBer.None;
             this.fcGrid1.SetGrid_LineColor = Color.Black;
-            this.fcGrid1.SetGrid_SelectMode = FcGrid.eSelectMode.Fix;
+            this.fcGrid1.SetGrid_SelectMode = FcGrid.eSelectMode.Static;
             this.fcGrid1.SetGrid_Margin = new Padding(5, 1, 5, 1);
             this.fcGrid1.GridMake();
 
@@ -228,7 +228,7 @@ namespace 販売管理システム２
             this.fcGrid1.SetCell_TextAlign(0, 3, 0, 3, HorizontalAlignment.Center);
             this.fcGrid1.SetCell_BackColor(0, 3, 0, 3, System.Drawing.Color.Honeydew);
             this.fcGrid1.SetCell_ForeColor(0, 3, 0, 3, System.Drawing.Color.Black);
-            this.fcGrid1.SetCell_DataStyle(1, 3, 7, 3, FcGrid.eDataStyle.NUM);
+            this.fcGrid1.SetCell_DataStyle(1, 3, 7, 3, FcGrid.eDataStyle.Number);
             this.fcGrid1.SetCell_TextAlign(1, 3, 7, 3, HorizontalAlignment.Right);
 
             this.fcGrid1.SetCell_LineEnabled(2, 1, 2, 1, false, true, false, true);
@@ -255,9 +255,9 @@ namespace 販売管理システム２
             this.fcGrid2.SetGrid_YHeight = "0,1,1,1";
             this.fcGrid2.SetGrid_DefaultFontName = "MS UI Gothic";
             this.fcGrid2.SetGrid_DefaultFontSize = 14;
-            this.fcGrid2.SetGrid_ScrollBar = FcGrid.eScrollBer.NONE;
+            this.fcGrid2.SetGrid_ScrollBar = FcGrid.eScrollBer.None;
             this.fcGrid2.SetGrid_LineColor = Color.Black;
-            this.fcGrid2.SetGrid_SelectMode = FcGrid.eSelectMode.Fix;
+            this.fcGrid2.SetGrid_SelectMode = FcGrid.eSelectMode.Static;
             this.fcGrid2.SetGrid_Margin = new Padding(5, 1, 5, 1);
             this.fcGrid2.GridMake();
 
@@ -303,14 +303,14 @@ namespace 販売管理システム２
             this.fcGrid3.SetGrid_YHeight = "0,1,1,1";
             this.fcGrid3.SetGrid_DefaultFontName = "MS UI Gothic";
             this.fcGrid3.SetGrid_DefaultFontSize = 14;
-            this.fcGrid3.SetGrid_ScrollBar = FcGrid.eScrollBer.VERTICAL;
+            this.fcGrid3.SetGrid_ScrollBar = FcGrid.eScrollBer.Y_Scroll;
             this.fcGrid3.SetGrid_LineColor = Color.Black;
-            this.fcGrid3.SetGrid_SelectMode = FcGrid.eSelectMode.Fix;
+            this.fcGrid3.SetGrid_SelectMode = FcGrid.eSelectMode.Static;
             this.fcGrid3.SetGrid_MouseWheelPageScroll = false;
             this.fcGrid3.SetGrid_Margin = new Padding(5, 1, 5, 1);
             this.fcGrid3.GridMake();
 
-            this.fcGrid3.SetCell_DataStyle(1, 1, 9, 3001, FcGrid.eDataStyle.NUM);
+            this.fcGrid3.SetCell_DataStyle(1, 1, 9, 3001, FcGrid.eDataStyle.Number);
             this.fcGrid3.SetCell_TextAlign(1, 1, 1, 3001, HorizontalAlignment.Right);
             this.fcGrid3.SetCell_TextAlign(2, 1, 2, 3001, HorizontalAlignment.Left);
             this.fcGrid3.SetCell_TextAlign(3, 1, 9, 3001, HorizontalAlignment.Right);

@@ -97,13 +97,13 @@ namespace 販売管理システム２
             // nkbn 1 shows Japanese-era dates and any other value shows Western dates.
             if (this.cf.cntl_rec.nkbn == 1)
             {
-                this.fcDate2.FC_DateFormat = DorvoZa.Control.FcDate.eDateFromat.JPNendoNendo;
-                this.fcDate1.FC_DateFormat = DorvoZa.Control.FcDate.eDateFromat.YearMonth;
+                this.fcDate2.FC_DateFormat = DorvoZa.Control.FcDate.eDateFromat.JpnDateYMD_Model2;
+                this.fcDate1.FC_DateFormat = DorvoZa.Control.FcDate.eDateFromat.JpnDateYM_Model2;
             }
             else
             {
-                this.fcDate2.FC_DateFormat = DorvoZa.Control.FcDate.eDateFromat.YMD;
-                this.fcDate1.FC_DateFormat = DorvoZa.Control.FcDate.eDateFromat.YyyyMM;
+                this.fcDate2.FC_DateFormat = DorvoZa.Control.FcDate.eDateFromat.DateYMD_Model2;
+                this.fcDate1.FC_DateFormat = DorvoZa.Control.FcDate.eDateFromat.DateYM_Model2;
             }
             // The default date is today as yyyymmdd, capped at one month after hizuke[1], then
             // moved to the month end. Example: 20241113 becomes 20241130.
@@ -1082,17 +1082,17 @@ namespace 販売管理システム２
             this.label1.Text = "出　力　日　付";
             this.label1.TextAlign = System.Drawing.ContentAlignment.MiddleLeft;
             this.fcDate2.FC_CalendarBtn = false;
-            this.fcDate2.FC_DateFormat = DorvoZa.Control.FcDate.eDateFromat.JPNendoNendo;
+            this.fcDate2.FC_DateFormat = DorvoZa.Control.FcDate.eDateFromat.JpnDateYMD_Model2;
             this.fcDate2.FC_DateFormatCustom = "";
             this.fcDate2.FC_DefaultDate = true;
             this.fcDate2.FC_EnterMove = false;
             this.fcDate2.FC_EventBtn = false;
-            this.fcDate2.FC_NengoSelect = DorvoZa.Control.FcDate.eNengoSelect.All;
-            this.fcDate2.FC_ShiftKeyDateControl = DorvoZa.Control.FcDate.eKeyDateControl.None;
-            this.fcDate2.FC_ShiftKeyTimeControl = DorvoZa.Control.FcDate.eKeyTimeControl.None;
-            this.fcDate2.FC_SpaceKeyDateControl = DorvoZa.Control.FcDate.eKeyDateControl.LastDay;
-            this.fcDate2.FC_SpaceKeyTimeControl = DorvoZa.Control.FcDate.eKeyTimeControl.LastTime;
-            this.fcDate2.FC_TimeZoneSelect = DorvoZa.Control.FcDate.eTimeZoneSelect.All;
+            this.fcDate2.FC_NengoSelect = DorvoZa.Control.FcDate.eNengoSelect.Nomal;
+            this.fcDate2.FC_ShiftKeyDateControl = DorvoZa.Control.FcDate.eKeyDateControl.False;
+            this.fcDate2.FC_ShiftKeyTimeControl = DorvoZa.Control.FcDate.eKeyTimeControl.False;
+            this.fcDate2.FC_SpaceKeyDateControl = DorvoZa.Control.FcDate.eKeyDateControl.DrpoDownCalendar;
+            this.fcDate2.FC_SpaceKeyTimeControl = DorvoZa.Control.FcDate.eKeyTimeControl.False;
+            this.fcDate2.FC_TimeZoneSelect = DorvoZa.Control.FcDate.eTimeZoneSelect.Nomal;
             this.fcDate2.FC_UpDownEnable = true;
             this.fcDate2.ImeMode = System.Windows.Forms.ImeMode.Off;
             this.fcDate2.Location = new System.Drawing.Point(174, 36);
@@ -1111,8 +1111,8 @@ namespace 販売管理システム２
             this.fcNumber3.FC_CalcBtn = false;
             this.fcNumber3.FC_EnterMove = true;
             this.fcNumber3.FC_EventBtn = false;
-            this.fcNumber3.FC_MinusColor = DorvoZa.Control.FcNumber.eMinusColor.None;
-            this.fcNumber3.FC_MinusSymbol = DorvoZa.Control.FcNumber.eMinusSymbol.None;
+            this.fcNumber3.FC_MinusColor = DorvoZa.Control.FcNumber.eMinusColor.Color_Origin;
+            this.fcNumber3.FC_MinusSymbol = DorvoZa.Control.FcNumber.eMinusSymbol.Symbol_minus;
             this.fcNumber3.FC_MoneyDisp = DorvoZa.Control.FcNumber.eMoneyDisp.None;
             this.fcNumber3.FC_NullInfoDisp = false;
             this.fcNumber3.FC_NullInfoText = "入力してください。";
@@ -1142,8 +1142,8 @@ namespace 販売管理システム２
             this.fcNumber2.FC_CalcBtn = false;
             this.fcNumber2.FC_EnterMove = true;
             this.fcNumber2.FC_EventBtn = false;
-            this.fcNumber2.FC_MinusColor = DorvoZa.Control.FcNumber.eMinusColor.None;
-            this.fcNumber2.FC_MinusSymbol = DorvoZa.Control.FcNumber.eMinusSymbol.None;
+            this.fcNumber2.FC_MinusColor = DorvoZa.Control.FcNumber.eMinusColor.Color_Origin;
+            this.fcNumber2.FC_MinusSymbol = DorvoZa.Control.FcNumber.eMinusSymbol.Symbol_minus;
             this.fcNumber2.FC_MoneyDisp = DorvoZa.Control.FcNumber.eMoneyDisp.None;
             this.fcNumber2.FC_NullInfoDisp = false;
             this.fcNumber2.FC_NullInfoText = "入力してください。";
@@ -1197,17 +1197,17 @@ namespace 販売管理システム２
             this.label3.Text = "処　理　年　月";
             this.label3.TextAlign = System.Drawing.ContentAlignment.MiddleLeft;
             this.fcDate1.FC_CalendarBtn = false;
-            this.fcDate1.FC_DateFormat = DorvoZa.Control.FcDate.eDateFromat.YearMonth;
+            this.fcDate1.FC_DateFormat = DorvoZa.Control.FcDate.eDateFromat.JpnDateYM_Model2;
             this.fcDate1.FC_DateFormatCustom = "";
             this.fcDate1.FC_DefaultDate = true;
             this.fcDate1.FC_EnterMove = false;
             this.fcDate1.FC_EventBtn = false;
-            this.fcDate1.FC_NengoSelect = DorvoZa.Control.FcDate.eNengoSelect.All;
-            this.fcDate1.FC_ShiftKeyDateControl = DorvoZa.Control.FcDate.eKeyDateControl.None;
-            this.fcDate1.FC_ShiftKeyTimeControl = DorvoZa.Control.FcDate.eKeyTimeControl.None;
-            this.fcDate1.FC_SpaceKeyDateControl = DorvoZa.Control.FcDate.eKeyDateControl.LastDay;
-            this.fcDate1.FC_SpaceKeyTimeControl = DorvoZa.Control.FcDate.eKeyTimeControl.LastTime;
-            this.fcDate1.FC_TimeZoneSelect = DorvoZa.Control.FcDate.eTimeZoneSelect.All;
+            this.fcDate1.FC_NengoSelect = DorvoZa.Control.FcDate.eNengoSelect.Nomal;
+            this.fcDate1.FC_ShiftKeyDateControl = DorvoZa.Control.FcDate.eKeyDateControl.False;
+            this.fcDate1.FC_ShiftKeyTimeControl = DorvoZa.Control.FcDate.eKeyTimeControl.False;
+            this.fcDate1.FC_SpaceKeyDateControl = DorvoZa.Control.FcDate.eKeyDateControl.DrpoDownCalendar;
+            this.fcDate1.FC_SpaceKeyTimeControl = DorvoZa.Control.FcDate.eKeyTimeControl.False;
+            this.fcDate1.FC_TimeZoneSelect = DorvoZa.Control.FcDate.eTimeZoneSelect.Nomal;
             this.fcDate1.FC_UpDownEnable = true;
             this.fcDate1.ImeMode = System.Windows.Forms.ImeMode.Off;
             this.fcDate1.Location = new System.Drawing.Point(174, 78);

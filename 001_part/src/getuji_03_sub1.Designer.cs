@@ -176,17 +176,17 @@ namespace 販売管理システム２
             // fcDate1
             // 
             this.fcDate1.FC_CalendarBtn = false;
-            this.fcDate1.FC_DateFormat = DorvoZa.Control.FcDate.eDateFromat.GeneralEra;
+            this.fcDate1.FC_DateFormat = DorvoZa.Control.FcDate.eDateFromat.JpnDateYM_Model2;
             this.fcDate1.FC_DateFormatCustom = "";
             this.fcDate1.FC_DefaultDate = true;
             this.fcDate1.FC_EnterMove = false;
             this.fcDate1.FC_EventBtn = false;
-            this.fcDate1.FC_NengoSelect = DorvoZa.Control.FcDate.eNengoSelect.All;
-            this.fcDate1.FC_ShiftKeyDateControl = DorvoZa.Control.FcDate.eKeyDateControl.None;
-            this.fcDate1.FC_ShiftKeyTimeControl = DorvoZa.Control.FcDate.eKeyTimeControl.None;
-            this.fcDate1.FC_SpaceKeyDateControl = DorvoZa.Control.FcDate.eKeyDateControl.Today;
-            this.fcDate1.FC_SpaceKeyTimeControl = DorvoZa.Control.FcDate.eKeyTimeControl.Now;
-            this.fcDate1.FC_TimeZoneSelect = DorvoZa.Control.FcDate.eTimeZoneSelect.None;
+            this.fcDate1.FC_NengoSelect = DorvoZa.Control.FcDate.eNengoSelect.Nomal;
+            this.fcDate1.FC_ShiftKeyDateControl = DorvoZa.Control.FcDate.eKeyDateControl.False;
+            this.fcDate1.FC_ShiftKeyTimeControl = DorvoZa.Control.FcDate.eKeyTimeControl.False;
+            this.fcDate1.FC_SpaceKeyDateControl = DorvoZa.Control.FcDate.eKeyDateControl.DrpoDownCalendar;
+            this.fcDate1.FC_SpaceKeyTimeControl = DorvoZa.Control.FcDate.eKeyTimeControl.False;
+            this.fcDate1.FC_TimeZoneSelect = DorvoZa.Control.FcDate.eTimeZoneSelect.Nomal;
             this.fcDate1.FC_UpDownEnable = true;
             this.fcDate1.ImeMode = System.Windows.Forms.ImeMode.Off;
             this.fcDate1.Location = new System.Drawing.Point(110, 99);
@@ -217,8 +217,8 @@ namespace 販売管理システム２
             this.fcNumber2.FC_CalcBtn = false;
             this.fcNumber2.FC_EnterMove = true;
             this.fcNumber2.FC_EventBtn = false;
-            this.fcNumber2.FC_MinusColor = DorvoZa.Control.FcNumber.eMinusColor.Red;
-            this.fcNumber2.FC_MinusSymbol = DorvoZa.Control.FcNumber.eMinusSymbol.Minus;
+            this.fcNumber2.FC_MinusColor = DorvoZa.Control.FcNumber.eMinusColor.Color_Red;
+            this.fcNumber2.FC_MinusSymbol = DorvoZa.Control.FcNumber.eMinusSymbol.Symbol_minus;
             this.fcNumber2.FC_MoneyDisp = DorvoZa.Control.FcNumber.eMoneyDisp.None;
             this.fcNumber2.FC_NullInfoDisp = false;
             this.fcNumber2.FC_NullInfoText = "入力してください。";
@@ -255,8 +255,8 @@ namespace 販売管理システム２
             this.fcNumber1.FC_CalcBtn = false;
             this.fcNumber1.FC_EnterMove = true;
             this.fcNumber1.FC_EventBtn = false;
-            this.fcNumber1.FC_MinusColor = DorvoZa.Control.FcNumber.eMinusColor.Red;
-            this.fcNumber1.FC_MinusSymbol = DorvoZa.Control.FcNumber.eMinusSymbol.Minus;
+            this.fcNumber1.FC_MinusColor = DorvoZa.Control.FcNumber.eMinusColor.Color_Red;
+            this.fcNumber1.FC_MinusSymbol = DorvoZa.Control.FcNumber.eMinusSymbol.Symbol_minus;
             this.fcNumber1.FC_MoneyDisp = DorvoZa.Control.FcNumber.eMoneyDisp.None;
             this.fcNumber1.FC_NullInfoDisp = false;
             this.fcNumber1.FC_NullInfoText = "入力してください。";

@@ -115,11 +115,11 @@ namespace 販売管理システム２
             /*暦和取得*/
             if (cf.cntl_rec.nkbn == 1)
             {
-                fcDate1.FC_DateFormat = DorvoZa.Control.FcDate.eDateFromat.GeneralEra;         //和暦
+                fcDate1.FC_DateFormat = DorvoZa.Control.FcDate.eDateFromat.JpnDateYM_Model2;         //和暦
             }
             else
             {
-                fcDate1.FC_DateFormat = DorvoZa.Control.FcDate.eDateFromat.GeneralYearMonth;
+                fcDate1.FC_DateFormat = DorvoZa.Control.FcDate.eDateFromat.DateYM_Model2;
             }
             fcNumber2.ValueNumber = code;
             fcDate1.ValueNumberDate = syhi;
@@ -227,11 +227,11 @@ namespace 販売管理システム２
             fcGrid1.SetGrid_DefaultFontName = "MS UI Gothic";
             fcGrid1.SetGrid_DefaultFontSize = 14;
             //グリッドの横に縦にスクロールバーを付ける
-            fcGrid1.SetGrid_ScrollBar = DorvoZa.Control.FcGrid.eScrollBer.XY_ON;
+            fcGrid1.SetGrid_ScrollBar = DorvoZa.Control.FcGrid.eScrollBer.XY_Scroll;
             //グリッドの色
             fcGrid1.SetGrid_LineColor = System.Drawing.Color.Black;
             //セルを単体で選択
-            fcGrid1.SetGrid_SelectMode = DorvoZa.Control.FcGrid.eSelectMode.ColumnExtended;
+            fcGrid1.SetGrid_SelectMode = DorvoZa.Control.FcGrid.eSelectMode.Static;
             //内部余白
             fcGrid1.SetGrid_Margin = new System.Windows.Forms.Padding(5, 1, 5, 1);
 
@@ -250,7 +250,7 @@ namespace 販売管理システム２
 
 
             //データ入力欄（行１）
-            fcGrid1.SetCell_DataStyle(1, 1, 8, 1, DorvoZa.Control.FcGrid.eDataStyle.NumericType);
+            fcGrid1.SetCell_DataStyle(1, 1, 8, 1, DorvoZa.Control.FcGrid.eDataStyle.Number);
             fcGrid1.SetCell_TextAlign(1, 1, 8, 1, HorizontalAlignment.Right);
 
             //見出しを入れる
@@ -304,11 +304,11 @@ namespace 販売管理システム２
             fcGrid2.SetGrid_DefaultFontName = "MS UI Gothic";
             fcGrid2.SetGrid_DefaultFontSize = 12;
             //グリッドの縦にスクロールバーを付ける
-            fcGrid2.SetGrid_ScrollBar = DorvoZa.Control.FcGrid.eScrollBer.Y_ON;
+            fcGrid2.SetGrid_ScrollBar = DorvoZa.Control.FcGrid.eScrollBer.Y_Scroll;
             //グリッドの色
             fcGrid2.SetGrid_LineColor = System.Drawing.Color.Black;
             //セルを単体で選択
-            fcGrid2.SetGrid_SelectMode = DorvoZa.Control.FcGrid.eSelectMode.ColumnExtended;
+            fcGrid2.SetGrid_SelectMode = DorvoZa.Control.FcGrid.eSelectMode.Select;
             //内部余白
             fcGrid2.SetGrid_Margin = new System.Windows.Forms.Padding(5, 1, 5, 1);
             //MouseWheel移動
@@ -323,9 +323,9 @@ namespace 販売管理システム２
             fcGrid2.SetCell_ForeColor(1, 0, 10, 0, System.Drawing.Color.Black);
 
             ////データ入力欄（行１）
-            fcGrid2.SetCell_DataStyle(1, 1, 10, 10000, DorvoZa.Control.FcGrid.eDataStyle.TextType);
+            fcGrid2.SetCell_DataStyle(1, 1, 10, 10000, DorvoZa.Control.FcGrid.eDataStyle.Text);
             fcGrid2.SetCell_TextAlign(1, 1, 2, 10000, HorizontalAlignment.Left);
-            fcGrid2.SetCell_DataStyle(3, 1, 10, 10000, DorvoZa.Control.FcGrid.eDataStyle.NumericType);
+            fcGrid2.SetCell_DataStyle(3, 1, 10, 10000, DorvoZa.Control.FcGrid.eDataStyle.Number);
             fcGrid2.SetCell_TextAlign(3, 1, 10, 10000, HorizontalAlignment.Right);
            switch (cf.cntl_rec.suryo_sw)
            {

@@ -101,8 +101,8 @@ namespace 販売管理システム２
             this.fcNumberCtl1.FC_CalcBtn = false;
             this.fcNumberCtl1.FC_EnterMove = false;
             this.fcNumberCtl1.FC_EventBtn = false;
-            this.fcNumberCtl1.FC_MinusColor = DorvoZa.Control.FcNumber.eMinusColor.Black;
-            this.fcNumberCtl1.FC_MinusSymbol = DorvoZa.Control.FcNumber.eMinusSymbol.Minus;
+            this.fcNumberCtl1.FC_MinusColor = DorvoZa.Control.FcNumber.eMinusColor.Color_Origin;
+            this.fcNumberCtl1.FC_MinusSymbol = DorvoZa.Control.FcNumber.eMinusSymbol.Symbol_minus;
             this.fcNumberCtl1.FC_MoneyDisp = DorvoZa.Control.FcNumber.eMoneyDisp.None;
             this.fcNumberCtl1.FC_NullInfoDisp = false;
             this.fcNumberCtl1.FC_NullInfoText = "入力してください。";
@@ -146,8 +146,8 @@ namespace 販売管理システム２
             this.fcNumberCtl2.FC_CalcBtn = false;
             this.fcNumberCtl2.FC_EnterMove = false;
             this.fcNumberCtl2.FC_EventBtn = false;
-            this.fcNumberCtl2.FC_MinusColor = DorvoZa.Control.FcNumber.eMinusColor.Black;
-            this.fcNumberCtl2.FC_MinusSymbol = DorvoZa.Control.FcNumber.eMinusSymbol.Minus;
+            this.fcNumberCtl2.FC_MinusColor = DorvoZa.Control.FcNumber.eMinusColor.Color_Origin;
+            this.fcNumberCtl2.FC_MinusSymbol = DorvoZa.Control.FcNumber.eMinusSymbol.Symbol_minus;
             this.fcNumberCtl2.FC_MoneyDisp = DorvoZa.Control.FcNumber.eMoneyDisp.None;
             this.fcNumberCtl2.FC_NullInfoDisp = false;
             this.fcNumberCtl2.FC_NullInfoText = "入力してください。";
@@ -255,17 +255,17 @@ namespace 販売管理システム２
             // fcDateCtl1
             // 
             this.fcDateCtl1.FC_CalendarBtn = false;
-            this.fcDateCtl1.FC_DateFormat = DorvoZa.Control.FcDate.eDateFromat.NGGYYMMDD;
+            this.fcDateCtl1.FC_DateFormat = DorvoZa.Control.FcDate.eDateFromat.JpnDateYMD_Model2;
             this.fcDateCtl1.FC_DateFormatCustom = "";
             this.fcDateCtl1.FC_DefaultDate = true;
             this.fcDateCtl1.FC_EnterMove = false;
             this.fcDateCtl1.FC_EventBtn = false;
-            this.fcDateCtl1.FC_NengoSelect = DorvoZa.Control.FcDate.eNengoSelect.None;
-            this.fcDateCtl1.FC_ShiftKeyDateControl = DorvoZa.Control.FcDate.eKeyDateControl.None;
-            this.fcDateCtl1.FC_ShiftKeyTimeControl = DorvoZa.Control.FcDate.eKeyTimeControl.None;
-            this.fcDateCtl1.FC_SpaceKeyDateControl = DorvoZa.Control.FcDate.eKeyDateControl.Today;
-            this.fcDateCtl1.FC_SpaceKeyTimeControl = DorvoZa.Control.FcDate.eKeyTimeControl.Now;
-            this.fcDateCtl1.FC_TimeZoneSelect = DorvoZa.Control.FcDate.eTimeZoneSelect.None;
+            this.fcDateCtl1.FC_NengoSelect = DorvoZa.Control.FcDate.eNengoSelect.Nomal;
+            this.fcDateCtl1.FC_ShiftKeyDateControl = DorvoZa.Control.FcDate.eKeyDateControl.False;
+            this.fcDateCtl1.FC_ShiftKeyTimeControl = DorvoZa.Control.FcDate.eKeyTimeControl.False;
+            this.fcDateCtl1.FC_SpaceKeyDateControl = DorvoZa.Control.FcDate.eKeyDateControl.DrpoDownCalendar;
+            this.fcDateCtl1.FC_SpaceKeyTimeControl = DorvoZa.Control.FcDate.eKeyTimeControl.False;
+            this.fcDateCtl1.FC_TimeZoneSelect = DorvoZa.Control.FcDate.eTimeZoneSelect.Nomal;
             this.fcDateCtl1.FC_UpDownEnable = true;
             this.fcDateCtl1.ImeMode = System.Windows.Forms.ImeMode.Off;
             this.fcDateCtl1.Location = new System.Drawing.Point(328, 38);
@@ -283,17 +283,17 @@ namespace 販売管理システム２
             // fcDateCtl2
             // 
             this.fcDateCtl2.FC_CalendarBtn = false;
-            this.fcDateCtl2.FC_DateFormat = DorvoZa.Control.FcDate.eDateFromat.NGGYYMM;
+            this.fcDateCtl2.FC_DateFormat = DorvoZa.Control.FcDate.eDateFromat.JpnDateYM_Model2;
             this.fcDateCtl2.FC_DateFormatCustom = "";
             this.fcDateCtl2.FC_DefaultDate = true;
             this.fcDateCtl2.FC_EnterMove = false;
             this.fcDateCtl2.FC_EventBtn = false;
-            this.fcDateCtl2.FC_NengoSelect = DorvoZa.Control.FcDate.eNengoSelect.None;
-            this.fcDateCtl2.FC_ShiftKeyDateControl = DorvoZa.Control.FcDate.eKeyDateControl.None;
-            this.fcDateCtl2.FC_ShiftKeyTimeControl = DorvoZa.Control.FcDate.eKeyTimeControl.None;
-            this.fcDateCtl2.FC_SpaceKeyDateControl = DorvoZa.Control.FcDate.eKeyDateControl.Today;
-            this.fcDateCtl2.FC_SpaceKeyTimeControl = DorvoZa.Control.FcDate.eKeyTimeControl.Now;
-            this.fcDateCtl2.FC_TimeZoneSelect = DorvoZa.Control.FcDate.eTimeZoneSelect.None;
+            this.fcDateCtl2.FC_NengoSelect = DorvoZa.Control.FcDate.eNengoSelect.Nomal;
+            this.fcDateCtl2.FC_ShiftKeyDateControl = DorvoZa.Control.FcDate.eKeyDateControl.False;
+            this.fcDateCtl2.FC_ShiftKeyTimeControl = DorvoZa.Control.FcDate.eKeyTimeControl.False;
+            this.fcDateCtl2.FC_SpaceKeyDateControl = DorvoZa.Control.FcDate.eKeyDateControl.DrpoDownCalendar;
+            this.fcDateCtl2.FC_SpaceKeyTimeControl = DorvoZa.Control.FcDate.eKeyTimeControl.False;
+            this.fcDateCtl2.FC_TimeZoneSelect = DorvoZa.Control.FcDate.eTimeZoneSelect.Nomal;
             this.fcDateCtl2.FC_UpDownEnable = true;
             this.fcDateCtl2.ImeMode = System.Windows.Forms.ImeMode.Off;
             this.fcDateCtl2.Location = new System.Drawing.Point(328, 90);
@@ -311,17 +311,17 @@ namespace 販売管理システム２
             // fcDateCtl3
             // 
             this.fcDateCtl3.FC_CalendarBtn = false;
-            this.fcDateCtl3.FC_DateFormat = DorvoZa.Control.FcDate.eDateFromat.NGGYYMM;
+            this.fcDateCtl3.FC_DateFormat = DorvoZa.Control.FcDate.eDateFromat.JpnDateYM_Model2;
             this.fcDateCtl3.FC_DateFormatCustom = "";
             this.fcDateCtl3.FC_DefaultDate = true;
             this.fcDateCtl3.FC_EnterMove = false;
             this.fcDateCtl3.FC_EventBtn = false;
-            this.fcDateCtl3.FC_NengoSelect = DorvoZa.Control.FcDate.eNengoSelect.None;
-            this.fcDateCtl3.FC_ShiftKeyDateControl = DorvoZa.Control.FcDate.eKeyDateControl.None;
-            this.fcDateCtl3.FC_ShiftKeyTimeControl = DorvoZa.Control.FcDate.eKeyTimeControl.None;
-            this.fcDateCtl3.FC_SpaceKeyDateControl = DorvoZa.Control.FcDate.eKeyDateControl.Today;
-            this.fcDateCtl3.FC_SpaceKeyTimeControl = DorvoZa.Control.FcDate.eKeyTimeControl.Now;
-            this.fcDateCtl3.FC_TimeZoneSelect = DorvoZa.Control.FcDate.eTimeZoneSelect.None;
+            this.fcDateCtl3.FC_NengoSelect = DorvoZa.Control.FcDate.eNengoSelect.Nomal;
+            this.fcDateCtl3.FC_ShiftKeyDateControl = DorvoZa.Control.FcDate.eKeyDateControl.False;
+            this.fcDateCtl3.FC_ShiftKeyTimeControl = DorvoZa.Control.FcDate.eKeyTimeControl.False;
+            this.fcDateCtl3.FC_SpaceKeyDateControl = DorvoZa.Control.FcDate.eKeyDateControl.DrpoDownCalendar;
+            this.fcDateCtl3.FC_SpaceKeyTimeControl = DorvoZa.Control.FcDate.eKeyTimeControl.False;
+            this.fcDateCtl3.FC_TimeZoneSelect = DorvoZa.Control.FcDate.eTimeZoneSelect.Nomal;
             this.fcDateCtl3.FC_UpDownEnable = true;
             this.fcDateCtl3.ImeMode = System.Windows.Forms.ImeMode.Off;
             this.fcDateCtl3.Location = new System.Drawing.Point(501, 89);

@@ -109,15 +109,15 @@ namespace 販売管理システム２
             // years. A4_header makes the same split on nkbn 0.
             if (cf.cntl_rec.nkbn == 1)
             {
-                this.fcDateCtl1.FC_DateFormat = DorvoZa.Control.FcDate.eDateFromat.NGGYYMMDD;
-                this.fcDateCtl2.FC_DateFormat = DorvoZa.Control.FcDate.eDateFromat.NGGYYMM;
-                this.fcDateCtl3.FC_DateFormat = DorvoZa.Control.FcDate.eDateFromat.NGGYYMM;
+                this.fcDateCtl1.FC_DateFormat = DorvoZa.Control.FcDate.eDateFromat.JpnDateYMD_Model2;
+                this.fcDateCtl2.FC_DateFormat = DorvoZa.Control.FcDate.eDateFromat.JpnDateYM_Model2;
+                this.fcDateCtl3.FC_DateFormat = DorvoZa.Control.FcDate.eDateFromat.JpnDateYM_Model2;
             }
             else
             {
-                this.fcDateCtl1.FC_DateFormat = DorvoZa.Control.FcDate.eDateFromat.YYYYMMDD;
-                this.fcDateCtl2.FC_DateFormat = DorvoZa.Control.FcDate.eDateFromat.YYYYMM;
-                this.fcDateCtl3.FC_DateFormat = DorvoZa.Control.FcDate.eDateFromat.YYYYMM;
+                this.fcDateCtl1.FC_DateFormat = DorvoZa.Control.FcDate.eDateFromat.DateYMD_Model2;
+                this.fcDateCtl2.FC_DateFormat = DorvoZa.Control.FcDate.eDateFromat.DateYM_Model2;
+                this.fcDateCtl3.FC_DateFormat = DorvoZa.Control.FcDate.eDateFromat.DateYM_Model2;
             }
 
             DateTime sys = DateTime.Today;

@@ -68,15 +68,15 @@ namespace 販売管理システム２
             // nkbn 1 selects era-style date entry; any other value selects Gregorian entry.
             if (cf.cntl_rec.nkbn == 1)
             {
-                fcDateCtl1.FC_DateFormat = DorvoZa.Control.FcDate.eDateFromat.ymdgjj;
-                fcDateCtl2.FC_DateFormat = DorvoZa.Control.FcDate.eDateFromat.yyyyMM;
-                fcDateCtl3.FC_DateFormat = DorvoZa.Control.FcDate.eDateFromat.yyyyMM;
+                fcDateCtl1.FC_DateFormat = DorvoZa.Control.FcDate.eDateFromat.JpnDateYMD_Model2;
+                fcDateCtl2.FC_DateFormat = DorvoZa.Control.FcDate.eDateFromat.JpnDateYM_Model2;
+                fcDateCtl3.FC_DateFormat = DorvoZa.Control.FcDate.eDateFromat.JpnDateYM_Model2;
             }
             else
             {
-                fcDateCtl1.FC_DateFormat = DorvoZa.Control.FcDate.eDateFromat.yyyymmdd;
-                fcDateCtl2.FC_DateFormat = DorvoZa.Control.FcDate.eDateFromat.yyyymm;
-                fcDateCtl3.FC_DateFormat = DorvoZa.Control.FcDate.eDateFromat.yyyymm;
+                fcDateCtl1.FC_DateFormat = DorvoZa.Control.FcDate.eDateFromat.DateYMD_Model2;
+                fcDateCtl2.FC_DateFormat = DorvoZa.Control.FcDate.eDateFromat.DateYM_Model2;
+                fcDateCtl3.FC_DateFormat = DorvoZa.Control.FcDate.eDateFromat.DateYM_Model2;
             }
             DateTime dt1x = DateTime.Today;
             int hizuke = dt1x.Year * 10000 + dt1x.Month * 100 + dt1x.Day;
@@ -721,15 +721,15 @@ namespace 販売管理システム２
         {
             string wk;
             short i;
-            m_prnCom.Sfont(2, 10, 100, 0, 0, 0);
+            m_prnCom.Sfont(2, 10, 100, 0, 0, 0, 0);
             wk = "仕入先コード【 ";
             wk = wk + bf.sirmas_rec.code.ToString("###").PadLeft(3, ' ');
             wk = wk + " 】";
             m_prnCom.Mdisp(xxx, yyy - 1, wk, 0);
             wk = bf.sirmas_rec.name1;
-            m_prnCom.Sfont(2, 10, 100, 0, 0, 1);
+            m_prnCom.Sfont(2, 10, 100, 0, 0, 1, 0);
             m_prnCom.Mdisp(xxx + 25, yyy - 1, wk, 0);
-            m_prnCom.Sfont(2, 10, 100, 0, 0, 0);
+            m_prnCom.Sfont(2, 10, 100, 0, 0, 0, 0);
             wk_page = wk_page + 1;
             wk = "Page:";
             wk = wk + wk_page.ToString("####").PadLeft(4, ' ');

@@ -106,18 +106,18 @@ namespace 販売管理システム２
 			if (cf.cntl_rec.nkbn == 1)
 			{
 				//出力日付
-                fcDateCtl1.FC_DateFormat = DorvoZa.Control.FcDate.eDateFromat.YYYYMD;
+                fcDateCtl1.FC_DateFormat = DorvoZa.Control.FcDate.eDateFromat.JpnDateYMD_Model2;
 				
 				//範囲日付
-                fcDateCtl2.FC_DateFormat = DorvoZa.Control.FcDate.eDateFromat.YYYYMM;
+                fcDateCtl2.FC_DateFormat = DorvoZa.Control.FcDate.eDateFromat.JpnDateYM_Model2;
 			}
 			else
 			{
 				//出力日付
-                fcDateCtl1.FC_DateFormat = DorvoZa.Control.FcDate.eDateFromat.NGYJMD;
+                fcDateCtl1.FC_DateFormat = DorvoZa.Control.FcDate.eDateFromat.DateYMD_Model2;
 				
 				//範囲日付
-                fcDateCtl2.FC_DateFormat = DorvoZa.Control.FcDate.eDateFromat.NGYJM;
+                fcDateCtl2.FC_DateFormat = DorvoZa.Control.FcDate.eDateFromat.DateYM_Model2;
 			}
 
 
@@ -956,9 +956,9 @@ namespace 販売管理システム２
             this.fcNumberCtl1.FC_CalcBtn = false;
             this.fcNumberCtl1.FC_EnterMove = false;
             this.fcNumberCtl1.FC_EventBtn = false;
-            this.fcNumberCtl1.FC_MinusColor = DorvoZa.Control.FcNumber.eMinusColor.red;
-            this.fcNumberCtl1.FC_MinusSymbol = DorvoZa.Control.FcNumber.eMinusSymbol.none;
-            this.fcNumberCtl1.FC_MoneyDisp = DorvoZa.Control.FcNumber.eMoneyDisp.none;
+            this.fcNumberCtl1.FC_MinusColor = DorvoZa.Control.FcNumber.eMinusColor.Color_Red;
+            this.fcNumberCtl1.FC_MinusSymbol = DorvoZa.Control.FcNumber.eMinusSymbol.Symbol_minus;
+            this.fcNumberCtl1.FC_MoneyDisp = DorvoZa.Control.FcNumber.eMoneyDisp.None;
             this.fcNumberCtl1.FC_NullInfoDisp = false;
             this.fcNumberCtl1.FC_NullInfoText = "入力してください。";
             this.fcNumberCtl1.FC_NumericFormat = "######";
@@ -979,7 +979,7 @@ namespace 販売管理システム２
             0,
             0});
             this.fcNumberCtl1.ValueNumberInt = 0;
-            this.fcNumberCtl1.VerticalAlign = DorvoZa.Control.FcNumberCtl.eVerticalAlign.middle;
+            this.fcNumberCtl1.VerticalAlign = DorvoZa.Control.FcNumberCtl.eVerticalAlign.Middle;
             this.fcNumberCtl1.Enter += new System.EventHandler(this.fcNumberCtl1_Enter);
             this.fcNumberCtl1.Leave += new System.EventHandler(this.fcNumberCtl1_Leave);
             // 
@@ -1077,17 +1077,17 @@ namespace 販売管理システム２
             // fcDateCtl1
             // 
             this.fcDateCtl1.FC_CalendarBtn = false;
-            this.fcDateCtl1.FC_DateFormat = DorvoZa.Control.FcDate.eDateFromat.YYYYMD;
+            this.fcDateCtl1.FC_DateFormat = DorvoZa.Control.FcDate.eDateFromat.JpnDateYMD_Model2;
             this.fcDateCtl1.FC_DateFormatCustom = "";
             this.fcDateCtl1.FC_DefaultDate = true;
             this.fcDateCtl1.FC_EnterMove = false;
             this.fcDateCtl1.FC_EventBtn = false;
-            this.fcDateCtl1.FC_NengoSelect = DorvoZa.Control.FcDate.eNengoSelect.GGYYMMDD;
-            this.fcDateCtl1.FC_ShiftKeyDateControl = DorvoZa.Control.FcDate.eKeyDateControl.day;
-            this.fcDateCtl1.FC_ShiftKeyTimeControl = DorvoZa.Control.FcDate.eKeyTimeControl.none;
-            this.fcDateCtl1.FC_SpaceKeyDateControl = DorvoZa.Control.FcDate.eKeyDateControl.current;
-            this.fcDateCtl1.FC_SpaceKeyTimeControl = DorvoZa.Control.FcDate.eKeyTimeControl.current;
-            this.fcDateCtl1.FC_TimeZoneSelect = DorvoZa.Control.FcDate.eTimeZoneSelect.none;
+            this.fcDateCtl1.FC_NengoSelect = DorvoZa.Control.FcDate.eNengoSelect.Nomal;
+            this.fcDateCtl1.FC_ShiftKeyDateControl = DorvoZa.Control.FcDate.eKeyDateControl.False;
+            this.fcDateCtl1.FC_ShiftKeyTimeControl = DorvoZa.Control.FcDate.eKeyTimeControl.False;
+            this.fcDateCtl1.FC_SpaceKeyDateControl = DorvoZa.Control.FcDate.eKeyDateControl.DrpoDownCalendar;
+            this.fcDateCtl1.FC_SpaceKeyTimeControl = DorvoZa.Control.FcDate.eKeyTimeControl.False;
+            this.fcDateCtl1.FC_TimeZoneSelect = DorvoZa.Control.FcDate.eTimeZoneSelect.Nomal;
             this.fcDateCtl1.FC_UpDownEnable = true;
             this.fcDateCtl1.ImeMode = System.Windows.Forms.ImeMode.Off;
             this.fcDateCtl1.Location = new System.Drawing.Point(177, 39);
@@ -1105,17 +1105,17 @@ namespace 販売管理システム２
             // fcDateCtl2
             // 
             this.fcDateCtl2.FC_CalendarBtn = false;
-            this.fcDateCtl2.FC_DateFormat = DorvoZa.Control.FcDate.eDateFromat.YYYYMM;
+            this.fcDateCtl2.FC_DateFormat = DorvoZa.Control.FcDate.eDateFromat.JpnDateYM_Model2;
             this.fcDateCtl2.FC_DateFormatCustom = "";
             this.fcDateCtl2.FC_DefaultDate = true;
             this.fcDateCtl2.FC_EnterMove = false;
             this.fcDateCtl2.FC_EventBtn = false;
-            this.fcDateCtl2.FC_NengoSelect = DorvoZa.Control.FcDate.eNengoSelect.GGYYMMDD;
-            this.fcDateCtl2.FC_ShiftKeyDateControl = DorvoZa.Control.FcDate.eKeyDateControl.day;
-            this.fcDateCtl2.FC_ShiftKeyTimeControl = DorvoZa.Control.FcDate.eKeyTimeControl.none;
-            this.fcDateCtl2.FC_SpaceKeyDateControl = DorvoZa.Control.FcDate.eKeyDateControl.current;
-            this.fcDateCtl2.FC_SpaceKeyTimeControl = DorvoZa.Control.FcDate.eKeyTimeControl.current;
-            this.fcDateCtl2.FC_TimeZoneSelect = DorvoZa.Control.FcDate.eTimeZoneSelect.none;
+            this.fcDateCtl2.FC_NengoSelect = DorvoZa.Control.FcDate.eNengoSelect.Nomal;
+            this.fcDateCtl2.FC_ShiftKeyDateControl = DorvoZa.Control.FcDate.eKeyDateControl.False;
+            this.fcDateCtl2.FC_ShiftKeyTimeControl = DorvoZa.Control.FcDate.eKeyTimeControl.False;
+            this.fcDateCtl2.FC_SpaceKeyDateControl = DorvoZa.Control.FcDate.eKeyDateControl.DrpoDownCalendar;
+            this.fcDateCtl2.FC_SpaceKeyTimeControl = DorvoZa.Control.FcDate.eKeyTimeControl.False;
+            this.fcDateCtl2.FC_TimeZoneSelect = DorvoZa.Control.FcDate.eTimeZoneSelect.Nomal;
             this.fcDateCtl2.FC_UpDownEnable = true;
             this.fcDateCtl2.ImeMode = System.Windows.Forms.ImeMode.Off;
             this.fcDateCtl2.Location = new System.Drawing.Point(177, 88);

@@ -89,17 +89,17 @@ namespace 販売管理システム２ {
             // fcDate1
             // 
             this.fcDate1.FC_CalendarBtn = false;
-            this.fcDate1.FC_DateFormat = DorvoZa.Control.FcDate.eDateFromat.和暦年月;
+            this.fcDate1.FC_DateFormat = DorvoZa.Control.FcDate.eDateFromat.JpnDateYM_Model2;
             this.fcDate1.FC_DateFormatCustom = "";
             this.fcDate1.FC_DefaultDate = true;
             this.fcDate1.FC_EnterMove = false;
             this.fcDate1.FC_EventBtn = false;
-            this.fcDate1.FC_NengoSelect = DorvoZa.Control.FcDate.eNengoSelect.和暦;
-            this.fcDate1.FC_ShiftKeyDateControl = DorvoZa.Control.FcDate.eKeyDateControl.None;
-            this.fcDate1.FC_ShiftKeyTimeControl = DorvoZa.Control.FcDate.eKeyTimeControl.None;
-            this.fcDate1.FC_SpaceKeyDateControl = DorvoZa.Control.FcDate.eKeyDateControl.現在の値;
-            this.fcDate1.FC_SpaceKeyTimeControl = DorvoZa.Control.FcDate.eKeyTimeControl.現在の値;
-            this.fcDate1.FC_TimeZoneSelect = DorvoZa.Control.FcDate.eTimeZoneSelect.全て;
+            this.fcDate1.FC_NengoSelect = DorvoZa.Control.FcDate.eNengoSelect.Nomal;
+            this.fcDate1.FC_ShiftKeyDateControl = DorvoZa.Control.FcDate.eKeyDateControl.False;
+            this.fcDate1.FC_ShiftKeyTimeControl = DorvoZa.Control.FcDate.eKeyTimeControl.False;
+            this.fcDate1.FC_SpaceKeyDateControl = DorvoZa.Control.FcDate.eKeyDateControl.DrpoDownCalendar;
+            this.fcDate1.FC_SpaceKeyTimeControl = DorvoZa.Control.FcDate.eKeyTimeControl.False;
+            this.fcDate1.FC_TimeZoneSelect = DorvoZa.Control.FcDate.eTimeZoneSelect.Nomal;
             this.fcDate1.FC_UpDownEnable = true;
             this.fcDate1.ImeMode = System.Windows.Forms.ImeMode.Off;
             this.fcDate1.Location = new System.Drawing.Point(117, 28);
@@ -152,9 +152,9 @@ namespace 販売管理システム２ {
             this.fcNumberCtl1.FC_CalcBtn = false;
             this.fcNumberCtl1.FC_EnterMove = false;
             this.fcNumberCtl1.FC_EventBtn = false;
-            this.fcNumberCtl1.FC_MinusColor = DorvoZa.Control.FcNumber.eMinusColor.なし;
-            this.fcNumberCtl1.FC_MinusSymbol = DorvoZa.Control.FcNumber.eMinusSymbol.マイナス記号;
-            this.fcNumberCtl1.FC_MoneyDisp = DorvoZa.Control.FcNumber.eMoneyDisp.通貨記号なし;
+            this.fcNumberCtl1.FC_MinusColor = DorvoZa.Control.FcNumber.eMinusColor.Color_Origin;
+            this.fcNumberCtl1.FC_MinusSymbol = DorvoZa.Control.FcNumber.eMinusSymbol.Symbol_minus;
+            this.fcNumberCtl1.FC_MoneyDisp = DorvoZa.Control.FcNumber.eMoneyDisp.None;
             this.fcNumberCtl1.FC_NullInfoDisp = false;
             this.fcNumberCtl1.FC_NullInfoText = "入力してください。";
             this.fcNumberCtl1.FC_NumericFormat = "######";
@@ -175,7 +175,7 @@ namespace 販売管理システム２ {
             0,
             0});
             this.fcNumberCtl1.ValueNumberInt = 0;
-            this.fcNumberCtl1.VerticalAlign = DorvoZa.Control.FcNumberCtl.eVerticalAlign.MiddleCenter;
+            this.fcNumberCtl1.VerticalAlign = DorvoZa.Control.FcNumberCtl.eVerticalAlign.Middle;
             this.fcNumberCtl1.Enter += new System.EventHandler(this.fcNumberCtl1_Enter);
             this.fcNumberCtl1.Leave += new System.EventHandler(this.fcNumberCtl1_Leave);
             // 

@@ -78,10 +78,10 @@ namespace 販売管理システム２ {
             // cntl_rec.nkbn chooses the date style: 1 shows Japanese era year and month, anything
             // else shows Western year and month.
             if (cf.cntl_rec.nkbn == 1) {
-                fcDate1.FC_DateFormat = DorvoZa.Control.FcDate.eDateFromat.和暦年月;
+                fcDate1.FC_DateFormat = DorvoZa.Control.FcDate.eDateFromat.JpnDateYM_Model2;
             }
             else {
-                fcDate1.FC_DateFormat = DorvoZa.Control.FcDate.eDateFromat.西暦年月;
+                fcDate1.FC_DateFormat = DorvoZa.Control.FcDate.eDateFromat.DateYM_Model2;
             }
 
             // synen, jyuni, nkbn and zkbn are set by the caller before the form opens. Load copies
@@ -129,7 +129,7 @@ namespace 販売管理システム２ {
             fcGrid1.SetGrid_DefaultFontSize = 14;
             fcGrid1.SetGrid_ScrollBar = DorvoZa.Control.FcGrid.eScrollBer.None;
             fcGrid1.SetGrid_LineColor = System.Drawing.Color.Black;
-            fcGrid1.SetGrid_SelectMode = DorvoZa.Control.FcGrid.eSelectMode.SelectNone;
+            fcGrid1.SetGrid_SelectMode = DorvoZa.Control.FcGrid.eSelectMode.Static;
             fcGrid1.SetGrid_Margin = new System.Windows.Forms.Padding(5, 1, 5, 1);
             fcGrid1.GridMake();
 
@@ -142,7 +142,7 @@ namespace 販売管理システム２ {
             fcGrid1.SetCell_ForeColor(0, 0 + 1 + 2, 0, 1, Color.Black);
 
 
-            fcGrid1.SetCell_DataStyle(7 + 1 - 7, 0 + 1 + 0, 7, 0 + 1 + 0, DorvoZa.Control.FcGrid.eDataStyle.数字);
+            fcGrid1.SetCell_DataStyle(7 + 1 - 7, 0 + 1 + 0, 7, 0 + 1 + 0, DorvoZa.Control.FcGrid.eDataStyle.Number);
             fcGrid1.SetCell_TextAlign(7 + 1 - 7, 0 + 1 + 0, 7, 0 + 1 + 0, System.Windows.Forms.HorizontalAlignment.Right);
 
 
@@ -163,9 +163,9 @@ namespace 販売管理システム２ {
             fcGrid2.SetGrid_YHeight = "1,1,1";
             fcGrid2.SetGrid_DefaultFontName = "MS UI Gothic";
             fcGrid2.SetGrid_DefaultFontSize = 14;
-            fcGrid2.SetGrid_ScrollBar = DorvoZa.Control.FcGrid.eScrollBer.Vertical;
+            fcGrid2.SetGrid_ScrollBar = DorvoZa.Control.FcGrid.eScrollBer.Y_Scroll;
             fcGrid2.SetGrid_LineColor = System.Drawing.Color.Black;
-            fcGrid2.SetGrid_SelectMode = DorvoZa.Control.FcGrid.eSelectMode.SelectNone;
+            fcGrid2.SetGrid_SelectMode = DorvoZa.Control.FcGrid.eSelectMode.Static;
             fcGrid2.SetGrid_Margin = new System.Windows.Forms.Padding(5, 1, 5, 1);
             fcGrid2.SetGrid_MouseWheelPageScroll = false;
             fcGrid2.GridMake();
@@ -175,7 +175,7 @@ namespace 販売管理システム２ {
             fcGrid2.SetCell_BackColor(0 + 1, 0, 9, 0, System.Drawing.Color.Honeydew);
             fcGrid2.SetCell_ForeColor(0 + 1, 0, 9, 0, Color.Black);
 
-            fcGrid2.SetCell_DataStyle(0 + 1, 0 + 1, 9, 3000, DorvoZa.Control.FcGrid.eDataStyle.数字);
+            fcGrid2.SetCell_DataStyle(0 + 1, 0 + 1, 9, 3000, DorvoZa.Control.FcGrid.eDataStyle.Number);
             fcGrid2.SetCell_TextAlign(0 + 1, 0 + 1, 0 + 1, 3000, System.Windows.Forms.HorizontalAlignment.Right);
             fcGrid2.SetCell_TextAlign(0 + 2, 0 + 1, 0 + 2, 3000, System.Windows.Forms.HorizontalAlignment.Left);
             fcGrid2.SetCell_TextAlign(0 + 3, 0 + 1, 9, 3000, System.Windows.Forms.HorizontalAlignment.Right);

@@ -119,8 +119,8 @@ namespace 販売管理システム２
             this.fcNumberCtl1.FC_CalcBtn = false;
             this.fcNumberCtl1.FC_EnterMove = false;
             this.fcNumberCtl1.FC_EventBtn = false;
-            this.fcNumberCtl1.FC_MinusColor = DorvoZa.Control.FcNumber.eMinusColor.Black;
-            this.fcNumberCtl1.FC_MinusSymbol = DorvoZa.Control.FcNumber.eMinusSymbol.Minus;
+            this.fcNumberCtl1.FC_MinusColor = DorvoZa.Control.FcNumber.eMinusColor.Color_Origin;
+            this.fcNumberCtl1.FC_MinusSymbol = DorvoZa.Control.FcNumber.eMinusSymbol.Symbol_minus;
             this.fcNumberCtl1.FC_MoneyDisp = DorvoZa.Control.FcNumber.eMoneyDisp.None;
             this.fcNumberCtl1.FC_NullInfoDisp = false;
             this.fcNumberCtl1.FC_NullInfoText = "入力してください。";
@@ -192,17 +192,17 @@ namespace 販売管理システム２
             // fcDateCtl1
             // 
             this.fcDateCtl1.FC_CalendarBtn = false;
-            this.fcDateCtl1.FC_DateFormat = DorvoZa.Control.FcDate.eDateFromat.GGNNYYMMDD;
+            this.fcDateCtl1.FC_DateFormat = DorvoZa.Control.FcDate.eDateFromat.JpnDateYMD_Model2;
             this.fcDateCtl1.FC_DateFormatCustom = "";
             this.fcDateCtl1.FC_DefaultDate = true;
             this.fcDateCtl1.FC_EnterMove = false;
             this.fcDateCtl1.FC_EventBtn = false;
-            this.fcDateCtl1.FC_NengoSelect = DorvoZa.Control.FcDate.eNengoSelect.Normal;
-            this.fcDateCtl1.FC_ShiftKeyDateControl = DorvoZa.Control.FcDate.eKeyDateControl.None;
-            this.fcDateCtl1.FC_ShiftKeyTimeControl = DorvoZa.Control.FcDate.eKeyTimeControl.None;
-            this.fcDateCtl1.FC_SpaceKeyDateControl = DorvoZa.Control.FcDate.eKeyDateControl.Today;
-            this.fcDateCtl1.FC_SpaceKeyTimeControl = DorvoZa.Control.FcDate.eKeyTimeControl.Now;
-            this.fcDateCtl1.FC_TimeZoneSelect = DorvoZa.Control.FcDate.eTimeZoneSelect.None;
+            this.fcDateCtl1.FC_NengoSelect = DorvoZa.Control.FcDate.eNengoSelect.Nomal;
+            this.fcDateCtl1.FC_ShiftKeyDateControl = DorvoZa.Control.FcDate.eKeyDateControl.False;
+            this.fcDateCtl1.FC_ShiftKeyTimeControl = DorvoZa.Control.FcDate.eKeyTimeControl.False;
+            this.fcDateCtl1.FC_SpaceKeyDateControl = DorvoZa.Control.FcDate.eKeyDateControl.DrpoDownCalendar;
+            this.fcDateCtl1.FC_SpaceKeyTimeControl = DorvoZa.Control.FcDate.eKeyTimeControl.False;
+            this.fcDateCtl1.FC_TimeZoneSelect = DorvoZa.Control.FcDate.eTimeZoneSelect.Nomal;
             this.fcDateCtl1.FC_UpDownEnable = true;
             this.fcDateCtl1.ImeMode = System.Windows.Forms.ImeMode.Off;
             this.fcDateCtl1.Location = new System.Drawing.Point(167, 42);
@@ -220,17 +220,17 @@ namespace 販売管理システム２
             // fcDateCtl2
             // 
             this.fcDateCtl2.FC_CalendarBtn = false;
-            this.fcDateCtl2.FC_DateFormat = DorvoZa.Control.FcDate.eDateFromat.GGNNYYMM;
+            this.fcDateCtl2.FC_DateFormat = DorvoZa.Control.FcDate.eDateFromat.JpnDateYM_Model2;
             this.fcDateCtl2.FC_DateFormatCustom = "";
             this.fcDateCtl2.FC_DefaultDate = true;
             this.fcDateCtl2.FC_EnterMove = false;
             this.fcDateCtl2.FC_EventBtn = false;
-            this.fcDateCtl2.FC_NengoSelect = DorvoZa.Control.FcDate.eNengoSelect.Normal;
-            this.fcDateCtl2.FC_ShiftKeyDateControl = DorvoZa.Control.FcDate.eKeyDateControl.None;
-            this.fcDateCtl2.FC_ShiftKeyTimeControl = DorvoZa.Control.FcDate.eKeyTimeControl.None;
-            this.fcDateCtl2.FC_SpaceKeyDateControl = DorvoZa.Control.FcDate.eKeyDateControl.Today;
-            this.fcDateCtl2.FC_SpaceKeyTimeControl = DorvoZa.Control.FcDate.eKeyTimeControl.Now;
-            this.fcDateCtl2.FC_TimeZoneSelect = DorvoZa.Control.FcDate.eTimeZoneSelect.None;
+            this.fcDateCtl2.FC_NengoSelect = DorvoZa.Control.FcDate.eNengoSelect.Nomal;
+            this.fcDateCtl2.FC_ShiftKeyDateControl = DorvoZa.Control.FcDate.eKeyDateControl.False;
+            this.fcDateCtl2.FC_ShiftKeyTimeControl = DorvoZa.Control.FcDate.eKeyTimeControl.False;
+            this.fcDateCtl2.FC_SpaceKeyDateControl = DorvoZa.Control.FcDate.eKeyDateControl.DrpoDownCalendar;
+            this.fcDateCtl2.FC_SpaceKeyTimeControl = DorvoZa.Control.FcDate.eKeyTimeControl.False;
+            this.fcDateCtl2.FC_TimeZoneSelect = DorvoZa.Control.FcDate.eTimeZoneSelect.Nomal;
             this.fcDateCtl2.FC_UpDownEnable = true;
             this.fcDateCtl2.ImeMode = System.Windows.Forms.ImeMode.Off;
             this.fcDateCtl2.Location = new System.Drawing.Point(167, 90);

@@ -67,13 +67,13 @@ namespace 販売管理システム２
             // prints dates the same way.
             if (cf.cntl_rec.nkbn == 1)
             {
-                fcDateCtl1.FC_DateFormat = DorvoZa.Control.FcDate.eDateFromat.GGNNYYMMDD;
-                fcDateCtl2.FC_DateFormat = DorvoZa.Control.FcDate.eDateFromat.GGNNYYMM;
+                fcDateCtl1.FC_DateFormat = DorvoZa.Control.FcDate.eDateFromat.JpnDateYMD_Model2;
+                fcDateCtl2.FC_DateFormat = DorvoZa.Control.FcDate.eDateFromat.JpnDateYM_Model2;
             }
             else
             {
-                fcDateCtl1.FC_DateFormat = DorvoZa.Control.FcDate.eDateFromat.YYYYMMDD;
-                fcDateCtl2.FC_DateFormat = DorvoZa.Control.FcDate.eDateFromat.YYYYMM;
+                fcDateCtl1.FC_DateFormat = DorvoZa.Control.FcDate.eDateFromat.DateYMD_Model2;
+                fcDateCtl2.FC_DateFormat = DorvoZa.Control.FcDate.eDateFromat.DateYM_Model2;
             }
 
             DateTime t = DateTime.Today;

@@ -81,9 +81,9 @@ namespace 販売管理システム２ {
 
             // An nkbn of 1 shows the date with the day; any other value shows year and month only.
             if (cf.cntl_rec.nkbn == 1) {        // 年月日表示
-                fcDate1.FC_DateFormat = DorvoZa.Control.FcDate.eDateFromat.YYYYMD;
+                fcDate1.FC_DateFormat = DorvoZa.Control.FcDate.eDateFromat.JpnDateYM_Model2;
             } else {                            // 年月表示
-                fcDate1.FC_DateFormat = DorvoZa.Control.FcDate.eDateFromat.YYYYM;
+                fcDate1.FC_DateFormat = DorvoZa.Control.FcDate.eDateFromat.DateYM_Model2;
             }
 
             // 当月年月をセット
@@ -127,11 +127,11 @@ namespace 販売管理システム２ {
             fcGrid1.SetGrid_DefaultFontName = "MS UI Gothic";
             fcGrid1.SetGrid_DefaultFontSize = 14;
             // スクロールバー設定
-            fcGrid1.SetGrid_ScrollBar = DorvoZa.Control.FcGrid.eScrollBer.NONE;
+            fcGrid1.SetGrid_ScrollBar = DorvoZa.Control.FcGrid.eScrollBer.None;
             // グリッド線色セット
             fcGrid1.SetGrid_LineColor = Color.Black;
             // 指定方法設定
-            fcGrid1.SetGrid_SelectMode = DorvoZa.Control.FcGrid.eSelectMode.NOT;
+            fcGrid1.SetGrid_SelectMode = DorvoZa.Control.FcGrid.eSelectMode.Static;
             // グリッドマージンセット
             fcGrid1.SetGrid_Margin = new Padding(5, 1, 5, 1);
             // グリッド表示
@@ -165,11 +165,11 @@ namespace 販売管理システム２ {
             fcGrid2.SetGrid_DefaultFontName = "MS UI Gothic";
             fcGrid2.SetGrid_DefaultFontSize = 14;
             // スクロールバー設定
-            fcGrid2.SetGrid_ScrollBar = DorvoZa.Control.FcGrid.eScrollBer.BOTH;
+            fcGrid2.SetGrid_ScrollBar = DorvoZa.Control.FcGrid.eScrollBer.XY_Scroll;
             // グリッド線色セット
             fcGrid2.SetGrid_LineColor = Color.Black;
             // 指定方法設定
-            fcGrid2.SetGrid_SelectMode = DorvoZa.Control.FcGrid.eSelectMode.NOT;
+            fcGrid2.SetGrid_SelectMode = DorvoZa.Control.FcGrid.eSelectMode.Static;
             // グリッドマージンセット
             fcGrid2.SetGrid_Margin = new Padding(5, 1, 5, 1);
             // ホイール回転時のページスクロールを行わない
@@ -182,7 +182,7 @@ namespace 販売管理システム２ {
             fcGrid2.SetCell_ForeColor(1, 0, 7, 0, Color.Black);
 
             // Rows 1 to 5000 hold data; row 0 holds the headings.
-            fcGrid2.SetCell_DataStyle(1, 1, 7, 5000, DorvoZa.Control.FcGrid.eDataStyle.TEXT);
+            fcGrid2.SetCell_DataStyle(1, 1, 7, 5000, DorvoZa.Control.FcGrid.eDataStyle.Text);
             fcGrid2.SetCell_TextAlign(1, 1,  1, 5000, System.Windows.Forms.HorizontalAlignment.Left);
             fcGrid2.SetCell_TextAlign(2, 1,  2, 5000, System.Windows.Forms.HorizontalAlignment.Left);
             fcGrid2.SetCell_TextAlign(3, 1,  7, 5000, System.Windows.Forms.HorizontalAlignment.Right);

@@ -249,17 +249,17 @@ namespace 販売管理システム２
 			// fcDateCtl1
 			// 
 			this.fcDateCtl1.FC_CalendarBtn = false;
-			this.fcDateCtl1.FC_DateFormat = DorvoZa.Control.FcDate.eDateFromat.EraYYYYMMDD;
+			this.fcDateCtl1.FC_DateFormat = DorvoZa.Control.FcDate.eDateFromat.JpnDateYMD_Model2;
 			this.fcDateCtl1.FC_DateFormatCustom = "";
 			this.fcDateCtl1.FC_DefaultDate = true;
 			this.fcDateCtl1.FC_EnterMove = false;
 			this.fcDateCtl1.FC_EventBtn = false;
-			this.fcDateCtl1.FC_NengoSelect = DorvoZa.Control.FcDate.eNengoSelect.Auto;
-			this.fcDateCtl1.FC_ShiftKeyDateControl = DorvoZa.Control.FcDate.eKeyDateControl.None;
-			this.fcDateCtl1.FC_ShiftKeyTimeControl = DorvoZa.Control.FcDate.eKeyTimeControl.None;
-			this.fcDateCtl1.FC_SpaceKeyDateControl = DorvoZa.Control.FcDate.eKeyDateControl.Today;
-			this.fcDateCtl1.FC_SpaceKeyTimeControl = DorvoZa.Control.FcDate.eKeyTimeControl.Now;
-			this.fcDateCtl1.FC_TimeZoneSelect = DorvoZa.Control.FcDate.eTimeZoneSelect.None;
+			this.fcDateCtl1.FC_NengoSelect = DorvoZa.Control.FcDate.eNengoSelect.Nomal;
+			this.fcDateCtl1.FC_ShiftKeyDateControl = DorvoZa.Control.FcDate.eKeyDateControl.False;
+			this.fcDateCtl1.FC_ShiftKeyTimeControl = DorvoZa.Control.FcDate.eKeyTimeControl.False;
+			this.fcDateCtl1.FC_SpaceKeyDateControl = DorvoZa.Control.FcDate.eKeyDateControl.DrpoDownCalendar;
+			this.fcDateCtl1.FC_SpaceKeyTimeControl = DorvoZa.Control.FcDate.eKeyTimeControl.False;
+			this.fcDateCtl1.FC_TimeZoneSelect = DorvoZa.Control.FcDate.eTimeZoneSelect.Nomal;
 			this.fcDateCtl1.FC_UpDownEnable = true;
 			this.fcDateCtl1.ImeMode = System.Windows.Forms.ImeMode.Off;
 			this.fcDateCtl1.Location = new System.Drawing.Point(167, 41);
@@ -277,17 +277,17 @@ namespace 販売管理システム２
 			// fcDateCtl2
 			// 
 			this.fcDateCtl2.FC_CalendarBtn = false;
-			this.fcDateCtl2.FC_DateFormat = DorvoZa.Control.FcDate.eDateFromat.EraYYYYMM;
+			this.fcDateCtl2.FC_DateFormat = DorvoZa.Control.FcDate.eDateFromat.JpnDateYM_Model2;
 			this.fcDateCtl2.FC_DateFormatCustom = "";
 			this.fcDateCtl2.FC_DefaultDate = true;
 			this.fcDateCtl2.FC_EnterMove = false;
 			this.fcDateCtl2.FC_EventBtn = false;
-			this.fcDateCtl2.FC_NengoSelect = DorvoZa.Control.FcDate.eNengoSelect.Auto;
-			this.fcDateCtl2.FC_ShiftKeyDateControl = DorvoZa.Control.FcDate.eKeyDateControl.None;
-			this.fcDateCtl2.FC_ShiftKeyTimeControl = DorvoZa.Control.FcDate.eKeyTimeControl.None;
-			this.fcDateCtl2.FC_SpaceKeyDateControl = DorvoZa.Control.FcDate.eKeyDateControl.Today;
-			this.fcDateCtl2.FC_SpaceKeyTimeControl = DorvoZa.Control.FcDate.eKeyTimeControl.Now;
-			this.fcDateCtl2.FC_TimeZoneSelect = DorvoZa.Control.FcDate.eTimeZoneSelect.None;
+			this.fcDateCtl2.FC_NengoSelect = DorvoZa.Control.FcDate.eNengoSelect.Nomal;
+			this.fcDateCtl2.FC_ShiftKeyDateControl = DorvoZa.Control.FcDate.eKeyDateControl.False;
+			this.fcDateCtl2.FC_ShiftKeyTimeControl = DorvoZa.Control.FcDate.eKeyTimeControl.False;
+			this.fcDateCtl2.FC_SpaceKeyDateControl = DorvoZa.Control.FcDate.eKeyDateControl.DrpoDownCalendar;
+			this.fcDateCtl2.FC_SpaceKeyTimeControl = DorvoZa.Control.FcDate.eKeyTimeControl.False;
+			this.fcDateCtl2.FC_TimeZoneSelect = DorvoZa.Control.FcDate.eTimeZoneSelect.Nomal;
 			this.fcDateCtl2.FC_UpDownEnable = true;
 			this.fcDateCtl2.ImeMode = System.Windows.Forms.ImeMode.Off;
 			this.fcDateCtl2.Location = new System.Drawing.Point(167, 142);
@@ -371,13 +371,13 @@ namespace 販売管理システム２
 
 			if (cf.cntl_rec.nkbn == 1)
 			{
-				fcDateCtl1.FC_DateFormat = DorvoZa.Control.FcDate.eDateFromat.EraYYYYMMDD;
-				fcDateCtl2.FC_DateFormat = DorvoZa.Control.FcDate.eDateFromat.EraYYYYMM;
+				fcDateCtl1.FC_DateFormat = DorvoZa.Control.FcDate.eDateFromat.JpnDateYMD_Model2;
+				fcDateCtl2.FC_DateFormat = DorvoZa.Control.FcDate.eDateFromat.JpnDateYM_Model2;
 			}
 			else
 			{
-				fcDateCtl1.FC_DateFormat = DorvoZa.Control.FcDate.eDateFromat.YYYYMMDD;
-				fcDateCtl2.FC_DateFormat = DorvoZa.Control.FcDate.eDateFromat.YYYYMM;
+				fcDateCtl1.FC_DateFormat = DorvoZa.Control.FcDate.eDateFromat.DateYMD_Model2;
+				fcDateCtl2.FC_DateFormat = DorvoZa.Control.FcDate.eDateFromat.DateYM_Model2;
 			}
 
 			button5.BackColor = System.Drawing.Color.Aquamarine;

@@ -153,7 +153,7 @@ namespace 販売管理システム２
             // fcDateCtl2
             // 
             this.fcDateCtl2.FC_CalendarBtn = false;
-            this.fcDateCtl2.FC_DateFormat = DorvoZa.Control.FcDate.eDateFromat.WarekiYYYYNenMM;
+            this.fcDateCtl2.FC_DateFormat = DorvoZa.Control.FcDate.eDateFromat.JpnDateYM_Model2;
             this.fcDateCtl2.FC_DateFormatCustom = "";
             this.fcDateCtl2.FC_DefaultDate = true;
             this.fcDateCtl2.FC_EnterMove = false;
@@ -161,8 +161,8 @@ namespace 販売管理システム２
             this.fcDateCtl2.FC_NengoSelect = default(DorvoZa.Control.FcDate.eNengoSelect);
             this.fcDateCtl2.FC_ShiftKeyDateControl = default(DorvoZa.Control.FcDate.eKeyDateControl);
             this.fcDateCtl2.FC_ShiftKeyTimeControl = default(DorvoZa.Control.FcDate.eKeyTimeControl);
-            this.fcDateCtl2.FC_SpaceKeyDateControl = DorvoZa.Control.FcDate.eKeyDateControl.Today;
-            this.fcDateCtl2.FC_SpaceKeyTimeControl = DorvoZa.Control.FcDate.eKeyTimeControl.Now;
+            this.fcDateCtl2.FC_SpaceKeyDateControl = DorvoZa.Control.FcDate.eKeyDateControl.DrpoDownCalendar;
+            this.fcDateCtl2.FC_SpaceKeyTimeControl = DorvoZa.Control.FcDate.eKeyTimeControl.False;
             this.fcDateCtl2.FC_TimeZoneSelect = default(DorvoZa.Control.FcDate.eTimeZoneSelect);
             this.fcDateCtl2.FC_UpDownEnable = true;
             this.fcDateCtl2.ImeMode = System.Windows.Forms.ImeMode.Off;

@@ -120,11 +120,11 @@ namespace 販売管理システム２
             //------------------------
             if (cf.cntl_rec.nkbn == 1)
             {
-                fcDateCtl2.FC_DateFormat = DorvoZa.Control.FcDate.eDateFromat.WarekiYYYYNenMM;
+                fcDateCtl2.FC_DateFormat = DorvoZa.Control.FcDate.eDateFromat.JpnDateYM_Model2;
             }
             else
             {
-                fcDateCtl2.FC_DateFormat = DorvoZa.Control.FcDate.eDateFromat.YYYYNenMM;
+                fcDateCtl2.FC_DateFormat = DorvoZa.Control.FcDate.eDateFromat.DateYM_Model2;
             }
 
             // sy_nen comes from the caller. yomi reads the date back from this control and drops
@@ -211,11 +211,11 @@ namespace 販売管理システム２
             //      既定のセルの表示フォントサイズ
             fcGrid1.SetGrid_DefaultFontSize = 14;
             //      スクロールバーの表示状態
-            fcGrid1.SetGrid_ScrollBar = DorvoZa.Control.FcGrid.eScrollBer.Both;
+            fcGrid1.SetGrid_ScrollBar = DorvoZa.Control.FcGrid.eScrollBer.XY_Scroll;
             //      セルの枠線の色
             fcGrid1.SetGrid_LineColor = System.Drawing.Color.Black;
             //      選択の形式
-            fcGrid1.SetGrid_SelectMode = DorvoZa.Control.FcGrid.eSelectMode.Cell;
+            fcGrid1.SetGrid_SelectMode = DorvoZa.Control.FcGrid.eSelectMode.Select;
             //      グリッドのセル内の上下左右の余白
             fcGrid1.SetGrid_Margin = new Padding(5, 1, 5, 1);
             //      グリッドの作成
@@ -263,11 +263,11 @@ namespace 販売管理システム２
             //      既定のセルの表示フォントサイズ
             fcGrid2.SetGrid_DefaultFontSize = 12;
             //      スクロールバーの表示状態
-            fcGrid2.SetGrid_ScrollBar = DorvoZa.Control.FcGrid.eScrollBer.Vertical;
+            fcGrid2.SetGrid_ScrollBar = DorvoZa.Control.FcGrid.eScrollBer.Y_Scroll;
             //      セルの枠線の色
             fcGrid2.SetGrid_LineColor = System.Drawing.Color.Black;
             //      選択の形式
-            fcGrid2.SetGrid_SelectMode = DorvoZa.Control.FcGrid.eSelectMode.Cell;
+            fcGrid2.SetGrid_SelectMode = DorvoZa.Control.FcGrid.eSelectMode.Select;
             //      グリッドのセル内の上下左右の余白
             fcGrid2.SetGrid_Margin = new Padding(5, 1, 5, 1);
             //      グリッドのマウスホイールでのページスクロールの設定
@@ -280,7 +280,7 @@ namespace 販売管理システム２
             fcGrid2.SetCell_BackColor(1, 0, 16, 0, System.Drawing.Color.Honeydew);
             fcGrid2.SetCell_ForeColor(1, 0, 16, 0, System.Drawing.Color.Black);
             //      データの形式と配置
-            fcGrid2.SetCell_DataStyle(1, 1, 16, 10000, DorvoZa.Control.FcGrid.eDataStyle.Numeric);
+            fcGrid2.SetCell_DataStyle(1, 1, 16, 10000, DorvoZa.Control.FcGrid.eDataStyle.Number);
             //      データの配置
             fcGrid2.SetCell_TextAlign(1, 1, 1, 10000, System.Windows.Forms.HorizontalAlignment.Right);
             fcGrid2.SetCell_TextAlign(2, 1, 2, 10000, System.Windows.Forms.HorizontalAlignment.Center);

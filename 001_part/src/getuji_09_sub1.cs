@@ -1,4 +1,3 @@
-using BtLib;
 using DorvoZa;
 using System;
 using System.Drawing;
@@ -171,7 +170,7 @@ namespace 販売管理システム２
             fcGrid1.SetGrid_DefaultFontSize = 14;
             fcGrid1.SetGrid_ScrollBar = DorvoZa.Control.FcGrid.eScrollBer.None;
             fcGrid1.SetGrid_LineColor = Color.Black;
-            fcGrid1.SetGrid_SelectMode = DorvoZa.Control.FcGrid.eSelectMode.Free;
+            fcGrid1.SetGrid_SelectMode = DorvoZa.Control.FcGrid.eSelectMode.Static;
             fcGrid1.SetGrid_Margin = new Padding(5, 1, 5, 1);
             fcGrid1.GridMake();
             // タイトルセル設定
@@ -183,8 +182,8 @@ namespace 販売管理システム２
             fcGrid1.SetCell_ForeColor(0, 1, 0, 1, Color.Black);
             fcGrid1.SetCell_TextAlign(1, 1, 7, 1, HorizontalAlignment.Right);
             //列罫線設定
-            fcGrid1.SetCell_LineColor(1, 0, 4, 1, DorvoZa.Control.FcGrid.eCellDirection.All, Color.Blue);
-            fcGrid1.SetCell_LineColor(5, 0, 7, 1, DorvoZa.Control.FcGrid.eCellDirection.All, Color.DarkOrange);
+            fcGrid1.SetCell_LineColor(1, 0, 4, 1, DorvoZa.Control.FcGrid.eCellDirection.Box, Color.Blue);
+            fcGrid1.SetCell_LineColor(5, 0, 7, 1, DorvoZa.Control.FcGrid.eCellDirection.Box, Color.DarkOrange);
             //行ラベル
             fcGrid1.SetCell_ValueString(0, 1, "合　計");
             //列ラベル
@@ -219,9 +218,9 @@ namespace 販売管理システム２
             fcGrid2.SetGrid_YHeight = "1,1,1";
             fcGrid2.SetGrid_DefaultFontName = "MS UI Gothic";
             fcGrid2.SetGrid_DefaultFontSize = 10;
-            fcGrid2.SetGrid_ScrollBar = DorvoZa.Control.FcGrid.eScrollBer.Both;
+            fcGrid2.SetGrid_ScrollBar = DorvoZa.Control.FcGrid.eScrollBer.XY_Scroll;
             fcGrid2.SetGrid_LineColor = Color.Black;
-            fcGrid2.SetGrid_SelectMode = DorvoZa.Control.FcGrid.eSelectMode.Free;
+            fcGrid2.SetGrid_SelectMode = DorvoZa.Control.FcGrid.eSelectMode.Select;
             fcGrid2.SetGrid_Margin = new Padding(5, 1, 5, 1);
             fcGrid2.SetGrid_MouseWheelPageScroll = false;
             fcGrid2.GridMake();
@@ -229,16 +228,16 @@ namespace 販売管理システム２
             fcGrid2.SetCell_TextAlign(1, 0, 11, 0, HorizontalAlignment.Center);
             fcGrid2.SetCell_BackColor(1, 0, 11, 0, Color.Honeydew);
             fcGrid2.SetCell_ForeColor(1, 0, 11, 0, Color.Black);
-            fcGrid2.SetCell_DataStyle(1, 1, 4, 10000, DorvoZa.Control.FcGrid.eDataStyle.daikuu);
-            fcGrid2.SetCell_DataStyle(5, 1, 11, 10000, DorvoZa.Control.FcGrid.eDataStyle.kingaku);
+            fcGrid2.SetCell_DataStyle(1, 1, 4, 10000, DorvoZa.Control.FcGrid.eDataStyle.Text);
+            fcGrid2.SetCell_DataStyle(5, 1, 11, 10000, DorvoZa.Control.FcGrid.eDataStyle.Number);
             fcGrid2.SetCell_TextAlign(1, 1, 1, 10000, HorizontalAlignment.Right);
             fcGrid2.SetCell_TextAlign(2, 1, 2, 10000, HorizontalAlignment.Left);
             fcGrid2.SetCell_TextAlign(3, 1, 4, 10000, HorizontalAlignment.Center);
             fcGrid2.SetCell_CustomFormat(5, 1, 11, 10000, "####,###,###");
             fcGrid2.SetCell_ZeroDispFlg(5, 1, 11, 10000, false);
             //列罫線設定
-            fcGrid2.SetCell_LineColor(5, 0, 8, 10000, DorvoZa.Control.FcGrid.eCellDirection.All, Color.Blue);
-            fcGrid2.SetCell_LineColor(9, 0, 11, 10000, DorvoZa.Control.FcGrid.eCellDirection.All, Color.DarkOrange);
+            fcGrid2.SetCell_LineColor(5, 0, 8, 10000, DorvoZa.Control.FcGrid.eCellDirection.Box, Color.Blue);
+            fcGrid2.SetCell_LineColor(9, 0, 11, 10000, DorvoZa.Control.FcGrid.eCellDirection.Box, Color.DarkOrange);
             //列ラベル
             if (sy_kbn == 1)
             {

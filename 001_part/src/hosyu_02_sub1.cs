@@ -389,7 +389,7 @@ namespace 販売管理システム２
 			// 
 			// fcText10
 			// 
-			this.fcText10.LinePosition = DorvoZa.Control.FcText.eLinePosition.eLineForward;
+			this.fcText10.LinePosition = DorvoZa.Control.FcText.eLinePosition.Bottom;
 			this.fcText10.Location = new System.Drawing.Point(69, 337);
 			this.fcText10.Margin = new System.Windows.Forms.Padding(3, 4, 3, 4);
 			this.fcText10.MaxLength = 50;
@@ -465,7 +465,7 @@ namespace 販売管理システム２
 			// 
 			// fcText9
 			// 
-			this.fcText9.LinePosition = DorvoZa.Control.FcText.eLinePosition.eLineForward;
+			this.fcText9.LinePosition = DorvoZa.Control.FcText.eLinePosition.Bottom;
 			this.fcText9.Location = new System.Drawing.Point(69, 132);
 			this.fcText9.Margin = new System.Windows.Forms.Padding(3, 4, 3, 4);
 			this.fcText9.MaxLength = 50;
@@ -944,7 +944,7 @@ namespace 販売管理システム２
 			// 
 			// fcText8
 			// 
-			this.fcText8.LinePosition = DorvoZa.Control.FcText.eLinePosition.eLineForward;
+			this.fcText8.LinePosition = DorvoZa.Control.FcText.eLinePosition.Bottom;
 			this.fcText8.Location = new System.Drawing.Point(69, 302);
 			this.fcText8.Margin = new System.Windows.Forms.Padding(3, 4, 3, 4);
 			this.fcText8.MaxLength = 50;
@@ -968,7 +968,7 @@ namespace 販売管理システム２
 			// 
 			// fcText7
 			// 
-			this.fcText7.LinePosition = DorvoZa.Control.FcText.eLinePosition.eLineForward;
+			this.fcText7.LinePosition = DorvoZa.Control.FcText.eLinePosition.Bottom;
 			this.fcText7.Location = new System.Drawing.Point(69, 267);
 			this.fcText7.Margin = new System.Windows.Forms.Padding(3, 4, 3, 4);
 			this.fcText7.MaxLength = 50;
@@ -992,7 +992,7 @@ namespace 販売管理システム２
 			// 
 			// fcText6
 			// 
-			this.fcText6.LinePosition = DorvoZa.Control.FcText.eLinePosition.eLineForward;
+			this.fcText6.LinePosition = DorvoZa.Control.FcText.eLinePosition.Bottom;
 			this.fcText6.Location = new System.Drawing.Point(69, 233);
 			this.fcText6.Margin = new System.Windows.Forms.Padding(3, 4, 3, 4);
 			this.fcText6.MaxLength = 50;
@@ -1016,7 +1016,7 @@ namespace 販売管理システム２
 			// 
 			// fcText5
 			// 
-			this.fcText5.LinePosition = DorvoZa.Control.FcText.eLinePosition.eLineForward;
+			this.fcText5.LinePosition = DorvoZa.Control.FcText.eLinePosition.Bottom;
 			this.fcText5.Location = new System.Drawing.Point(69, 198);
 			this.fcText5.Margin = new System.Windows.Forms.Padding(3, 4, 3, 4);
 			this.fcText5.MaxLength = 50;
@@ -1027,7 +1027,7 @@ namespace 販売管理システム２
 			// 
 			// fcText3
 			// 
-			this.fcText3.LinePosition = DorvoZa.Control.FcText.eLinePosition.eLineForward;
+			this.fcText3.LinePosition = DorvoZa.Control.FcText.eLinePosition.Bottom;
 			this.fcText3.Location = new System.Drawing.Point(69, 164);
 			this.fcText3.Margin = new System.Windows.Forms.Padding(3, 4, 3, 4);
 			this.fcText3.MaxLength = 50;
@@ -1038,7 +1038,7 @@ namespace 販売管理システム２
 			// 
 			// fcText2
 			// 
-			this.fcText2.LinePosition = DorvoZa.Control.FcText.eLinePosition.eLineForward;
+			this.fcText2.LinePosition = DorvoZa.Control.FcText.eLinePosition.Bottom;
 			this.fcText2.Location = new System.Drawing.Point(69, 97);
 			this.fcText2.Margin = new System.Windows.Forms.Padding(3, 4, 3, 4);
 			this.fcText2.MaxLength = 50;
@@ -1062,7 +1062,7 @@ namespace 販売管理システム２
 			// 
 			// fcText1
 			// 
-			this.fcText1.LinePosition = DorvoZa.Control.FcText.eLinePosition.eLineForward;
+			this.fcText1.LinePosition = DorvoZa.Control.FcText.eLinePosition.Bottom;
 			this.fcText1.Location = new System.Drawing.Point(69, 63);
 			this.fcText1.Margin = new System.Windows.Forms.Padding(3, 4, 3, 4);
 			this.fcText1.MaxLength = 50;
@@ -1086,7 +1086,7 @@ namespace 販売管理システム２
 			// 
 			// fcText4
 			// 
-			this.fcText4.LinePosition = DorvoZa.Control.FcText.eLinePosition.eLineForward;
+			this.fcText4.LinePosition = DorvoZa.Control.FcText.eLinePosition.Bottom;
 			this.fcText4.Location = new System.Drawing.Point(157, 164);
 			this.fcText4.Margin = new System.Windows.Forms.Padding(3, 4, 3, 4);
 			this.fcText4.MaxLength = 50;
@@ -1311,9 +1311,9 @@ namespace 販売管理システム２
 			this.fcNumber1.FC_CalcBtn = false;
 			this.fcNumber1.FC_EnterMove = true;
 			this.fcNumber1.FC_EventBtn = false;
-			this.fcNumber1.FC_MinusColor = DorvoZa.Control.FcNumber.eMinusColor.eRed_Revers;
-			this.fcNumber1.FC_MinusSymbol = DorvoZa.Control.FcNumber.eMinusSymbol.eMaeMark;
-			this.fcNumber1.FC_MoneyDisp = DorvoZa.Control.FcNumber.eMoneyDisp.ePlusMoney;
+			this.fcNumber1.FC_MinusColor = DorvoZa.Control.FcNumber.eMinusColor.Color_Red;
+			this.fcNumber1.FC_MinusSymbol = DorvoZa.Control.FcNumber.eMinusSymbol.Symbol_minus;
+			this.fcNumber1.FC_MoneyDisp = DorvoZa.Control.FcNumber.eMoneyDisp.None;
 			this.fcNumber1.FC_NullInfoDisp = false;
 			this.fcNumber1.FC_NullInfoText = "入力してください。";
 			this.fcNumber1.FC_NumericFormat = "#####0.0";
@@ -1340,9 +1340,9 @@ namespace 販売管理システム２
 			this.fcNumber2.FC_CalcBtn = false;
 			this.fcNumber2.FC_EnterMove = true;
 			this.fcNumber2.FC_EventBtn = false;
-			this.fcNumber2.FC_MinusColor = DorvoZa.Control.FcNumber.eMinusColor.eRed_Revers;
-			this.fcNumber2.FC_MinusSymbol = DorvoZa.Control.FcNumber.eMinusSymbol.eMaeMark;
-			this.fcNumber2.FC_MoneyDisp = DorvoZa.Control.FcNumber.eMoneyDisp.ePlusMoney;
+			this.fcNumber2.FC_MinusColor = DorvoZa.Control.FcNumber.eMinusColor.Color_Red;
+			this.fcNumber2.FC_MinusSymbol = DorvoZa.Control.FcNumber.eMinusSymbol.Symbol_minus;
+			this.fcNumber2.FC_MoneyDisp = DorvoZa.Control.FcNumber.eMoneyDisp.None;
 			this.fcNumber2.FC_NullInfoDisp = false;
 			this.fcNumber2.FC_NullInfoText = "入力してください。";
 			this.fcNumber2.FC_NumericFormat = "#####0.0";
@@ -1473,9 +1473,9 @@ namespace 販売管理システム２
 			this.fcNumber3.FC_CalcBtn = false;
 			this.fcNumber3.FC_EnterMove = true;
 			this.fcNumber3.FC_EventBtn = false;
-			this.fcNumber3.FC_MinusColor = DorvoZa.Control.FcNumber.eMinusColor.eRed_Revers;
-			this.fcNumber3.FC_MinusSymbol = DorvoZa.Control.FcNumber.eMinusSymbol.eMaeMark;
-			this.fcNumber3.FC_MoneyDisp = DorvoZa.Control.FcNumber.eMoneyDisp.ePlusMoney;
+			this.fcNumber3.FC_MinusColor = DorvoZa.Control.FcNumber.eMinusColor.Color_Red;
+			this.fcNumber3.FC_MinusSymbol = DorvoZa.Control.FcNumber.eMinusSymbol.Symbol_minus;
+			this.fcNumber3.FC_MoneyDisp = DorvoZa.Control.FcNumber.eMoneyDisp.None;
 			this.fcNumber3.FC_NullInfoDisp = false;
 			this.fcNumber3.FC_NullInfoText = "入力してください。";
 			this.fcNumber3.FC_NumericFormat = "#####0.0";
@@ -1502,9 +1502,9 @@ namespace 販売管理システム２
 			this.fcNumber4.FC_CalcBtn = false;
 			this.fcNumber4.FC_EnterMove = true;
 			this.fcNumber4.FC_EventBtn = false;
-			this.fcNumber4.FC_MinusColor = DorvoZa.Control.FcNumber.eMinusColor.eRed_Revers;
-			this.fcNumber4.FC_MinusSymbol = DorvoZa.Control.FcNumber.eMinusSymbol.eMaeMark;
-			this.fcNumber4.FC_MoneyDisp = DorvoZa.Control.FcNumber.eMoneyDisp.ePlusMoney;
+			this.fcNumber4.FC_MinusColor = DorvoZa.Control.FcNumber.eMinusColor.Color_Red;
+			this.fcNumber4.FC_MinusSymbol = DorvoZa.Control.FcNumber.eMinusSymbol.Symbol_minus;
+			this.fcNumber4.FC_MoneyDisp = DorvoZa.Control.FcNumber.eMoneyDisp.None;
 			this.fcNumber4.FC_NullInfoDisp = false;
 			this.fcNumber4.FC_NullInfoText = "入力してください。";
 			this.fcNumber4.FC_NumericFormat = "#####0.0";

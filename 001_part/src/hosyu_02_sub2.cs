@@ -2781,7 +2781,7 @@ namespace 販売管理システム２
 			// 
 			// fcText11
 			// 
-			this.fcText11.LinePosition = DorvoZa.Control.FcText.eLinePosition.Left;
+			this.fcText11.LinePosition = DorvoZa.Control.FcText.eLinePosition.Bottom;
 			this.fcText11.Location = new System.Drawing.Point(69, 131);
 			this.fcText11.Margin = new System.Windows.Forms.Padding(3, 4, 3, 4);
 			this.fcText11.MaxLength = 50;
@@ -3081,7 +3081,7 @@ namespace 販売管理システム２
 			// 
 			// fcText9
 			// 
-			this.fcText9.LinePosition = DorvoZa.Control.FcText.eLinePosition.Left;
+			this.fcText9.LinePosition = DorvoZa.Control.FcText.eLinePosition.Bottom;
 			this.fcText9.Location = new System.Drawing.Point(69, 338);
 			this.fcText9.Margin = new System.Windows.Forms.Padding(3, 4, 3, 4);
 			this.fcText9.MaxLength = 50;
@@ -3105,7 +3105,7 @@ namespace 販売管理システム２
 			// 
 			// fcText10
 			// 
-			this.fcText10.LinePosition = DorvoZa.Control.FcText.eLinePosition.Left;
+			this.fcText10.LinePosition = DorvoZa.Control.FcText.eLinePosition.Bottom;
 			this.fcText10.Location = new System.Drawing.Point(69, 372);
 			this.fcText10.Margin = new System.Windows.Forms.Padding(3, 4, 3, 4);
 			this.fcText10.MaxLength = 50;
@@ -3399,7 +3399,7 @@ namespace 販売管理システム２
 			// 
 			// fcText8
 			// 
-			this.fcText8.LinePosition = DorvoZa.Control.FcText.eLinePosition.Left;
+			this.fcText8.LinePosition = DorvoZa.Control.FcText.eLinePosition.Bottom;
 			this.fcText8.Location = new System.Drawing.Point(69, 304);
 			this.fcText8.Margin = new System.Windows.Forms.Padding(3, 4, 3, 4);
 			this.fcText8.MaxLength = 50;
@@ -3423,7 +3423,7 @@ namespace 販売管理システム２
 			// 
 			// fcText7
 			// 
-			this.fcText7.LinePosition = DorvoZa.Control.FcText.eLinePosition.Left;
+			this.fcText7.LinePosition = DorvoZa.Control.FcText.eLinePosition.Bottom;
 			this.fcText7.Location = new System.Drawing.Point(69, 269);
 			this.fcText7.Margin = new System.Windows.Forms.Padding(3, 4, 3, 4);
 			this.fcText7.MaxLength = 50;
@@ -3447,7 +3447,7 @@ namespace 販売管理システム２
 			// 
 			// fcText6
 			// 
-			this.fcText6.LinePosition = DorvoZa.Control.FcText.eLinePosition.Left;
+			this.fcText6.LinePosition = DorvoZa.Control.FcText.eLinePosition.Bottom;
 			this.fcText6.Location = new System.Drawing.Point(69, 235);
 			this.fcText6.Margin = new System.Windows.Forms.Padding(3, 4, 3, 4);
 			this.fcText6.MaxLength = 50;
@@ -3471,7 +3471,7 @@ namespace 販売管理システム２
 			// 
 			// fcText5
 			// 
-			this.fcText5.LinePosition = DorvoZa.Control.FcText.eLinePosition.Left;
+			this.fcText5.LinePosition = DorvoZa.Control.FcText.eLinePosition.Bottom;
 			this.fcText5.Location = new System.Drawing.Point(69, 200);
 			this.fcText5.Margin = new System.Windows.Forms.Padding(3, 4, 3, 4);
 			this.fcText5.MaxLength = 50;
@@ -3482,7 +3482,7 @@ namespace 販売管理システム２
 			// 
 			// fcText3
 			// 
-			this.fcText3.LinePosition = DorvoZa.Control.FcText.eLinePosition.Left;
+			this.fcText3.LinePosition = DorvoZa.Control.FcText.eLinePosition.Bottom;
 			this.fcText3.Location = new System.Drawing.Point(69, 166);
 			this.fcText3.Margin = new System.Windows.Forms.Padding(3, 4, 3, 4);
 			this.fcText3.MaxLength = 50;
@@ -3493,7 +3493,7 @@ namespace 販売管理システム２
 			// 
 			// fcText2
 			// 
-			this.fcText2.LinePosition = DorvoZa.Control.FcText.eLinePosition.Left;
+			this.fcText2.LinePosition = DorvoZa.Control.FcText.eLinePosition.Bottom;
 			this.fcText2.Location = new System.Drawing.Point(69, 97);
 			this.fcText2.Margin = new System.Windows.Forms.Padding(3, 4, 3, 4);
 			this.fcText2.MaxLength = 50;
@@ -3517,7 +3517,7 @@ namespace 販売管理システム２
 			// 
 			// fcText1
 			// 
-			this.fcText1.LinePosition = DorvoZa.Control.FcText.eLinePosition.Left;
+			this.fcText1.LinePosition = DorvoZa.Control.FcText.eLinePosition.Bottom;
 			this.fcText1.Location = new System.Drawing.Point(69, 63);
 			this.fcText1.Margin = new System.Windows.Forms.Padding(3, 4, 3, 4);
 			this.fcText1.MaxLength = 50;
@@ -3541,7 +3541,7 @@ namespace 販売管理システム２
 			// 
 			// fcText4
 			// 
-			this.fcText4.LinePosition = DorvoZa.Control.FcText.eLinePosition.Left;
+			this.fcText4.LinePosition = DorvoZa.Control.FcText.eLinePosition.Bottom;
 			this.fcText4.Location = new System.Drawing.Point(157, 166);
 			this.fcText4.Margin = new System.Windows.Forms.Padding(3, 4, 3, 4);
 			this.fcText4.MaxLength = 50;
@@ -3674,9 +3674,9 @@ namespace 販売管理システム２
 			this.fcNumber2.FC_CalcBtn = false;
 			this.fcNumber2.FC_EnterMove = true;
 			this.fcNumber2.FC_EventBtn = false;
-			this.fcNumber2.FC_MinusColor = DorvoZa.Control.FcNumber.eMinusColor.RED;
-			this.fcNumber2.FC_MinusSymbol = DorvoZa.Control.FcNumber.eMinusSymbol.UNDEF;
-			this.fcNumber2.FC_MoneyDisp = DorvoZa.Control.FcNumber.eMoneyDisp.MONEY;
+			this.fcNumber2.FC_MinusColor = DorvoZa.Control.FcNumber.eMinusColor.Color_Red;
+			this.fcNumber2.FC_MinusSymbol = DorvoZa.Control.FcNumber.eMinusSymbol.Symbol_minus;
+			this.fcNumber2.FC_MoneyDisp = DorvoZa.Control.FcNumber.eMoneyDisp.None;
 			this.fcNumber2.FC_NullInfoDisp = false;
 			this.fcNumber2.FC_NullInfoText = "入力してください。";
 			this.fcNumber2.FC_NumericFormat = "#####0.0";
@@ -3699,9 +3699,9 @@ namespace 販売管理システム２
 			this.fcNumber1.FC_CalcBtn = false;
 			this.fcNumber1.FC_EnterMove = true;
 			this.fcNumber1.FC_EventBtn = false;
-			this.fcNumber1.FC_MinusColor = DorvoZa.Control.FcNumber.eMinusColor.RED;
-			this.fcNumber1.FC_MinusSymbol = DorvoZa.Control.FcNumber.eMinusSymbol.UNDEF;
-			this.fcNumber1.FC_MoneyDisp = DorvoZa.Control.FcNumber.eMoneyDisp.MONEY;
+			this.fcNumber1.FC_MinusColor = DorvoZa.Control.FcNumber.eMinusColor.Color_Red;
+			this.fcNumber1.FC_MinusSymbol = DorvoZa.Control.FcNumber.eMinusSymbol.Symbol_minus;
+			this.fcNumber1.FC_MoneyDisp = DorvoZa.Control.FcNumber.eMoneyDisp.None;
 			this.fcNumber1.FC_NullInfoDisp = false;
 			this.fcNumber1.FC_NullInfoText = "入力してください。";
 			this.fcNumber1.FC_NumericFormat = "#####0.0";
@@ -3789,9 +3789,9 @@ namespace 販売管理システム２
 			this.fcNumber3.FC_CalcBtn = false;
 			this.fcNumber3.FC_EnterMove = true;
 			this.fcNumber3.FC_EventBtn = false;
-			this.fcNumber3.FC_MinusColor = DorvoZa.Control.FcNumber.eMinusColor.RED;
-			this.fcNumber3.FC_MinusSymbol = DorvoZa.Control.FcNumber.eMinusSymbol.UNDEF;
-			this.fcNumber3.FC_MoneyDisp = DorvoZa.Control.FcNumber.eMoneyDisp.MONEY;
+			this.fcNumber3.FC_MinusColor = DorvoZa.Control.FcNumber.eMinusColor.Color_Red;
+			this.fcNumber3.FC_MinusSymbol = DorvoZa.Control.FcNumber.eMinusSymbol.Symbol_minus;
+			this.fcNumber3.FC_MoneyDisp = DorvoZa.Control.FcNumber.eMoneyDisp.None;
 			this.fcNumber3.FC_NullInfoDisp = false;
 			this.fcNumber3.FC_NullInfoText = "入力してください。";
 			this.fcNumber3.FC_NumericFormat = "#####0.0";
@@ -3814,9 +3814,9 @@ namespace 販売管理システム２
 			this.fcNumber4.FC_CalcBtn = false;
 			this.fcNumber4.FC_EnterMove = true;
 			this.fcNumber4.FC_EventBtn = false;
-			this.fcNumber4.FC_MinusColor = DorvoZa.Control.FcNumber.eMinusColor.RED;
-			this.fcNumber4.FC_MinusSymbol = DorvoZa.Control.FcNumber.eMinusSymbol.UNDEF;
-			this.fcNumber4.FC_MoneyDisp = DorvoZa.Control.FcNumber.eMoneyDisp.MONEY;
+			this.fcNumber4.FC_MinusColor = DorvoZa.Control.FcNumber.eMinusColor.Color_Red;
+			this.fcNumber4.FC_MinusSymbol = DorvoZa.Control.FcNumber.eMinusSymbol.Symbol_minus;
+			this.fcNumber4.FC_MoneyDisp = DorvoZa.Control.FcNumber.eMoneyDisp.None;
 			this.fcNumber4.FC_NullInfoDisp = false;
 			this.fcNumber4.FC_NullInfoText = "入力してください。";
 			this.fcNumber4.FC_NumericFormat = "#####0.0";
@@ -3904,9 +3904,9 @@ namespace 販売管理システム２
 			this.fcNumber5.FC_CalcBtn = false;
 			this.fcNumber5.FC_EnterMove = true;
 			this.fcNumber5.FC_EventBtn = false;
-			this.fcNumber5.FC_MinusColor = DorvoZa.Control.FcNumber.eMinusColor.RED;
-			this.fcNumber5.FC_MinusSymbol = DorvoZa.Control.FcNumber.eMinusSymbol.UNDEF;
-			this.fcNumber5.FC_MoneyDisp = DorvoZa.Control.FcNumber.eMoneyDisp.MONEY;
+			this.fcNumber5.FC_MinusColor = DorvoZa.Control.FcNumber.eMinusColor.Color_Red;
+			this.fcNumber5.FC_MinusSymbol = DorvoZa.Control.FcNumber.eMinusSymbol.Symbol_minus;
+			this.fcNumber5.FC_MoneyDisp = DorvoZa.Control.FcNumber.eMoneyDisp.None;
 			this.fcNumber5.FC_NullInfoDisp = false;
 			this.fcNumber5.FC_NullInfoText = "入力してください。";
 			this.fcNumber5.FC_NumericFormat = "#####0.0";
@@ -3929,9 +3929,9 @@ namespace 販売管理システム２
 			this.fcNumber6.FC_CalcBtn = false;
 			this.fcNumber6.FC_EnterMove = true;
 			this.fcNumber6.FC_EventBtn = false;
-			this.fcNumber6.FC_MinusColor = DorvoZa.Control.FcNumber.eMinusColor.RED;
-			this.fcNumber6.FC_MinusSymbol = DorvoZa.Control.FcNumber.eMinusSymbol.UNDEF;
-			this.fcNumber6.FC_MoneyDisp = DorvoZa.Control.FcNumber.eMoneyDisp.MONEY;
+			this.fcNumber6.FC_MinusColor = DorvoZa.Control.FcNumber.eMinusColor.Color_Red;
+			this.fcNumber6.FC_MinusSymbol = DorvoZa.Control.FcNumber.eMinusSymbol.Symbol_minus;
+			this.fcNumber6.FC_MoneyDisp = DorvoZa.Control.FcNumber.eMoneyDisp.None;
 			this.fcNumber6.FC_NullInfoDisp = false;
 			this.fcNumber6.FC_NullInfoText = "入力してください。";
 			this.fcNumber6.FC_NumericFormat = "#####0.0";
@@ -4019,9 +4019,9 @@ namespace 販売管理システム２
 			this.fcNumber7.FC_CalcBtn = false;
 			this.fcNumber7.FC_EnterMove = true;
 			this.fcNumber7.FC_EventBtn = false;
-			this.fcNumber7.FC_MinusColor = DorvoZa.Control.FcNumber.eMinusColor.RED;
-			this.fcNumber7.FC_MinusSymbol = DorvoZa.Control.FcNumber.eMinusSymbol.UNDEF;
-			this.fcNumber7.FC_MoneyDisp = DorvoZa.Control.FcNumber.eMoneyDisp.MONEY;
+			this.fcNumber7.FC_MinusColor = DorvoZa.Control.FcNumber.eMinusColor.Color_Red;
+			this.fcNumber7.FC_MinusSymbol = DorvoZa.Control.FcNumber.eMinusSymbol.Symbol_minus;
+			this.fcNumber7.FC_MoneyDisp = DorvoZa.Control.FcNumber.eMoneyDisp.None;
 			this.fcNumber7.FC_NullInfoDisp = false;
 			this.fcNumber7.FC_NullInfoText = "入力してください。";
 			this.fcNumber7.FC_NumericFormat = "#####0.0";
@@ -4044,9 +4044,9 @@ namespace 販売管理システム２
 			this.fcNumber8.FC_CalcBtn = false;
 			this.fcNumber8.FC_EnterMove = true;
 			this.fcNumber8.FC_EventBtn = false;
-			this.fcNumber8.FC_MinusColor = DorvoZa.Control.FcNumber.eMinusColor.RED;
-			this.fcNumber8.FC_MinusSymbol = DorvoZa.Control.FcNumber.eMinusSymbol.UNDEF;
-			this.fcNumber8.FC_MoneyDisp = DorvoZa.Control.FcNumber.eMoneyDisp.MONEY;
+			this.fcNumber8.FC_MinusColor = DorvoZa.Control.FcNumber.eMinusColor.Color_Red;
+			this.fcNumber8.FC_MinusSymbol = DorvoZa.Control.FcNumber.eMinusSymbol.Symbol_minus;
+			this.fcNumber8.FC_MoneyDisp = DorvoZa.Control.FcNumber.eMoneyDisp.None;
 			this.fcNumber8.FC_NullInfoDisp = false;
 			this.fcNumber8.FC_NullInfoText = "入力してください。";
 			this.fcNumber8.FC_NumericFormat = "#####0.0";

@@ -268,7 +268,7 @@ namespace 販売管理システム２
             fcGrid1.SetGrid_DefaultFontName = "MS UI Gothic";
             fcGrid1.SetGrid_DefaultFontSize = (float)(14);
             
-            fcGrid1.SetGrid_ScrollBar = FcGrid.eScrollBer.vBar;
+            fcGrid1.SetGrid_ScrollBar = FcGrid.eScrollBer.Y_Scroll;
             fcGrid1.SetGrid_LineColor = Color.Black;
             fcGrid1.SetGrid_Margin = new System.Windows.Forms.Padding(5, 1, 5, 1);
             
@@ -291,7 +291,7 @@ namespace 販売管理システム２
 
             // Columns 1 to 7 are made numeric first, then column 7 is switched back to text
             // further down. That later call must stay after this one.
-            fcGrid1.SetCell_DataStyle(1, 1, 7, 100, FcGrid.eDataStyle.Numerice);
+            fcGrid1.SetCell_DataStyle(1, 1, 7, 100, FcGrid.eDataStyle.Number);
             fcGrid1.SetCell_CustomFormat(1, 1, 1, 100, "#####0");
             // Columns 2 to 5 show one decimal because they display stored values divided by ten.
             fcGrid1.SetCell_CustomFormat(2, 1, 2, 100, "####.0");
@@ -300,7 +300,7 @@ namespace 販売管理システム２
             fcGrid1.SetCell_CustomFormat(5, 1, 5, 100, "####.0");
             fcGrid1.SetCell_CustomFormat(6, 1, 6, 100, "#0");
             
-            fcGrid1.SetCell_DataStyle(7, 1, 7, 100, FcGrid.eDataStyle.String);
+            fcGrid1.SetCell_DataStyle(7, 1, 7, 100, FcGrid.eDataStyle.Text);
 
             fcGrid1.SetCell_ZeroDispFlg(1, 1, 5, 100, false);
             fcGrid1.SetCell_Revers(1, 1, 6, 100, true);

@@ -2,7 +2,6 @@ using System;
 using System.Windows.Forms;
 using System.Drawing;
 using ADODB;
-using BtLib;
 
 namespace 販売管理システム２
 {
@@ -32,7 +31,7 @@ namespace 販売管理システム２
 
             fcGrid1.SetGrid_DefaultFontName = "MS UI Gothic";
             fcGrid1.SetGrid_DefaultFontSize = 14.0f;
-            fcGrid1.SetGrid_ScrollBar = DorvoZa.Control.FcGrid.eScrollBer.VERTICAL;
+            fcGrid1.SetGrid_ScrollBar = DorvoZa.Control.FcGrid.eScrollBer.Y_Scroll;
             fcGrid1.SetGrid_LineColor = Color.Black;
             fcGrid1.SetGrid_Margin = new Padding(5,1,5,1);
 
@@ -45,7 +44,7 @@ namespace 販売管理システム２
             fcGrid1.SetCell_TextAlign(0, 0, 2, 0, HorizontalAlignment.Center);
             fcGrid1.SetCell_TextAlign(0, 0, 0, 3, HorizontalAlignment.Center);            
             // Only the name and path cells (columns 1-2, rows 1-3) take input.
-            fcGrid1.SetCell_DataStyle(1, 1, 2, 3, DorvoZa.Control.FcGrid.eDataStyle.KANJI_OK);
+            fcGrid1.SetCell_DataStyle(1, 1, 2, 3, DorvoZa.Control.FcGrid.eDataStyle.Text);
             fcGrid1.SetCell_Revers(1, 1, 2, 3, true);
 
             fcGrid1.SetCell_ValueString(0, 0, "No");

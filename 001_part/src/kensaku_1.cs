@@ -165,8 +165,8 @@ namespace 販売管理システム２
                 fcGrid1.SetGrid_DefaultFontSize = 14f;
 
                 fcGrid1.SetGrid_Margin = new System.Windows.Forms.Padding(5, 1, 5, 1);
-                fcGrid1.SetGrid_SelectMode = DorvoZa.Control.FcGrid.eSelectMode.ROW;
-                fcGrid1.SetGrid_ScrollBar = DorvoZa.Control.FcGrid.eScrollBer.XYDispAUTO;
+                fcGrid1.SetGrid_SelectMode = DorvoZa.Control.FcGrid.eSelectMode.Select;
+                fcGrid1.SetGrid_ScrollBar = DorvoZa.Control.FcGrid.eScrollBer.Auto;
                 fcGrid1.SetGrid_YScrollBarWidth = 22;
 
                 fcGrid1.SetGrid_MouseWheelPageScroll = false;
@@ -187,10 +187,10 @@ namespace 販売管理システム２
                 fcGrid1.SetCell_ValueString(5, 0, "集金");
                 fcGrid1.SetCell_ValueString(6, 0, "電話番号");
 
-                fcGrid1.SetCell_DataStyle(1, 1, 1, cnt, DorvoZa.Control.FcGrid.eDataStyle.NUMBER_FORMAT);
-                fcGrid1.SetCell_DataStyle(2, 1, 3, cnt, DorvoZa.Control.FcGrid.eDataStyle.NORMAL_TEXT_FORMAT);
-                fcGrid1.SetCell_DataStyle(4, 1, 5, cnt, DorvoZa.Control.FcGrid.eDataStyle.NUMBER_FORMAT);
-                fcGrid1.SetCell_DataStyle(6, 1, 6, cnt, DorvoZa.Control.FcGrid.eDataStyle.NORMAL_TEXT_FORMAT);
+                fcGrid1.SetCell_DataStyle(1, 1, 1, cnt, DorvoZa.Control.FcGrid.eDataStyle.Number);
+                fcGrid1.SetCell_DataStyle(2, 1, 3, cnt, DorvoZa.Control.FcGrid.eDataStyle.Text);
+                fcGrid1.SetCell_DataStyle(4, 1, 5, cnt, DorvoZa.Control.FcGrid.eDataStyle.Number);
+                fcGrid1.SetCell_DataStyle(6, 1, 6, cnt, DorvoZa.Control.FcGrid.eDataStyle.Text);
 
                 fcGrid1.SetCell_CustomFormat(1, 1, 1,cnt,"##########");
                 fcGrid1.SetCell_CustomFormat(4, 1, 5,cnt,"#####");
@@ -230,8 +230,8 @@ namespace 販売管理システム２
                 fcGrid1.SetGrid_DefaultFontSize = 14f;
 
                 fcGrid1.SetGrid_Margin = new System.Windows.Forms.Padding(5, 1, 5, 1);
-                fcGrid1.SetGrid_SelectMode = DorvoZa.Control.FcGrid.eSelectMode.ROW;
-                fcGrid1.SetGrid_ScrollBar = DorvoZa.Control.FcGrid.eScrollBer.XYDispAUTO;
+                fcGrid1.SetGrid_SelectMode = DorvoZa.Control.FcGrid.eSelectMode.Select;
+                fcGrid1.SetGrid_ScrollBar = DorvoZa.Control.FcGrid.eScrollBer.Auto;
                 fcGrid1.SetGrid_YScrollBarWidth = 22;
 
                 fcGrid1.SetGrid_MouseWheelPageScroll = false;
@@ -248,7 +248,7 @@ namespace 販売管理システム２
                 fcGrid1.SetCell_ValueString(4, 0, "部門名");
                 fcGrid1.SetCell_ValueString(5, 0, "分類名");
 
-                fcGrid1.SetCell_DataStyle(1, 1, 5, cnt, DorvoZa.Control.FcGrid.eDataStyle.NORMAL_TEXT_FORMAT);
+                fcGrid1.SetCell_DataStyle(1, 1, 5, cnt, DorvoZa.Control.FcGrid.eDataStyle.Text);
 
                 button17.Text       = "全商品";
 
@@ -285,8 +285,8 @@ namespace 販売管理システム２
                 fcGrid1.SetGrid_DefaultFontSize = 14f;
 
                 fcGrid1.SetGrid_Margin = new System.Windows.Forms.Padding(5, 1, 5, 1);
-                fcGrid1.SetGrid_SelectMode = DorvoZa.Control.FcGrid.eSelectMode.ROW;
-                fcGrid1.SetGrid_ScrollBar = DorvoZa.Control.FcGrid.eScrollBer.XYDispAUTO;
+                fcGrid1.SetGrid_SelectMode = DorvoZa.Control.FcGrid.eSelectMode.Select;
+                fcGrid1.SetGrid_ScrollBar = DorvoZa.Control.FcGrid.eScrollBer.Auto;
                 fcGrid1.SetGrid_YScrollBarWidth = 22;
 
                 fcGrid1.SetGrid_MouseWheelPageScroll = false;
@@ -303,7 +303,7 @@ namespace 販売管理システム２
                 fcGrid1.SetCell_ValueString(4, 0, "部門名");
                 fcGrid1.SetCell_ValueString(5, 0, "分類名");
 
-                fcGrid1.SetCell_DataStyle(1, 1, 5, cnt, DorvoZa.Control.FcGrid.eDataStyle.NORMAL_TEXT_FORMAT);
+                fcGrid1.SetCell_DataStyle(1, 1, 5, cnt, DorvoZa.Control.FcGrid.eDataStyle.Text);
 
                 button17.Text       = "全商品";
             }
@@ -344,8 +344,8 @@ namespace 販売管理システム２
                 fcGrid1.SetGrid_DefaultFontSize = 14f;
 
                 fcGrid1.SetGrid_Margin = new System.Windows.Forms.Padding(5, 1, 5, 1);
-                fcGrid1.SetGrid_SelectMode = DorvoZa.Control.FcGrid.eSelectMode.ROW;
-                fcGrid1.SetGrid_ScrollBar = DorvoZa.Control.FcGrid.eScrollBer.XYDispAUTO;
+                fcGrid1.SetGrid_SelectMode = DorvoZa.Control.FcGrid.eSelectMode.Select;
+                fcGrid1.SetGrid_ScrollBar = DorvoZa.Control.FcGrid.eScrollBer.Auto;
                 fcGrid1.SetGrid_YScrollBarWidth = 22;
 
                 fcGrid1.SetGrid_MouseWheelPageScroll = false;
@@ -362,7 +362,7 @@ namespace 販売管理システム２
                 fcGrid1.SetCell_ValueString(4, 0, "部門名");
                 fcGrid1.SetCell_ValueString(5, 0, "分類名");
 
-                fcGrid1.SetCell_DataStyle(1, 1, 5, cnt, DorvoZa.Control.FcGrid.eDataStyle.NORMAL_TEXT_FORMAT);
+                fcGrid1.SetCell_DataStyle(1, 1, 5, cnt, DorvoZa.Control.FcGrid.eDataStyle.Text);
 
                 button17.Text       = "全商品";
             }

@@ -42,7 +42,7 @@ namespace 販売管理システム２
             // 
             // fcText1
             // 
-            this.fcText1.LinePosition = DorvoZa.Control.FcText.eLinePosition.Under;
+            this.fcText1.LinePosition = DorvoZa.Control.FcText.eLinePosition.Bottom;
             this.fcText1.Location = new System.Drawing.Point(257, 7);
             this.fcText1.Name = "fcText1";
             this.fcText1.Size = new System.Drawing.Size(312, 26);

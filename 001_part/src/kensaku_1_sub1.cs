@@ -104,8 +104,8 @@ namespace 販売管理システム２
 			fcGrid1.SetGrid_DefaultFontName = "MS UI Gothic";
 			fcGrid1.SetGrid_DefaultFontSize = 12;
 			fcGrid1.SetGrid_Margin = new Padding(5, 1, 5, 1);
-			fcGrid1.SetGrid_SelectMode = DorvoZa.Control.FcGrid.eSelectMode.Many;
-			fcGrid1.SetGrid_ScrollBar = DorvoZa.Control.FcGrid.eScrollBer.Vertical_Only;
+			fcGrid1.SetGrid_SelectMode = DorvoZa.Control.FcGrid.eSelectMode.Select;
+			fcGrid1.SetGrid_ScrollBar = DorvoZa.Control.FcGrid.eScrollBer.Y_Scroll;
 			fcGrid1.SetGrid_YScrollBarWidth = 22;
 			fcGrid1.SetGrid_MouseWheelPageScroll = false;
 			fcGrid1.GridMake();
@@ -115,7 +115,7 @@ namespace 販売管理システム２
 			fcGrid1.SetCell_ValueString(1, 0, "商品カナ");
 			fcGrid1.SetCell_ValueString(2, 0, "商品コード");
 			fcGrid1.SetCell_ValueString(3, 0, "商品名");
-			fcGrid1.SetCell_DataStyle(1, 1, 3, cnt, DorvoZa.Control.FcGrid.eDataStyle.Left);
+			fcGrid1.SetCell_DataStyle(1, 1, 3, cnt, DorvoZa.Control.FcGrid.eDataStyle.Text);
 			fcGrid1.GridDisp(true);
 		}
 		private void data_read()

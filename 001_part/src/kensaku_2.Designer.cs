@@ -44,7 +44,7 @@ namespace 販売管理システム２
             // 
             // fcText1
             // 
-            this.fcText1.LinePosition = DorvoZa.Control.FcText.eLinePosition.Under;
+            this.fcText1.LinePosition = DorvoZa.Control.FcText.eLinePosition.Bottom;
             this.fcText1.Location = new System.Drawing.Point(824, 6);
             this.fcText1.Margin = new System.Windows.Forms.Padding(3, 4, 3, 4);
             this.fcText1.Name = "fcText1";

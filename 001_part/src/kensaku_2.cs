@@ -93,8 +93,8 @@ namespace 販売管理システム２
 			fcGrid1.SetGrid_DefaultFontName = "MS UI Gothic";
 			fcGrid1.SetGrid_DefaultFontSize = 14;
 			fcGrid1.SetGrid_Margin = new Padding(5, 1, 5, 1);
-            fcGrid1.SetGrid_SelectMode = DorvoZa.Control.FcGrid.eSelectMode.Many;
-			fcGrid1.SetGrid_ScrollBar = DorvoZa.Control.FcGrid.eScrollBer.Vertical_Only;
+            fcGrid1.SetGrid_SelectMode = DorvoZa.Control.FcGrid.eSelectMode.Select;
+			fcGrid1.SetGrid_ScrollBar = DorvoZa.Control.FcGrid.eScrollBer.Y_Scroll;
 			fcGrid1.SetGrid_YScrollBarWidth = 22;
 			fcGrid1.SetGrid_MouseWheelPageScroll = false;
 			fcGrid1.GridMake();
@@ -108,10 +108,10 @@ namespace 販売管理システム２
 			fcGrid1.SetCell_ValueString(5, 0, "支払");
 			fcGrid1.SetCell_ValueString(6, 0, "税区");
 			fcGrid1.SetCell_ValueString(7, 0, "電話番号");
-			fcGrid1.SetCell_DataStyle(1, 1, 1, cnt, DorvoZa.Control.FcGrid.eDataStyle.Right);
-			fcGrid1.SetCell_DataStyle(2, 1, 3, cnt, DorvoZa.Control.FcGrid.eDataStyle.Left);
-			fcGrid1.SetCell_DataStyle(4, 1, 5, cnt, DorvoZa.Control.FcGrid.eDataStyle.Right);
-			fcGrid1.SetCell_DataStyle(6, 1, 7, cnt, DorvoZa.Control.FcGrid.eDataStyle.Left);
+			fcGrid1.SetCell_DataStyle(1, 1, 1, cnt, DorvoZa.Control.FcGrid.eDataStyle.Number);
+			fcGrid1.SetCell_DataStyle(2, 1, 3, cnt, DorvoZa.Control.FcGrid.eDataStyle.Text);
+			fcGrid1.SetCell_DataStyle(4, 1, 5, cnt, DorvoZa.Control.FcGrid.eDataStyle.Number);
+			fcGrid1.SetCell_DataStyle(6, 1, 7, cnt, DorvoZa.Control.FcGrid.eDataStyle.Text);
 			fcGrid1.SetCell_CustomFormat(1, 1, 1, cnt, "##########");
 			fcGrid1.SetCell_CustomFormat(4, 1, 5, cnt, "####");
             // 

@@ -93,8 +93,8 @@ namespace 販売管理システム２
 			fcGrid1.SetGrid_DefaultFontName = "MS UI Gothic";
 			fcGrid1.SetGrid_DefaultFontSize = 14f;
 			fcGrid1.SetGrid_Margin = new System.Windows.Forms.Padding(5, 1, 5, 1);
-			fcGrid1.SetGrid_SelectMode = DorvoZa.Control.FcGrid.eSelectMode.ACTIVE;
-			fcGrid1.SetGrid_ScrollBar = DorvoZa.Control.FcGrid.eScrollBer.V_AUTO;
+			fcGrid1.SetGrid_SelectMode = DorvoZa.Control.FcGrid.eSelectMode.Select;
+			fcGrid1.SetGrid_ScrollBar = DorvoZa.Control.FcGrid.eScrollBer.Y_Scroll;
 			fcGrid1.SetGrid_YScrollBarWidth = 22;
 			fcGrid1.SetGrid_MouseWheelPageScroll = false;
 			fcGrid1.GridMake();
@@ -102,8 +102,8 @@ namespace 販売管理システム２
 			fcGrid1.SetCell_TextAlign(1, 0, 2, 0, System.Windows.Forms.HorizontalAlignment.Center);
 			fcGrid1.SetCell_ValueString(1, 0, "コード");
 			fcGrid1.SetCell_ValueString(2, 0, "部門名");
-			fcGrid1.SetCell_DataStyle(1, 1, 1, cnt, DorvoZa.Control.FcGrid.eDataStyle.INT9);
-			fcGrid1.SetCell_DataStyle(2, 1, 2, cnt, DorvoZa.Control.FcGrid.eDataStyle.STRING);
+			fcGrid1.SetCell_DataStyle(1, 1, 1, cnt, DorvoZa.Control.FcGrid.eDataStyle.Number);
+			fcGrid1.SetCell_DataStyle(2, 1, 2, cnt, DorvoZa.Control.FcGrid.eDataStyle.Text);
 			fcGrid1.SetCell_CustomFormat(1, 1, 1, cnt, "##########");
 			// The code is the row number, so a pick returns 1 to 10 whatever the names are.
 			for (ci = 0; ci < 10; ci ++)

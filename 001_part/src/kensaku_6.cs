@@ -127,8 +127,8 @@ namespace 販売管理システム２
             fcGrid1.SetGrid_DefaultFontName = "MS UI Gothic";
             fcGrid1.SetGrid_DefaultFontSize = 14;
             fcGrid1.SetGrid_Margin = new Padding(5, 1, 5, 1);
-            fcGrid1.SetGrid_SelectMode = DorvoZa.Control.FcGrid.eSelectMode.CellSelect;
-            fcGrid1.SetGrid_ScrollBar = DorvoZa.Control.FcGrid.eScrollBer.Vertical;
+            fcGrid1.SetGrid_SelectMode = DorvoZa.Control.FcGrid.eSelectMode.Select;
+            fcGrid1.SetGrid_ScrollBar = DorvoZa.Control.FcGrid.eScrollBer.Y_Scroll;
             fcGrid1.SetGrid_YScrollBarWidth = 22;
             fcGrid1.GridMake();
 
@@ -144,7 +144,7 @@ namespace 販売管理システム２
             fcGrid1.SetCell_ValueString(4, 0, "部門名");
             fcGrid1.SetCell_ValueString(5, 0, "分類名");
 
-            fcGrid1.SetCell_DataStyle(1, 1, 5, cnt, DorvoZa.Control.FcGrid.eDataStyle.Default);
+            fcGrid1.SetCell_DataStyle(1, 1, 5, cnt, DorvoZa.Control.FcGrid.eDataStyle.Text);
             fcGrid1.GridDisp(true);
         }
 

@@ -45,7 +45,7 @@ namespace 販売管理システム２
             // 
             // fcText1
             // 
-            this.fcText1.LinePosition = DorvoZa.Control.FcText.eLinePosition.BL;
+            this.fcText1.LinePosition = DorvoZa.Control.FcText.eLinePosition.Bottom;
             this.fcText1.Location = new System.Drawing.Point(120, 36);
             this.fcText1.Margin = new System.Windows.Forms.Padding(3, 4, 3, 4);
             this.fcText1.Name = "fcText1";
@@ -67,7 +67,7 @@ namespace 販売管理システム２
             // 
             // fcText2
             // 
-            this.fcText2.LinePosition = DorvoZa.Control.FcText.eLinePosition.BL;
+            this.fcText2.LinePosition = DorvoZa.Control.FcText.eLinePosition.Bottom;
             this.fcText2.Location = new System.Drawing.Point(358, 35);
             this.fcText2.Margin = new System.Windows.Forms.Padding(3, 4, 3, 4);
             this.fcText2.Name = "fcText2";

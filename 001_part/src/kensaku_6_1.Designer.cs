@@ -23,7 +23,7 @@ namespace 販売管理システム２ {
 			// fcText3
 			// 
 			this.fcText3.ImeMode = System.Windows.Forms.ImeMode.On;
-			this.fcText3.LinePosition = DorvoZa.Control.FcText.eLinePosition.BOTTOM;
+			this.fcText3.LinePosition = DorvoZa.Control.FcText.eLinePosition.Bottom;
 			this.fcText3.Location = new System.Drawing.Point(114, 36);
 			this.fcText3.Margin = new System.Windows.Forms.Padding(3, 4, 3, 4);
 			this.fcText3.MaxByteLength = 32;
@@ -35,7 +35,7 @@ namespace 販売管理システム２ {
 			// fcText1
 			// 
 			this.fcText1.ImeMode = System.Windows.Forms.ImeMode.On;
-			this.fcText1.LinePosition = DorvoZa.Control.FcText.eLinePosition.BOTTOM;
+			this.fcText1.LinePosition = DorvoZa.Control.FcText.eLinePosition.Bottom;
 			this.fcText1.Location = new System.Drawing.Point(352, 36);
 			this.fcText1.Margin = new System.Windows.Forms.Padding(3, 4, 3, 4);
 			this.fcText1.MaxByteLength = 32;

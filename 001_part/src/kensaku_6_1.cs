@@ -101,8 +101,8 @@ namespace 販売管理システム２ {
 			fcGrid4.SetGrid_DefaultFontName = "MS UI Gothic";
 			fcGrid4.SetGrid_DefaultFontSize = 14f;
 			fcGrid4.SetGrid_Margin = new Padding(5, 1, 5, 1);
-			fcGrid4.SetGrid_SelectMode = DorvoZa.Control.FcGrid.eSelectMode.ROW_SELECTMULTI_A;
-			fcGrid4.SetGrid_ScrollBar = DorvoZa.Control.FcGrid.eScrollBer.VERTICAL;
+			fcGrid4.SetGrid_SelectMode = DorvoZa.Control.FcGrid.eSelectMode.Select;
+			fcGrid4.SetGrid_ScrollBar = DorvoZa.Control.FcGrid.eScrollBer.Y_Scroll;
 			fcGrid4.SetGrid_YScrollBarWidth = 22;
 			fcGrid4.GridMake();
 			fcGrid4.SetCell_ZeroDispFlg(1, 1, 5, cnt, false);

@@ -149,10 +149,10 @@ namespace 販売管理システム２ {
                 fcGrid4.SetGrid_Margin = new Padding(5, 1, 5, 1);
 
                 //選択方方は行で、複数行を使用可能
-                fcGrid4.SetGrid_SelectMode = DorvoZa.Control.FcGrid.eSelectMode.ROW_YLINE;
+                fcGrid4.SetGrid_SelectMode = DorvoZa.Control.FcGrid.eSelectMode.Select;
 
                 //スクロールバーは右の表示
-                fcGrid4.SetGrid_ScrollBar = DorvoZa.Control.FcGrid.eScrollBer.BOTH;
+                fcGrid4.SetGrid_ScrollBar = DorvoZa.Control.FcGrid.eScrollBer.XY_Scroll;
                 fcGrid4.SetGrid_YScrollBarWidth = 22;
 
                 //マウスホイールは１行ずつスクル
@@ -177,10 +177,10 @@ namespace 販売管理システム２ {
                 fcGrid4.SetCell_ValueString(6, 0, "電話番号");
 
                 //データスタイル左右指定（セル結合範囲を指定しても、Ｙ範囲はあくまでもセル結合範囲の左上のもの、つまりシングルセル単位のみ有効）
-                fcGrid4.SetCell_DataStyle(1, 1, 1, cnt, DorvoZa.Control.FcGrid.eDataStyle.NUMERIC);
-                fcGrid4.SetCell_DataStyle(2, 1, 3, cnt, DorvoZa.Control.FcGrid.eDataStyle.JAPANESE);
-                fcGrid4.SetCell_DataStyle(4, 1, 5, cnt, DorvoZa.Control.FcGrid.eDataStyle.NUMERIC);
-                fcGrid4.SetCell_DataStyle(6, 1, 6, cnt, DorvoZa.Control.FcGrid.eDataStyle.JAPANESE);
+                fcGrid4.SetCell_DataStyle(1, 1, 1, cnt, DorvoZa.Control.FcGrid.eDataStyle.Number);
+                fcGrid4.SetCell_DataStyle(2, 1, 3, cnt, DorvoZa.Control.FcGrid.eDataStyle.Text);
+                fcGrid4.SetCell_DataStyle(4, 1, 5, cnt, DorvoZa.Control.FcGrid.eDataStyle.Number);
+                fcGrid4.SetCell_DataStyle(6, 1, 6, cnt, DorvoZa.Control.FcGrid.eDataStyle.Text);
 
                 // 数値のフォーマット指定
                 fcGrid4.SetCell_CustomFormat(1, 1, 1, cnt, "##########");
@@ -219,10 +219,10 @@ namespace 販売管理システム２ {
                 fcGrid4.SetGrid_Margin = new Padding(5, 1, 5, 1);
 
                 //選択方方は行で、複数行を使用可能
-                fcGrid4.SetGrid_SelectMode = DorvoZa.Control.FcGrid.eSelectMode.ROW_YLINE;
+                fcGrid4.SetGrid_SelectMode = DorvoZa.Control.FcGrid.eSelectMode.Select;
 
                 //スクロールバーは右の表示
-                fcGrid4.SetGrid_ScrollBar = DorvoZa.Control.FcGrid.eScrollBer.BOTH;
+                fcGrid4.SetGrid_ScrollBar = DorvoZa.Control.FcGrid.eScrollBer.XY_Scroll;
                 fcGrid4.SetGrid_YScrollBarWidth = 22;
 
                 //マウスホイールは１行ずつスクル
@@ -248,10 +248,10 @@ namespace 販売管理システム２ {
                 fcGrid4.SetCell_ValueString(7, 0, "電話番号");
 
                 //データスタイル左右指定（セル結合範囲を指定しても、Ｙ範囲はあくまでもセル結合範囲の左上のもの、つまりシングルセル単位のみ有効）
-                fcGrid4.SetCell_DataStyle(1, 1, 1, cnt, DorvoZa.Control.FcGrid.eDataStyle.NUMERIC);
-                fcGrid4.SetCell_DataStyle(2, 1, 3, cnt, DorvoZa.Control.FcGrid.eDataStyle.JAPANESE);
-                fcGrid4.SetCell_DataStyle(4, 1, 5, cnt, DorvoZa.Control.FcGrid.eDataStyle.NUMERIC);
-                fcGrid4.SetCell_DataStyle(6, 1, 7, cnt, DorvoZa.Control.FcGrid.eDataStyle.JAPANESE);
+                fcGrid4.SetCell_DataStyle(1, 1, 1, cnt, DorvoZa.Control.FcGrid.eDataStyle.Number);
+                fcGrid4.SetCell_DataStyle(2, 1, 3, cnt, DorvoZa.Control.FcGrid.eDataStyle.Text);
+                fcGrid4.SetCell_DataStyle(4, 1, 5, cnt, DorvoZa.Control.FcGrid.eDataStyle.Number);
+                fcGrid4.SetCell_DataStyle(6, 1, 7, cnt, DorvoZa.Control.FcGrid.eDataStyle.Text);
 
                 // 数値のフォーマット指定
                 fcGrid4.SetCell_CustomFormat(1, 1, 1, cnt, "##########");

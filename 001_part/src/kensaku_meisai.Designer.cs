@@ -50,7 +50,7 @@ namespace 販売管理システム２
             // 
             this.fcText1.ForeColor = System.Drawing.Color.Blue;
             this.fcText1.ImeMode = System.Windows.Forms.ImeMode.On;
-            this.fcText1.LinePosition = DorvoZa.Control.FcText.eLinePosition.eBottom;
+            this.fcText1.LinePosition = DorvoZa.Control.FcText.eLinePosition.Bottom;
             this.fcText1.Location = new System.Drawing.Point(276, 51);
             this.fcText1.Margin = new System.Windows.Forms.Padding(4);
             this.fcText1.MaxByteLength = 32;
@@ -64,9 +64,9 @@ namespace 販売管理システム２
             this.fcNumber2.FC_CalcBtn = false;
             this.fcNumber2.FC_EnterMove = true;
             this.fcNumber2.FC_EventBtn = false;
-            this.fcNumber2.FC_MinusColor = DorvoZa.Control.FcNumber.eMinusColor.eBlack;
-            this.fcNumber2.FC_MinusSymbol = DorvoZa.Control.FcNumber.eMinusSymbol.eMinus;
-            this.fcNumber2.FC_MoneyDisp = DorvoZa.Control.FcNumber.eMoneyDisp.eNone;
+            this.fcNumber2.FC_MinusColor = DorvoZa.Control.FcNumber.eMinusColor.Color_Origin;
+            this.fcNumber2.FC_MinusSymbol = DorvoZa.Control.FcNumber.eMinusSymbol.Symbol_minus;
+            this.fcNumber2.FC_MoneyDisp = DorvoZa.Control.FcNumber.eMoneyDisp.None;
             this.fcNumber2.FC_NullInfoDisp = false;
             this.fcNumber2.FC_NullInfoText = "入力してください。";
             this.fcNumber2.FC_NumericFormat = "########";
@@ -116,9 +116,9 @@ namespace 販売管理システム２
             this.fcNumber1.FC_CalcBtn = false;
             this.fcNumber1.FC_EnterMove = true;
             this.fcNumber1.FC_EventBtn = false;
-            this.fcNumber1.FC_MinusColor = DorvoZa.Control.FcNumber.eMinusColor.eBlack;
-            this.fcNumber1.FC_MinusSymbol = DorvoZa.Control.FcNumber.eMinusSymbol.eMinus;
-            this.fcNumber1.FC_MoneyDisp = DorvoZa.Control.FcNumber.eMoneyDisp.eNone;
+            this.fcNumber1.FC_MinusColor = DorvoZa.Control.FcNumber.eMinusColor.Color_Origin;
+            this.fcNumber1.FC_MinusSymbol = DorvoZa.Control.FcNumber.eMinusSymbol.Symbol_minus;
+            this.fcNumber1.FC_MoneyDisp = DorvoZa.Control.FcNumber.eMoneyDisp.None;
             this.fcNumber1.FC_NullInfoDisp = false;
             this.fcNumber1.FC_NullInfoText = "入力してください。";
             this.fcNumber1.FC_NumericFormat = "##";
@@ -230,17 +230,17 @@ namespace 販売管理システム２
             // fcDate1
             // 
             this.fcDate1.FC_CalendarBtn = false;
-            this.fcDate1.FC_DateFormat = DorvoZa.Control.FcDate.eDateFromat.eDate_YYYYM;
+            this.fcDate1.FC_DateFormat = DorvoZa.Control.FcDate.eDateFromat.DateYM_Model1;
             this.fcDate1.FC_DateFormatCustom = "";
             this.fcDate1.FC_DefaultDate = false;
             this.fcDate1.FC_EnterMove = false;
             this.fcDate1.FC_EventBtn = false;
-            this.fcDate1.FC_NengoSelect = DorvoZa.Control.FcDate.eNengoSelect.eNone;
-            this.fcDate1.FC_ShiftKeyDateControl = DorvoZa.Control.FcDate.eKeyDateControl.eNone;
-            this.fcDate1.FC_ShiftKeyTimeControl = DorvoZa.Control.FcDate.eKeyTimeControl.eNone;
-            this.fcDate1.FC_SpaceKeyDateControl = DorvoZa.Control.FcDate.eKeyDateControl.eToday;
-            this.fcDate1.FC_SpaceKeyTimeControl = DorvoZa.Control.FcDate.eKeyTimeControl.eNow;
-            this.fcDate1.FC_TimeZoneSelect = DorvoZa.Control.FcDate.eTimeZoneSelect.eNone;
+            this.fcDate1.FC_NengoSelect = DorvoZa.Control.FcDate.eNengoSelect.Nomal;
+            this.fcDate1.FC_ShiftKeyDateControl = DorvoZa.Control.FcDate.eKeyDateControl.False;
+            this.fcDate1.FC_ShiftKeyTimeControl = DorvoZa.Control.FcDate.eKeyTimeControl.False;
+            this.fcDate1.FC_SpaceKeyDateControl = DorvoZa.Control.FcDate.eKeyDateControl.DrpoDownCalendar;
+            this.fcDate1.FC_SpaceKeyTimeControl = DorvoZa.Control.FcDate.eKeyTimeControl.False;
+            this.fcDate1.FC_TimeZoneSelect = DorvoZa.Control.FcDate.eTimeZoneSelect.Nomal;
             this.fcDate1.FC_UpDownEnable = true;
             this.fcDate1.Location = new System.Drawing.Point(139, 87);
             this.fcDate1.Margin = new System.Windows.Forms.Padding(4);

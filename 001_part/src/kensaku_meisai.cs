@@ -1,7 +1,6 @@
 using System;
 using System.Linq;
 using System.Windows.Forms;
-using DorvoZa.Function;
 using DorvoZa.Control;
 
 namespace 販売管理システム２
@@ -104,8 +103,8 @@ namespace 販売管理システム２
             fcGrid1.SetGrid_DefaultFontName = "MS UI Gothic";
             fcGrid1.SetGrid_DefaultFontSize = 14F;
             fcGrid1.SetGrid_Margin = new Padding(5, 1, 5, 1);
-            fcGrid1.SetGrid_SelectMode = FcGrid.eSelectMode.eRow;
-            fcGrid1.SetGrid_ScrollBar = FcGrid.eScrollBer.eVerticalOnly;
+            fcGrid1.SetGrid_SelectMode = FcGrid.eSelectMode.Select;
+            fcGrid1.SetGrid_ScrollBar = FcGrid.eScrollBer.Y_Scroll;
             fcGrid1.SetGrid_YScrollBarWidth = 22;
             fcGrid1.SetGrid_MouseWheelPageScroll = false;
             fcGrid1.GridMake();
@@ -126,19 +125,19 @@ namespace 販売管理システム２
             fcGrid1.SetCell_ValueString(5, 0, "数量");
             fcGrid1.SetCell_ValueString(6, 0, "単価");
             fcGrid1.SetCell_ValueString(7, 0, "金額");
-            fcGrid1.SetCell_DataStyle(1, 1, 1, 5000, FcGrid.eDataStyle.eDate);
+            fcGrid1.SetCell_DataStyle(1, 1, 1, 5000, FcGrid.eDataStyle.Date);
             // nkbn 1 shows two-digit years in the date column; other values show four.
             if (cf.cntl_rec.nkbn == 1)
             {
-                fcGrid1.SetCell_DateFromat(1, 1, 1, 5000, FcDate.eDateFromat.eDate_YYMD);
+                fcGrid1.SetCell_DateFromat(1, 1, 1, 5000, FcDate.eDateFromat.JpnDateYMD_Model1);
             }
             else
             {
-                fcGrid1.SetCell_DateFromat(1, 1, 1, 5000, FcDate.eDateFromat.eDate_YYYYMD);
+                fcGrid1.SetCell_DateFromat(1, 1, 1, 5000, FcDate.eDateFromat.DateYMD_Model1);
             }
-            fcGrid1.SetCell_DataStyle(2, 1, 3, 100, FcGrid.eDataStyle.eNumeric);
-            fcGrid1.SetCell_DataStyle(4, 1, 4, 100, FcGrid.eDataStyle.eString);
-            fcGrid1.SetCell_DataStyle(5, 1, 7, 100, FcGrid.eDataStyle.eNumeric);
+            fcGrid1.SetCell_DataStyle(2, 1, 3, 100, FcGrid.eDataStyle.Number);
+            fcGrid1.SetCell_DataStyle(4, 1, 4, 100, FcGrid.eDataStyle.Text);
+            fcGrid1.SetCell_DataStyle(5, 1, 7, 100, FcGrid.eDataStyle.Number);
             //  数値書式
             fcGrid1.SetCell_CustomFormat(2, 1, 2, 5000, "########");
             switch (cf.cntl_rec.suryo_sw)

@@ -2,11 +2,7 @@ using System;
 using System.Windows.Forms;
 using ADODB;
 using DorvoZa;
-using DorvoZa.Calendar;
 using DorvoZa.Control;
-using DorvoZa.Database;
-using DorvoZa.Util;
-using BtLib;
 
 namespace 販売管理システム２
 {
@@ -106,13 +102,13 @@ namespace 販売管理システム２
                     // an earlier load.
                     radioButton2.Checked = true;
                     radioButton1.Checked = false;
-                    fcDate1.FC_DateFormat = FcDate.eDateFromat.YearDate;
+                    fcDate1.FC_DateFormat = FcDate.eDateFromat.JpnDateYMD_Model2;
                 }
                 else
                 {
                     radioButton1.Checked = true;
                     radioButton2.Checked = false;
-                    fcDate1.FC_DateFormat = FcDate.eDateFromat.ShowaDate;
+                    fcDate1.FC_DateFormat = FcDate.eDateFromat.DateYMD_Model2;
                 }
                 
                 // d_eno holds two numbers joined by a comma. For example, "12,34" puts 12 in
@@ -563,7 +559,7 @@ namespace 販売管理システム２
         protected override bool ProcessCmdKey(ref Message msg, Keys keyData)
         {
             //もし、何かのキーが押されたら・・・
-            if (msg.Msg == (int)Msg.WM_KEYDOWN || msg.Msg == (int)Msg.WM_SYSKEYDOWN)
+            if (msg.Msg == 0x100 || msg.Msg == 0x104)
             {
                 switch (keyData)
                 {

@@ -1,7 +1,6 @@
 using System;
 using System.Linq;
 using System.Windows.Forms;
-using BtLib;
 using MimeKit;
 using MailKit;
 

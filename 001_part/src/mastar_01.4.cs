@@ -3,7 +3,6 @@ using System.Diagnostics;
 using System.Drawing;
 using System.Windows.Forms;
 using DorvoZa.Control;
-using BtLib;
 using ADODB;
 
 namespace 販売管理システム２

@@ -4,7 +4,6 @@ namespace 販売管理システム２
 {
     public partial class mastar_01 : Form
     {
-        private DorvoZa.Control.FcGrid fcGrid4;  // データグリッド
 
         private void fcGrid4_FcGrid_KeyDown(object sender, Keys keyData, DorvoZa.Control.GridEventArgs g)
         {

@@ -130,6 +130,7 @@ namespace 販売管理システム２
 
         //ADO.NET
         private ComDBRecordset m_data = new ComDBRecordset();
+        private string sql;
 
         //ADO.NET
         private ComDBAccess db = new ComDBAccess();
@@ -199,6 +200,13 @@ namespace 販売管理システム２
             button6.BackColor = System.Drawing.Color.Aquamarine;
             button1.BackColor = System.Drawing.Color.Aquamarine;
 
+            // The grids' key handlers: Enter and the arrows move through the cells, F9 saves and
+            // F12 closes.
+            fcGrid1.FcGrid_KeyDown += new FcGrid_KeyEventHandle(fcGrid1_FcGrid_KeyDown);
+            fcGrid2.FcGrid_KeyDown += new FcGrid_KeyEventHandle(fcGrid2_FcGrid_KeyDown);
+            fcGrid3.FcGrid_KeyDown += new FcGrid_KeyEventHandle(fcGrid3_FcGrid_KeyDown);
+            fcGrid4.FcGrid_KeyDown += new FcGrid_KeyEventHandle(fcGrid4_FcGrid_KeyDown);
+
             // 画面設定データ取得
             form_set();
 
@@ -246,9 +254,9 @@ namespace 販売管理システム２
             fcGrid1.SetGrid_DefaultFontName = "MS UI Gothic";
             //'フォント”メイリオ”の方が数値が見やすいが欠点もあるので”MS UI Gothic"に変更 2011/10/21
             fcGrid1.SetGrid_DefaultFontSize = 14;
-            fcGrid1.SetGrid_ScrollBar = FcGrid.eScrollBer.Vartical;    // スクロールしない，行単位のスクロール
+            fcGrid1.SetGrid_ScrollBar = FcGrid.eScrollBer.Y_Scroll;    // スクロールしない，行単位のスクロール
             fcGrid1.SetGrid_LineColor = System.Drawing.Color.Black;
-            fcGrid1.SetGrid_SelectMode = FcGrid.eSelectMode.NoSelect;  // セル、行，列単位の選択
+            fcGrid1.SetGrid_SelectMode = FcGrid.eSelectMode.Edit;  // セル、行，列単位の選択
             fcGrid1.SetGrid_Margin = new Padding(5, 1, 5, 1);
 
             // GridMake must come after every SetGrid_ property and before any SetCell_ call,
@@ -266,7 +274,7 @@ namespace 販売管理システム２
             fcGrid1.SetCell_ForeColor(0, 1, 0, 5, System.Drawing.Color.Black);  // 入力行（タイトル）の色
             fcGrid1.SetCell_TextAlign(0, 1, 0, 5, HorizontalAlignment.Center);
             fcGrid1.SetCell_TextAlign(0, 0, 1, 0, HorizontalAlignment.Center);
-            fcGrid1.SetCell_DataStyle(1, 1, 1, 5, FcGrid.eDataStyle.String);
+            fcGrid1.SetCell_DataStyle(1, 1, 1, 5, FcGrid.eDataStyle.Text);
             fcGrid1.SetCell_ImeMode(1, 1, 1, 5, ImeMode.On);
             fcGrid1.SetCell_Revers(1, 1, 1, 5, true);
 
@@ -289,9 +297,9 @@ namespace 販売管理システム２
             fcGrid2.SetGrid_DefaultFontName = "MS UI Gothic";
             //'フォント”メイリオ”の方が数値が見やすいが欠点もあるので”MS UI Gothic"に変更 2011/10/21
             fcGrid2.SetGrid_DefaultFontSize = 14;
-            fcGrid2.SetGrid_ScrollBar = FcGrid.eScrollBer.VerticalOutSide;    // スクロールしない，縦単位のスクロール
+            fcGrid2.SetGrid_ScrollBar = FcGrid.eScrollBer.Y_Scroll;    // スクロールしない，縦単位のスクロール
             fcGrid2.SetGrid_LineColor = System.Drawing.Color.Black;
-            fcGrid2.SetGrid_SelectMode = FcGrid.eSelectMode.NoSelect;  // セル、行，列単位の選択
+            fcGrid2.SetGrid_SelectMode = FcGrid.eSelectMode.Edit;  // セル、行，列単位の選択
             fcGrid2.SetGrid_Margin = new Padding(5, 1, 5, 1);
             fcGrid2.SetGrid_MouseWheelPageScroll = false;
 
@@ -304,7 +312,7 @@ namespace 販売管理システム２
             fcGrid2.SetCell_ForeColor(0, 1, 0, 30, System.Drawing.Color.Black);  // 入力行（タイトル）の色
             fcGrid2.SetCell_TextAlign(0, 1, 0, 30, HorizontalAlignment.Center);
             fcGrid2.SetCell_TextAlign(0, 0, 2, 0, HorizontalAlignment.Center);
-            fcGrid2.SetCell_DataStyle(1, 1, 1, 30, FcGrid.eDataStyle.String);
+            fcGrid2.SetCell_DataStyle(1, 1, 1, 30, FcGrid.eDataStyle.Text);
             fcGrid2.SetCell_ImeMode(1, 1, 1, 30, ImeMode.On);
             // Only column 2 is numeric with the IME off, so the factor can be typed directly as
             // digits.
@@ -336,9 +344,9 @@ namespace 販売管理システム２
             fcGrid3.SetGrid_DefaultFontName = "MS UI Gothic";
             //'フォント”メイリオ”の方が数値が見やすいが欠点もあるので”MS UI Gothic"に変更 2011/10/21
             fcGrid3.SetGrid_DefaultFontSize = 14;
-            fcGrid3.SetGrid_ScrollBar = FcGrid.eScrollBer.VerticalOutSide;    // スクロールしない，縦単位のスクロール
+            fcGrid3.SetGrid_ScrollBar = FcGrid.eScrollBer.Y_Scroll;    // スクロールしない，縦単位のスクロール
             fcGrid3.SetGrid_LineColor = System.Drawing.Color.Black;
-            fcGrid3.SetGrid_SelectMode = FcGrid.eSelectMode.NoSelect;  // セル、行，列単位の選択
+            fcGrid3.SetGrid_SelectMode = FcGrid.eSelectMode.Edit;  // セル、行，列単位の選択
             fcGrid3.SetGrid_Margin = new Padding(5, 1, 5, 1);
             fcGrid3.SetGrid_MouseWheelPageScroll = false;
 
@@ -351,7 +359,7 @@ namespace 販売管理システム２
             fcGrid3.SetCell_ForeColor(0, 1, 0, 50, System.Drawing.Color.Black);  // 入力行（タイトル）の色
             fcGrid3.SetCell_TextAlign(0, 1, 0, 50, HorizontalAlignment.Center);
             fcGrid3.SetCell_TextAlign(0, 0, 1, 0, HorizontalAlignment.Center);
-            fcGrid3.SetCell_DataStyle(1, 1, 1, 50, FcGrid.eDataStyle.String);
+            fcGrid3.SetCell_DataStyle(1, 1, 1, 50, FcGrid.eDataStyle.Text);
             fcGrid3.SetCell_ImeMode(1, 1, 1, 50, ImeMode.On);
             fcGrid3.SetCell_Revers(1, 1, 1, 50, true);
 
@@ -371,9 +379,9 @@ namespace 販売管理システム２
             fcGrid4.SetGrid_DefaultFontName = "MS UI Gothic";
             //'フォント”メイリオ”の方が数値が見やすいが欠点もあるので”MS UI Gothic"に変更 2011/10/21
             fcGrid4.SetGrid_DefaultFontSize = 14;
-            fcGrid4.SetGrid_ScrollBar = FcGrid.eScrollBer.VerticalOutSide;    // スクロールしない，縦単位のスクロール
+            fcGrid4.SetGrid_ScrollBar = FcGrid.eScrollBer.Y_Scroll;    // スクロールしない，縦単位のスクロール
             fcGrid4.SetGrid_LineColor = System.Drawing.Color.Black;
-            fcGrid4.SetGrid_SelectMode = FcGrid.eSelectMode.NoSelect;  // セル、行，列単位の選択
+            fcGrid4.SetGrid_SelectMode = FcGrid.eSelectMode.Edit;  // セル、行，列単位の選択
             fcGrid4.SetGrid_Margin = new Padding(5, 1, 5, 1);
             fcGrid4.SetGrid_MouseWheelPageScroll = false;
 
@@ -386,7 +394,7 @@ namespace 販売管理システム２
             fcGrid4.SetCell_ForeColor(0, 1, 0, 100, System.Drawing.Color.Black);  // 入力行（タイトル）の色
             fcGrid4.SetCell_TextAlign(0, 1, 0, 100, HorizontalAlignment.Center);
             fcGrid4.SetCell_TextAlign(0, 0, 1, 0, HorizontalAlignment.Center);
-            fcGrid4.SetCell_DataStyle(1, 1, 1, 100, FcGrid.eDataStyle.String);
+            fcGrid4.SetCell_DataStyle(1, 1, 1, 100, FcGrid.eDataStyle.Text);
             fcGrid4.SetCell_ImeMode(1, 1, 1, 100, ImeMode.On);
             fcGrid4.SetCell_Revers(1, 1, 1, 100, true);
 

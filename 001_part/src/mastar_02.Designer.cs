@@ -91,17 +91,17 @@ namespace 販売管理システム２
             // fcDate6
             // 
             this.fcDate6.FC_CalendarBtn = true;
-            this.fcDate6.FC_DateFormat = DorvoZa.Control.FcDate.eDateFromat.和暦年月日4桁;
+            this.fcDate6.FC_DateFormat = DorvoZa.Control.FcDate.eDateFromat.JpnDateYMD_Model2;
             this.fcDate6.FC_DateFormatCustom = "";
             this.fcDate6.FC_DefaultDate = false;
             this.fcDate6.FC_EnterMove = false;
             this.fcDate6.FC_EventBtn = false;
-            this.fcDate6.FC_NengoSelect = DorvoZa.Control.FcDate.eNengoSelect.Auto;
-            this.fcDate6.FC_ShiftKeyDateControl = DorvoZa.Control.FcDate.eKeyDateControl.None;
-            this.fcDate6.FC_ShiftKeyTimeControl = DorvoZa.Control.FcDate.eKeyTimeControl.None;
-            this.fcDate6.FC_SpaceKeyDateControl = DorvoZa.Control.FcDate.eKeyDateControl.Day;
-            this.fcDate6.FC_SpaceKeyTimeControl = DorvoZa.Control.FcDate.eKeyTimeControl.Minute;
-            this.fcDate6.FC_TimeZoneSelect = DorvoZa.Control.FcDate.eTimeZoneSelect.None;
+            this.fcDate6.FC_NengoSelect = DorvoZa.Control.FcDate.eNengoSelect.Nomal;
+            this.fcDate6.FC_ShiftKeyDateControl = DorvoZa.Control.FcDate.eKeyDateControl.False;
+            this.fcDate6.FC_ShiftKeyTimeControl = DorvoZa.Control.FcDate.eKeyTimeControl.False;
+            this.fcDate6.FC_SpaceKeyDateControl = DorvoZa.Control.FcDate.eKeyDateControl.DrpoDownCalendar;
+            this.fcDate6.FC_SpaceKeyTimeControl = DorvoZa.Control.FcDate.eKeyTimeControl.False;
+            this.fcDate6.FC_TimeZoneSelect = DorvoZa.Control.FcDate.eTimeZoneSelect.Nomal;
             this.fcDate6.FC_UpDownEnable = true;
             this.fcDate6.ImeMode = System.Windows.Forms.ImeMode.Off;
             this.fcDate6.Location = new System.Drawing.Point(115, 116);
@@ -131,17 +131,17 @@ namespace 販売管理システム２
             // fcDate7
             // 
             this.fcDate7.FC_CalendarBtn = true;
-            this.fcDate7.FC_DateFormat = DorvoZa.Control.FcDate.eDateFromat.和暦年月日4桁;
+            this.fcDate7.FC_DateFormat = DorvoZa.Control.FcDate.eDateFromat.JpnDateYMD_Model2;
             this.fcDate7.FC_DateFormatCustom = "";
             this.fcDate7.FC_DefaultDate = false;
             this.fcDate7.FC_EnterMove = false;
             this.fcDate7.FC_EventBtn = false;
-            this.fcDate7.FC_NengoSelect = DorvoZa.Control.FcDate.eNengoSelect.Auto;
-            this.fcDate7.FC_ShiftKeyDateControl = DorvoZa.Control.FcDate.eKeyDateControl.None;
-            this.fcDate7.FC_ShiftKeyTimeControl = DorvoZa.Control.FcDate.eKeyTimeControl.None;
-            this.fcDate7.FC_SpaceKeyDateControl = DorvoZa.Control.FcDate.eKeyDateControl.Day;
-            this.fcDate7.FC_SpaceKeyTimeControl = DorvoZa.Control.FcDate.eKeyTimeControl.Minute;
-            this.fcDate7.FC_TimeZoneSelect = DorvoZa.Control.FcDate.eTimeZoneSelect.None;
+            this.fcDate7.FC_NengoSelect = DorvoZa.Control.FcDate.eNengoSelect.Nomal;
+            this.fcDate7.FC_ShiftKeyDateControl = DorvoZa.Control.FcDate.eKeyDateControl.False;
+            this.fcDate7.FC_ShiftKeyTimeControl = DorvoZa.Control.FcDate.eKeyTimeControl.False;
+            this.fcDate7.FC_SpaceKeyDateControl = DorvoZa.Control.FcDate.eKeyDateControl.DrpoDownCalendar;
+            this.fcDate7.FC_SpaceKeyTimeControl = DorvoZa.Control.FcDate.eKeyTimeControl.False;
+            this.fcDate7.FC_TimeZoneSelect = DorvoZa.Control.FcDate.eTimeZoneSelect.Nomal;
             this.fcDate7.FC_UpDownEnable = true;
             this.fcDate7.ImeMode = System.Windows.Forms.ImeMode.Off;
             this.fcDate7.Location = new System.Drawing.Point(342, 116);
@@ -172,17 +172,17 @@ namespace 販売管理システム２
             // fcDate4
             // 
             this.fcDate4.FC_CalendarBtn = true;
-            this.fcDate4.FC_DateFormat = DorvoZa.Control.FcDate.eDateFromat.和暦年月日4桁;
+            this.fcDate4.FC_DateFormat = DorvoZa.Control.FcDate.eDateFromat.JpnDateYMD_Model2;
             this.fcDate4.FC_DateFormatCustom = "";
             this.fcDate4.FC_DefaultDate = false;
             this.fcDate4.FC_EnterMove = false;
             this.fcDate4.FC_EventBtn = false;
-            this.fcDate4.FC_NengoSelect = DorvoZa.Control.FcDate.eNengoSelect.Auto;
-            this.fcDate4.FC_ShiftKeyDateControl = DorvoZa.Control.FcDate.eKeyDateControl.None;
-            this.fcDate4.FC_ShiftKeyTimeControl = DorvoZa.Control.FcDate.eKeyTimeControl.None;
-            this.fcDate4.FC_SpaceKeyDateControl = DorvoZa.Control.FcDate.eKeyDateControl.Day;
-            this.fcDate4.FC_SpaceKeyTimeControl = DorvoZa.Control.FcDate.eKeyTimeControl.Minute;
-            this.fcDate4.FC_TimeZoneSelect = DorvoZa.Control.FcDate.eTimeZoneSelect.None;
+            this.fcDate4.FC_NengoSelect = DorvoZa.Control.FcDate.eNengoSelect.Nomal;
+            this.fcDate4.FC_ShiftKeyDateControl = DorvoZa.Control.FcDate.eKeyDateControl.False;
+            this.fcDate4.FC_ShiftKeyTimeControl = DorvoZa.Control.FcDate.eKeyTimeControl.False;
+            this.fcDate4.FC_SpaceKeyDateControl = DorvoZa.Control.FcDate.eKeyDateControl.DrpoDownCalendar;
+            this.fcDate4.FC_SpaceKeyTimeControl = DorvoZa.Control.FcDate.eKeyTimeControl.False;
+            this.fcDate4.FC_TimeZoneSelect = DorvoZa.Control.FcDate.eTimeZoneSelect.Nomal;
             this.fcDate4.FC_UpDownEnable = true;
             this.fcDate4.ImeMode = System.Windows.Forms.ImeMode.Off;
             this.fcDate4.Location = new System.Drawing.Point(115, 80);
@@ -212,17 +212,17 @@ namespace 販売管理システム２
             // fcDate5
             // 
             this.fcDate5.FC_CalendarBtn = true;
-            this.fcDate5.FC_DateFormat = DorvoZa.Control.FcDate.eDateFromat.和暦年月日4桁;
+            this.fcDate5.FC_DateFormat = DorvoZa.Control.FcDate.eDateFromat.JpnDateYMD_Model2;
             this.fcDate5.FC_DateFormatCustom = "";
             this.fcDate5.FC_DefaultDate = false;
             this.fcDate5.FC_EnterMove = false;
             this.fcDate5.FC_EventBtn = false;
-            this.fcDate5.FC_NengoSelect = DorvoZa.Control.FcDate.eNengoSelect.Auto;
-            this.fcDate5.FC_ShiftKeyDateControl = DorvoZa.Control.FcDate.eKeyDateControl.None;
-            this.fcDate5.FC_ShiftKeyTimeControl = DorvoZa.Control.FcDate.eKeyTimeControl.None;
-            this.fcDate5.FC_SpaceKeyDateControl = DorvoZa.Control.FcDate.eKeyDateControl.Day;
-            this.fcDate5.FC_SpaceKeyTimeControl = DorvoZa.Control.FcDate.eKeyTimeControl.Minute;
-            this.fcDate5.FC_TimeZoneSelect = DorvoZa.Control.FcDate.eTimeZoneSelect.None;
+            this.fcDate5.FC_NengoSelect = DorvoZa.Control.FcDate.eNengoSelect.Nomal;
+            this.fcDate5.FC_ShiftKeyDateControl = DorvoZa.Control.FcDate.eKeyDateControl.False;
+            this.fcDate5.FC_ShiftKeyTimeControl = DorvoZa.Control.FcDate.eKeyTimeControl.False;
+            this.fcDate5.FC_SpaceKeyDateControl = DorvoZa.Control.FcDate.eKeyDateControl.DrpoDownCalendar;
+            this.fcDate5.FC_SpaceKeyTimeControl = DorvoZa.Control.FcDate.eKeyTimeControl.False;
+            this.fcDate5.FC_TimeZoneSelect = DorvoZa.Control.FcDate.eTimeZoneSelect.Nomal;
             this.fcDate5.FC_UpDownEnable = true;
             this.fcDate5.ImeMode = System.Windows.Forms.ImeMode.Off;
             this.fcDate5.Location = new System.Drawing.Point(342, 80);
@@ -253,17 +253,17 @@ namespace 販売管理システム２
             // fcDate3
             // 
             this.fcDate3.FC_CalendarBtn = true;
-            this.fcDate3.FC_DateFormat = DorvoZa.Control.FcDate.eDateFromat.和暦年月日4桁;
+            this.fcDate3.FC_DateFormat = DorvoZa.Control.FcDate.eDateFromat.JpnDateYMD_Model2;
             this.fcDate3.FC_DateFormatCustom = "";
             this.fcDate3.FC_DefaultDate = false;
             this.fcDate3.FC_EnterMove = false;
             this.fcDate3.FC_EventBtn = false;
-            this.fcDate3.FC_NengoSelect = DorvoZa.Control.FcDate.eNengoSelect.Auto;
-            this.fcDate3.FC_ShiftKeyDateControl = DorvoZa.Control.FcDate.eKeyDateControl.None;
-            this.fcDate3.FC_ShiftKeyTimeControl = DorvoZa.Control.FcDate.eKeyTimeControl.None;
-            this.fcDate3.FC_SpaceKeyDateControl = DorvoZa.Control.FcDate.eKeyDateControl.Day;
-            this.fcDate3.FC_SpaceKeyTimeControl = DorvoZa.Control.FcDate.eKeyTimeControl.Minute;
-            this.fcDate3.FC_TimeZoneSelect = DorvoZa.Control.FcDate.eTimeZoneSelect.None;
+            this.fcDate3.FC_NengoSelect = DorvoZa.Control.FcDate.eNengoSelect.Nomal;
+            this.fcDate3.FC_ShiftKeyDateControl = DorvoZa.Control.FcDate.eKeyDateControl.False;
+            this.fcDate3.FC_ShiftKeyTimeControl = DorvoZa.Control.FcDate.eKeyTimeControl.False;
+            this.fcDate3.FC_SpaceKeyDateControl = DorvoZa.Control.FcDate.eKeyDateControl.DrpoDownCalendar;
+            this.fcDate3.FC_SpaceKeyTimeControl = DorvoZa.Control.FcDate.eKeyTimeControl.False;
+            this.fcDate3.FC_TimeZoneSelect = DorvoZa.Control.FcDate.eTimeZoneSelect.Nomal;
             this.fcDate3.FC_UpDownEnable = true;
             this.fcDate3.ImeMode = System.Windows.Forms.ImeMode.Off;
             this.fcDate3.Location = new System.Drawing.Point(342, 44);
@@ -293,17 +293,17 @@ namespace 販売管理システム２
             // fcDate2
             // 
             this.fcDate2.FC_CalendarBtn = true;
-            this.fcDate2.FC_DateFormat = DorvoZa.Control.FcDate.eDateFromat.和暦年月日4桁;
+            this.fcDate2.FC_DateFormat = DorvoZa.Control.FcDate.eDateFromat.JpnDateYMD_Model2;
             this.fcDate2.FC_DateFormatCustom = "";
             this.fcDate2.FC_DefaultDate = false;
             this.fcDate2.FC_EnterMove = false;
             this.fcDate2.FC_EventBtn = false;
-            this.fcDate2.FC_NengoSelect = DorvoZa.Control.FcDate.eNengoSelect.Auto;
-            this.fcDate2.FC_ShiftKeyDateControl = DorvoZa.Control.FcDate.eKeyDateControl.None;
-            this.fcDate2.FC_ShiftKeyTimeControl = DorvoZa.Control.FcDate.eKeyTimeControl.None;
-            this.fcDate2.FC_SpaceKeyDateControl = DorvoZa.Control.FcDate.eKeyDateControl.Day;
-            this.fcDate2.FC_SpaceKeyTimeControl = DorvoZa.Control.FcDate.eKeyTimeControl.Minute;
-            this.fcDate2.FC_TimeZoneSelect = DorvoZa.Control.FcDate.eTimeZoneSelect.None;
+            this.fcDate2.FC_NengoSelect = DorvoZa.Control.FcDate.eNengoSelect.Nomal;
+            this.fcDate2.FC_ShiftKeyDateControl = DorvoZa.Control.FcDate.eKeyDateControl.False;
+            this.fcDate2.FC_ShiftKeyTimeControl = DorvoZa.Control.FcDate.eKeyTimeControl.False;
+            this.fcDate2.FC_SpaceKeyDateControl = DorvoZa.Control.FcDate.eKeyDateControl.DrpoDownCalendar;
+            this.fcDate2.FC_SpaceKeyTimeControl = DorvoZa.Control.FcDate.eKeyTimeControl.False;
+            this.fcDate2.FC_TimeZoneSelect = DorvoZa.Control.FcDate.eTimeZoneSelect.Nomal;
             this.fcDate2.FC_UpDownEnable = true;
             this.fcDate2.ImeMode = System.Windows.Forms.ImeMode.Off;
             this.fcDate2.Location = new System.Drawing.Point(115, 44);
@@ -334,17 +334,17 @@ namespace 販売管理システム２
             // fcDate1
             // 
             this.fcDate1.FC_CalendarBtn = true;
-            this.fcDate1.FC_DateFormat = DorvoZa.Control.FcDate.eDateFromat.和暦年度;
+            this.fcDate1.FC_DateFormat = DorvoZa.Control.FcDate.eDateFromat.JpnDateY_Model2;
             this.fcDate1.FC_DateFormatCustom = "";
             this.fcDate1.FC_DefaultDate = false;
             this.fcDate1.FC_EnterMove = false;
             this.fcDate1.FC_EventBtn = false;
-            this.fcDate1.FC_NengoSelect = DorvoZa.Control.FcDate.eNengoSelect.Auto;
-            this.fcDate1.FC_ShiftKeyDateControl = DorvoZa.Control.FcDate.eKeyDateControl.None;
-            this.fcDate1.FC_ShiftKeyTimeControl = DorvoZa.Control.FcDate.eKeyTimeControl.None;
-            this.fcDate1.FC_SpaceKeyDateControl = DorvoZa.Control.FcDate.eKeyDateControl.Day;
-            this.fcDate1.FC_SpaceKeyTimeControl = DorvoZa.Control.FcDate.eKeyTimeControl.Minute;
-            this.fcDate1.FC_TimeZoneSelect = DorvoZa.Control.FcDate.eTimeZoneSelect.None;
+            this.fcDate1.FC_NengoSelect = DorvoZa.Control.FcDate.eNengoSelect.Nomal;
+            this.fcDate1.FC_ShiftKeyDateControl = DorvoZa.Control.FcDate.eKeyDateControl.False;
+            this.fcDate1.FC_ShiftKeyTimeControl = DorvoZa.Control.FcDate.eKeyTimeControl.False;
+            this.fcDate1.FC_SpaceKeyDateControl = DorvoZa.Control.FcDate.eKeyDateControl.DrpoDownCalendar;
+            this.fcDate1.FC_SpaceKeyTimeControl = DorvoZa.Control.FcDate.eKeyTimeControl.False;
+            this.fcDate1.FC_TimeZoneSelect = DorvoZa.Control.FcDate.eTimeZoneSelect.Nomal;
             this.fcDate1.FC_UpDownEnable = true;
             this.fcDate1.ImeMode = System.Windows.Forms.ImeMode.Off;
             this.fcDate1.Location = new System.Drawing.Point(115, 9);

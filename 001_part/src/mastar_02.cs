@@ -2,7 +2,6 @@ using System;
 using System.Drawing;
 using System.Linq;
 using System.Windows.Forms;
-using BtLib;
 
 namespace 販売管理システム２
 {
@@ -77,23 +76,23 @@ namespace 販売管理システム２
             // when no row is found, selects the short ones.
             if(iChk==1)
             {
-                fcDate1.FC_DateFormat = DorvoZa.Control.FcDate.eDateFromat.和暦年度;
-                fcDate2.FC_DateFormat = DorvoZa.Control.FcDate.eDateFromat.和暦年月日4桁;
-                fcDate3.FC_DateFormat = DorvoZa.Control.FcDate.eDateFromat.和暦年月日4桁;
-                fcDate4.FC_DateFormat = DorvoZa.Control.FcDate.eDateFromat.和暦年月日4桁;
-                fcDate5.FC_DateFormat = DorvoZa.Control.FcDate.eDateFromat.和暦年月日4桁;
-                fcDate6.FC_DateFormat = DorvoZa.Control.FcDate.eDateFromat.和暦年月日4桁;
-                fcDate7.FC_DateFormat = DorvoZa.Control.FcDate.eDateFromat.和暦年月日4桁;
+                fcDate1.FC_DateFormat = DorvoZa.Control.FcDate.eDateFromat.JpnDateY_Model2;
+                fcDate2.FC_DateFormat = DorvoZa.Control.FcDate.eDateFromat.JpnDateYMD_Model2;
+                fcDate3.FC_DateFormat = DorvoZa.Control.FcDate.eDateFromat.JpnDateYMD_Model2;
+                fcDate4.FC_DateFormat = DorvoZa.Control.FcDate.eDateFromat.JpnDateYMD_Model2;
+                fcDate5.FC_DateFormat = DorvoZa.Control.FcDate.eDateFromat.JpnDateYMD_Model2;
+                fcDate6.FC_DateFormat = DorvoZa.Control.FcDate.eDateFromat.JpnDateYMD_Model2;
+                fcDate7.FC_DateFormat = DorvoZa.Control.FcDate.eDateFromat.JpnDateYMD_Model2;
             }
             else
             {
-                fcDate1.FC_DateFormat = DorvoZa.Control.FcDate.eDateFromat.和暦簡潔年度;
-                fcDate2.FC_DateFormat = DorvoZa.Control.FcDate.eDateFromat.和暦簡潔年月日;
-                fcDate3.FC_DateFormat = DorvoZa.Control.FcDate.eDateFromat.和暦簡潔年月日;
-                fcDate4.FC_DateFormat = DorvoZa.Control.FcDate.eDateFromat.和暦簡潔年月日;
-                fcDate5.FC_DateFormat = DorvoZa.Control.FcDate.eDateFromat.和暦簡潔年月日;
-                fcDate6.FC_DateFormat = DorvoZa.Control.FcDate.eDateFromat.和暦簡潔年月日;
-                fcDate7.FC_DateFormat = DorvoZa.Control.FcDate.eDateFromat.和暦簡潔年月日;
+                fcDate1.FC_DateFormat = DorvoZa.Control.FcDate.eDateFromat.DateY_Model1;
+                fcDate2.FC_DateFormat = DorvoZa.Control.FcDate.eDateFromat.DateYMD_Model1;
+                fcDate3.FC_DateFormat = DorvoZa.Control.FcDate.eDateFromat.DateYMD_Model1;
+                fcDate4.FC_DateFormat = DorvoZa.Control.FcDate.eDateFromat.DateYMD_Model1;
+                fcDate5.FC_DateFormat = DorvoZa.Control.FcDate.eDateFromat.DateYMD_Model1;
+                fcDate6.FC_DateFormat = DorvoZa.Control.FcDate.eDateFromat.DateYMD_Model1;
+                fcDate7.FC_DateFormat = DorvoZa.Control.FcDate.eDateFromat.DateYMD_Model1;
             }
 
             // The control record is loaded here so that cntl_write in button5_Click keeps the
@@ -316,9 +315,9 @@ namespace 販売管理システム２
             fcGrid1.SetGrid_YHeight = "0,1,1";
             fcGrid1.SetGrid_DefaultFontName = "MS UI Gothic";
             fcGrid1.SetGrid_DefaultFontSize = 14;
-            fcGrid1.SetGrid_ScrollBar = DorvoZa.Control.FcGrid.eScrollBer.Both;
+            fcGrid1.SetGrid_ScrollBar = DorvoZa.Control.FcGrid.eScrollBer.XY_Scroll;
             fcGrid1.SetGrid_LineColor = Color.Black ;
-            fcGrid1.SetGrid_SelectMode = DorvoZa.Control.FcGrid.eSelectMode.Cell;
+            fcGrid1.SetGrid_SelectMode = DorvoZa.Control.FcGrid.eSelectMode.Edit;
             fcGrid1.SetGrid_Margin = new Padding(5, 1, 5, 1);
             fcGrid1.GridMake();
 
@@ -329,7 +328,7 @@ namespace 販売管理システム２
             fcGrid1.SetCell_ForeColor(0, 2, 0, 2, Color.Black);
 
             fcGrid1.SetCell_TextAlign(0, 1, 0, 2, HorizontalAlignment.Center);
-            fcGrid1.SetCell_DataStyle(1, 1, 6, 2, DorvoZa.Control.FcGrid.eDataStyle.INT2);
+            fcGrid1.SetCell_DataStyle(1, 1, 6, 2, DorvoZa.Control.FcGrid.eDataStyle.Number);
             fcGrid1.SetCell_Revers(1, 1, 6, 2, true);
             // The "##" format with zero display turned off leaves a cell holding 0 blank.
             fcGrid1.SetCell_CustomFormat(1, 1,6 , 2, "##");

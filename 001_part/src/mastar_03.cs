@@ -1,7 +1,6 @@
 using System;
 using System.Drawing;
 using System.Windows.Forms;
-using BtLib;
 using DorvoZa.Control;
 
 
@@ -107,18 +106,18 @@ namespace 販売管理システム２
             fcGrid1.SetGrid_YHeight = "1,1,1";
             fcGrid1.SetGrid_DefaultFontName = "MS UI Gothic";
             fcGrid1.SetGrid_DefaultFontSize = 14;
-            fcGrid1.SetGrid_ScrollBar = FcGrid.eScrollBer.BOTH;
+            fcGrid1.SetGrid_ScrollBar = FcGrid.eScrollBer.XY_Scroll;
             fcGrid1.SetGrid_LineColor = Color.Black;
-            fcGrid1.SetGrid_SelectMode = FcGrid.eSelectMode.NONE;
+            fcGrid1.SetGrid_SelectMode = FcGrid.eSelectMode.Edit;
             fcGrid1.SetGrid_Margin = new Padding(5, 1, 5, 1);
             fcGrid1.SetGrid_MouseWheelPageScroll = false;
             fcGrid1.GridMake();
             fcGrid1.SetCell_BackColor(1, 0, 4, 0, Color.Honeydew);
             fcGrid1.SetCell_ForeColor(1, 0, 4, 0, Color.Black);
             fcGrid1.SetCell_TextAlign(1, 0, 4, 0, HorizontalAlignment.Center);
-            fcGrid1.SetCell_DataStyle(1, 1, 1, cnt, FcGrid.eDataStyle.Integer);
-            fcGrid1.SetCell_DataStyle(2, 1, 2, cnt, FcGrid.eDataStyle.String);
-            fcGrid1.SetCell_DataStyle(3, 1, 4, cnt, FcGrid.eDataStyle.Integer);
+            fcGrid1.SetCell_DataStyle(1, 1, 1, cnt, FcGrid.eDataStyle.Number);
+            fcGrid1.SetCell_DataStyle(2, 1, 2, cnt, FcGrid.eDataStyle.Text);
+            fcGrid1.SetCell_DataStyle(3, 1, 4, cnt, FcGrid.eDataStyle.Number);
             fcGrid1.SetCell_Revers(1, 1, 4, cnt, true);
             fcGrid1.SetCell_ZeroDispFlg(1, 1, 1, cnt, false);
             fcGrid1.SetCell_ZeroDispFlg(3, 1, 4, cnt, false);

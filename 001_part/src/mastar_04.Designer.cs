@@ -186,7 +186,7 @@ namespace 販売管理システム２
             // fcDate2
             // 
             this.fcDate2.FC_CalendarBtn = true;
-            this.fcDate2.FC_DateFormat = DorvoZa.Control.FcDate.eDateFromat.NengoYMD;
+            this.fcDate2.FC_DateFormat = DorvoZa.Control.FcDate.eDateFromat.JpnDateYMD_Model2;
             this.fcDate2.FC_DateFormatCustom = "";
             this.fcDate2.FC_DefaultDate = false;
             this.fcDate2.FC_EnterMove = false;
@@ -194,8 +194,8 @@ namespace 販売管理システム２
             this.fcDate2.FC_NengoSelect = default(DorvoZa.Control.FcDate.eNengoSelect);
             this.fcDate2.FC_ShiftKeyDateControl = default(DorvoZa.Control.FcDate.eKeyDateControl);
             this.fcDate2.FC_ShiftKeyTimeControl = default(DorvoZa.Control.FcDate.eKeyTimeControl);
-            this.fcDate2.FC_SpaceKeyDateControl = DorvoZa.Control.FcDate.eKeyDateControl.Today;
-            this.fcDate2.FC_SpaceKeyTimeControl = DorvoZa.Control.FcDate.eKeyTimeControl.Now;
+            this.fcDate2.FC_SpaceKeyDateControl = DorvoZa.Control.FcDate.eKeyDateControl.DrpoDownCalendar;
+            this.fcDate2.FC_SpaceKeyTimeControl = DorvoZa.Control.FcDate.eKeyTimeControl.False;
             this.fcDate2.FC_TimeZoneSelect = default(DorvoZa.Control.FcDate.eTimeZoneSelect);
             this.fcDate2.FC_UpDownEnable = true;
             this.fcDate2.ImeMode = System.Windows.Forms.ImeMode.Off;

@@ -168,9 +168,9 @@ namespace 販売管理システム２
             fcGrid1.SetGrid_YHeight = "1,1,1";
             fcGrid1.SetGrid_DefaultFontName = "MS UI Gothic";
             fcGrid1.SetGrid_DefaultFontSize = 14;
-            fcGrid1.SetGrid_ScrollBar = DorvoZa.Control.FcGrid.eScrollBer.Both;
+            fcGrid1.SetGrid_ScrollBar = DorvoZa.Control.FcGrid.eScrollBer.XY_Scroll;
             fcGrid1.SetGrid_LineColor = System.Drawing.Color.Black;
-            fcGrid1.SetGrid_SelectMode = DorvoZa.Control.FcGrid.eSelectMode.Cell;
+            fcGrid1.SetGrid_SelectMode = DorvoZa.Control.FcGrid.eSelectMode.Edit;
             fcGrid1.SetGrid_Margin = new Padding(5, 1, 5, 1);
             fcGrid1.SetGrid_MouseWheelPageScroll = false;
             fcGrid1.GridMake();
@@ -184,10 +184,10 @@ namespace 販売管理システム２
             fcGrid1.SetCell_ValueString(3, 0, "分門CD");
             fcGrid1.SetCell_ValueString(4, 0, "売上目標");
             fcGrid1.SetCell_ValueString(5, 0, "粗利目標");
-            fcGrid1.SetCell_DataStyle(1, 1, 1, cnt, DorvoZa.Control.FcGrid.eDataStyle.RightPos_NumericFixed);
-            fcGrid1.SetCell_DataStyle(3, 1, 3, cnt, DorvoZa.Control.FcGrid.eDataStyle.RightPos_NumericFixed);
-            fcGrid1.SetCell_DataStyle(2, 1, 2, cnt, DorvoZa.Control.FcGrid.eDataStyle.LeftPos_AllTextFixed);
-            fcGrid1.SetCell_DataStyle(4, 1, 5, cnt, DorvoZa.Control.FcGrid.eDataStyle.RightPos_NumericFixed);
+            fcGrid1.SetCell_DataStyle(1, 1, 1, cnt, DorvoZa.Control.FcGrid.eDataStyle.Number);
+            fcGrid1.SetCell_DataStyle(3, 1, 3, cnt, DorvoZa.Control.FcGrid.eDataStyle.Number);
+            fcGrid1.SetCell_DataStyle(2, 1, 2, cnt, DorvoZa.Control.FcGrid.eDataStyle.Text);
+            fcGrid1.SetCell_DataStyle(4, 1, 5, cnt, DorvoZa.Control.FcGrid.eDataStyle.Number);
             fcGrid1.SetCell_Revers(1, 1, 5, cnt, true);
             // Zeros in columns 3 to 5 are shown blank, so cleared rows look empty.
             fcGrid1.SetCell_ZeroDispFlg(3, 1, 3, cnt, false);

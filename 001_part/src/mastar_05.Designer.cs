@@ -281,8 +281,8 @@ namespace 販売管理システム２
             this.fcNumber7.FC_CalcBtn = false;
             this.fcNumber7.FC_EnterMove = true;
             this.fcNumber7.FC_EventBtn = false;
-            this.fcNumber7.FC_MinusColor = DorvoZa.Control.FcNumber.eMinusColor.Normal;
-            this.fcNumber7.FC_MinusSymbol = DorvoZa.Control.FcNumber.eMinusSymbol.Minus;
+            this.fcNumber7.FC_MinusColor = DorvoZa.Control.FcNumber.eMinusColor.Color_Origin;
+            this.fcNumber7.FC_MinusSymbol = DorvoZa.Control.FcNumber.eMinusSymbol.Symbol_minus;
             this.fcNumber7.FC_MoneyDisp = DorvoZa.Control.FcNumber.eMoneyDisp.None;
             this.fcNumber7.FC_NullInfoDisp = false;
             this.fcNumber7.FC_NullInfoText = "入力してください。";
@@ -312,8 +312,8 @@ namespace 販売管理システム２
             this.fcNumber6.FC_CalcBtn = false;
             this.fcNumber6.FC_EnterMove = true;
             this.fcNumber6.FC_EventBtn = false;
-            this.fcNumber6.FC_MinusColor = DorvoZa.Control.FcNumber.eMinusColor.Normal;
-            this.fcNumber6.FC_MinusSymbol = DorvoZa.Control.FcNumber.eMinusSymbol.Minus;
+            this.fcNumber6.FC_MinusColor = DorvoZa.Control.FcNumber.eMinusColor.Color_Origin;
+            this.fcNumber6.FC_MinusSymbol = DorvoZa.Control.FcNumber.eMinusSymbol.Symbol_minus;
             this.fcNumber6.FC_MoneyDisp = DorvoZa.Control.FcNumber.eMoneyDisp.None;
             this.fcNumber6.FC_NullInfoDisp = false;
             this.fcNumber6.FC_NullInfoText = "入力してください。";
@@ -370,8 +370,8 @@ namespace 販売管理システム２
             this.fcNumber1.FC_CalcBtn = false;
             this.fcNumber1.FC_EnterMove = true;
             this.fcNumber1.FC_EventBtn = false;
-            this.fcNumber1.FC_MinusColor = DorvoZa.Control.FcNumber.eMinusColor.Normal;
-            this.fcNumber1.FC_MinusSymbol = DorvoZa.Control.FcNumber.eMinusSymbol.Minus;
+            this.fcNumber1.FC_MinusColor = DorvoZa.Control.FcNumber.eMinusColor.Color_Origin;
+            this.fcNumber1.FC_MinusSymbol = DorvoZa.Control.FcNumber.eMinusSymbol.Symbol_minus;
             this.fcNumber1.FC_MoneyDisp = DorvoZa.Control.FcNumber.eMoneyDisp.None;
             this.fcNumber1.FC_NullInfoDisp = false;
             this.fcNumber1.FC_NullInfoText = "入力してください。";
@@ -425,8 +425,8 @@ namespace 販売管理システム２
             this.fcNumber5.FC_CalcBtn = false;
             this.fcNumber5.FC_EnterMove = true;
             this.fcNumber5.FC_EventBtn = false;
-            this.fcNumber5.FC_MinusColor = DorvoZa.Control.FcNumber.eMinusColor.Normal;
-            this.fcNumber5.FC_MinusSymbol = DorvoZa.Control.FcNumber.eMinusSymbol.Minus;
+            this.fcNumber5.FC_MinusColor = DorvoZa.Control.FcNumber.eMinusColor.Color_Origin;
+            this.fcNumber5.FC_MinusSymbol = DorvoZa.Control.FcNumber.eMinusSymbol.Symbol_minus;
             this.fcNumber5.FC_MoneyDisp = DorvoZa.Control.FcNumber.eMoneyDisp.None;
             this.fcNumber5.FC_NullInfoDisp = false;
             this.fcNumber5.FC_NullInfoText = "入力してください。";
@@ -478,8 +478,8 @@ namespace 販売管理システム２
             this.fcNumber2.FC_CalcBtn = false;
             this.fcNumber2.FC_EnterMove = true;
             this.fcNumber2.FC_EventBtn = false;
-            this.fcNumber2.FC_MinusColor = DorvoZa.Control.FcNumber.eMinusColor.Normal;
-            this.fcNumber2.FC_MinusSymbol = DorvoZa.Control.FcNumber.eMinusSymbol.Minus;
+            this.fcNumber2.FC_MinusColor = DorvoZa.Control.FcNumber.eMinusColor.Color_Origin;
+            this.fcNumber2.FC_MinusSymbol = DorvoZa.Control.FcNumber.eMinusSymbol.Symbol_minus;
             this.fcNumber2.FC_MoneyDisp = DorvoZa.Control.FcNumber.eMoneyDisp.None;
             this.fcNumber2.FC_NullInfoDisp = false;
             this.fcNumber2.FC_NullInfoText = "入力してください。";
@@ -509,8 +509,8 @@ namespace 販売管理システム２
             this.fcNumber4.FC_CalcBtn = false;
             this.fcNumber4.FC_EnterMove = true;
             this.fcNumber4.FC_EventBtn = false;
-            this.fcNumber4.FC_MinusColor = DorvoZa.Control.FcNumber.eMinusColor.Normal;
-            this.fcNumber4.FC_MinusSymbol = DorvoZa.Control.FcNumber.eMinusSymbol.Minus;
+            this.fcNumber4.FC_MinusColor = DorvoZa.Control.FcNumber.eMinusColor.Color_Origin;
+            this.fcNumber4.FC_MinusSymbol = DorvoZa.Control.FcNumber.eMinusSymbol.Symbol_minus;
             this.fcNumber4.FC_MoneyDisp = DorvoZa.Control.FcNumber.eMoneyDisp.None;
             this.fcNumber4.FC_NullInfoDisp = false;
             this.fcNumber4.FC_NullInfoText = "入力してください。";
@@ -575,8 +575,8 @@ namespace 販売管理システム２
             this.fcNumber3.FC_CalcBtn = false;
             this.fcNumber3.FC_EnterMove = true;
             this.fcNumber3.FC_EventBtn = false;
-            this.fcNumber3.FC_MinusColor = DorvoZa.Control.FcNumber.eMinusColor.Normal;
-            this.fcNumber3.FC_MinusSymbol = DorvoZa.Control.FcNumber.eMinusSymbol.Minus;
+            this.fcNumber3.FC_MinusColor = DorvoZa.Control.FcNumber.eMinusColor.Color_Origin;
+            this.fcNumber3.FC_MinusSymbol = DorvoZa.Control.FcNumber.eMinusSymbol.Symbol_minus;
             this.fcNumber3.FC_MoneyDisp = DorvoZa.Control.FcNumber.eMoneyDisp.None;
             this.fcNumber3.FC_NullInfoDisp = false;
             this.fcNumber3.FC_NullInfoText = "入力してください。";

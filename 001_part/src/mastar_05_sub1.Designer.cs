@@ -75,7 +75,7 @@ namespace 販売管理システム２{
 			// fcDate1
 			// 
 			this.fcDate1.FC_CalendarBtn = false;
-			this.fcDate1.FC_DateFormat = DorvoZa.Control.FcDate.eDateFromat.Japanese1_nnn;
+			this.fcDate1.FC_DateFormat = DorvoZa.Control.FcDate.eDateFromat.JpnDateY_Model2;
 			this.fcDate1.FC_DateFormatCustom = "";
 			this.fcDate1.FC_DefaultDate = false;
 			this.fcDate1.FC_EnterMove = false;
@@ -83,8 +83,8 @@ namespace 販売管理システム２{
 			this.fcDate1.FC_NengoSelect = default(DorvoZa.Control.FcDate.eNengoSelect);
 			this.fcDate1.FC_ShiftKeyDateControl = default(DorvoZa.Control.FcDate.eKeyDateControl);
 			this.fcDate1.FC_ShiftKeyTimeControl = default(DorvoZa.Control.FcDate.eKeyTimeControl);
-			this.fcDate1.FC_SpaceKeyDateControl = DorvoZa.Control.FcDate.eKeyDateControl.Today;
-			this.fcDate1.FC_SpaceKeyTimeControl = DorvoZa.Control.FcDate.eKeyTimeControl.Now;
+			this.fcDate1.FC_SpaceKeyDateControl = DorvoZa.Control.FcDate.eKeyDateControl.DrpoDownCalendar;
+			this.fcDate1.FC_SpaceKeyTimeControl = DorvoZa.Control.FcDate.eKeyTimeControl.False;
 			this.fcDate1.FC_TimeZoneSelect = default(DorvoZa.Control.FcDate.eTimeZoneSelect);
 			this.fcDate1.FC_UpDownEnable = true;
 			this.fcDate1.ImeMode = System.Windows.Forms.ImeMode.Off;

@@ -54,9 +54,9 @@ namespace 販売管理システム２{
 				nendo = com.ConvToInt(m_data1.OReader("nendo"));
 			}
 			if (com.ConvToInt(m_data1.OReader("nkbn")) == 1) {
-				fcDate1.FC_DateFormat = DorvoZa.Control.FcDate.eDateFromat.Japanese1_nnn;
+				fcDate1.FC_DateFormat = DorvoZa.Control.FcDate.eDateFromat.JpnDateY_Model2;
 			} else {
-				fcDate1.FC_DateFormat = DorvoZa.Control.FcDate.eDateFromat.Japanese1_ggg;
+				fcDate1.FC_DateFormat = DorvoZa.Control.FcDate.eDateFromat.DateY_Model2;
 			}
 			button18.BackColor = Color.Aquamarine;
 			// form_set reads hizuke from m_data1, so the settings record must be opened first.
@@ -84,11 +84,11 @@ namespace 販売管理システム２{
 
 			fcGrid1.SetGrid_DefaultFontName = "MS UI Gothic";
 			fcGrid1.SetGrid_DefaultFontSize = 14;
-			fcGrid1.SetGrid_ScrollBar = DorvoZa.Control.FcGrid.eScrollBer.B;
+			fcGrid1.SetGrid_ScrollBar = DorvoZa.Control.FcGrid.eScrollBer.XY_Scroll;
 
 			fcGrid1.SetGrid_LineColor = Color.Black;
 
-			fcGrid1.SetGrid_SelectMode = DorvoZa.Control.FcGrid.eSelectMode.CURSOR;
+			fcGrid1.SetGrid_SelectMode = DorvoZa.Control.FcGrid.eSelectMode.Static;
 			fcGrid1.SetGrid_Margin = new Padding(5, 1, 5, 1);
 			fcGrid1.GridMake();
 			// 項目背景色
@@ -98,7 +98,7 @@ namespace 販売管理システム２{
 			fcGrid1.SetCell_ForeColor(0, 1, 0, 13, Color.Black);
 			fcGrid1.SetCell_TextAlign(0, 1, 0, 13, HorizontalAlignment.Center);
 			fcGrid1.SetCell_TextAlign(0, 0, 7, 0, HorizontalAlignment.Center);
-			fcGrid1.SetCell_DataStyle(1, 1, 7, 13, DorvoZa.Control.FcGrid.eDataStyle.Label);
+			fcGrid1.SetCell_DataStyle(1, 1, 7, 13, DorvoZa.Control.FcGrid.eDataStyle.Number);
 			fcGrid1.SetCell_CustomFormat(0, 1, 0, 12, "##");
 			{
 				int i;

@@ -46,17 +46,17 @@ namespace 販売管理システム２
             // fcDate1
             // 
             this.fcDate1.FC_CalendarBtn = false;
-            this.fcDate1.FC_DateFormat = DorvoZa.Control.FcDate.eDateFromat.和暦_年月_漢字;
+            this.fcDate1.FC_DateFormat = DorvoZa.Control.FcDate.eDateFromat.JpnDateYM_Model2;
             this.fcDate1.FC_DateFormatCustom = "";
             this.fcDate1.FC_DefaultDate = true;
             this.fcDate1.FC_EnterMove = false;
             this.fcDate1.FC_EventBtn = false;
-            this.fcDate1.FC_NengoSelect = DorvoZa.Control.FcDate.eNengoSelect.令和;
-            this.fcDate1.FC_ShiftKeyDateControl = DorvoZa.Control.FcDate.eKeyDateControl.閉じる;
-            this.fcDate1.FC_ShiftKeyTimeControl = DorvoZa.Control.FcDate.eKeyTimeControl.閉じる;
-            this.fcDate1.FC_SpaceKeyDateControl = DorvoZa.Control.FcDate.eKeyDateControl.現在日付セット_入力後次へ移動;
-            this.fcDate1.FC_SpaceKeyTimeControl = DorvoZa.Control.FcDate.eKeyTimeControl.現在時刻セット_入力後次へ移動;
-            this.fcDate1.FC_TimeZoneSelect = DorvoZa.Control.FcDate.eTimeZoneSelect.AM;
+            this.fcDate1.FC_NengoSelect = DorvoZa.Control.FcDate.eNengoSelect.Nomal;
+            this.fcDate1.FC_ShiftKeyDateControl = DorvoZa.Control.FcDate.eKeyDateControl.False;
+            this.fcDate1.FC_ShiftKeyTimeControl = DorvoZa.Control.FcDate.eKeyTimeControl.False;
+            this.fcDate1.FC_SpaceKeyDateControl = DorvoZa.Control.FcDate.eKeyDateControl.DrpoDownCalendar;
+            this.fcDate1.FC_SpaceKeyTimeControl = DorvoZa.Control.FcDate.eKeyTimeControl.False;
+            this.fcDate1.FC_TimeZoneSelect = DorvoZa.Control.FcDate.eTimeZoneSelect.Nomal;
             this.fcDate1.FC_UpDownEnable = true;
             this.fcDate1.ImeMode = System.Windows.Forms.ImeMode.Off;
             this.fcDate1.Location = new System.Drawing.Point(119, 42);
@@ -88,7 +88,7 @@ namespace 販売管理システム２
             // fcText2
             // 
             this.fcText2.ImeMode = System.Windows.Forms.ImeMode.On;
-            this.fcText2.LinePosition = DorvoZa.Control.FcText.eLinePosition.下;
+            this.fcText2.LinePosition = DorvoZa.Control.FcText.eLinePosition.Bottom;
             this.fcText2.Location = new System.Drawing.Point(209, 8);
             this.fcText2.Margin = new System.Windows.Forms.Padding(3, 4, 3, 4);
             this.fcText2.MaxByteLength = 32;
@@ -104,9 +104,9 @@ namespace 販売管理システム２
             this.fcNumber1.FC_CalcBtn = false;
             this.fcNumber1.FC_EnterMove = true;
             this.fcNumber1.FC_EventBtn = false;
-            this.fcNumber1.FC_MinusColor = DorvoZa.Control.FcNumber.eMinusColor.Red;
-            this.fcNumber1.FC_MinusSymbol = DorvoZa.Control.FcNumber.eMinusSymbol.Symbol;
-            this.fcNumber1.FC_MoneyDisp = DorvoZa.Control.FcNumber.eMoneyDisp.標準;
+            this.fcNumber1.FC_MinusColor = DorvoZa.Control.FcNumber.eMinusColor.Color_Red;
+            this.fcNumber1.FC_MinusSymbol = DorvoZa.Control.FcNumber.eMinusSymbol.Symbol_minus;
+            this.fcNumber1.FC_MoneyDisp = DorvoZa.Control.FcNumber.eMoneyDisp.None;
             this.fcNumber1.FC_NullInfoDisp = false;
             this.fcNumber1.FC_NullInfoText = "入力してください。";
             this.fcNumber1.FC_NumericFormat = "########";

@@ -100,9 +100,9 @@ namespace 販売管理システム２
             fcGrid1.SetGrid_YHeight = "1,1,1";
             fcGrid1.SetGrid_DefaultFontName = "MS UI Gothic";
             fcGrid1.SetGrid_DefaultFontSize = (float)14.0;
-            fcGrid1.SetGrid_ScrollBar = DorvoZa.Control.FcGrid.eScrollBer.縦_横;
+            fcGrid1.SetGrid_ScrollBar = DorvoZa.Control.FcGrid.eScrollBer.XY_Scroll;
             fcGrid1.SetGrid_LineColor = Color.Black;
-            fcGrid1.SetGrid_SelectMode = DorvoZa.Control.FcGrid.eSelectMode.セル;
+            fcGrid1.SetGrid_SelectMode = DorvoZa.Control.FcGrid.eSelectMode.Edit;
             fcGrid1.SetGrid_Margin = new Padding(5, 1, 5, 1);
 
             fcGrid1.GridMake();
@@ -116,7 +116,7 @@ namespace 販売管理システム２
             fcGrid1.SetCell_TextAlign(0, 1, 0, 9, HorizontalAlignment.Center);
             //
             //入力タイプ＆入力制限＆書式設定
-            fcGrid1.SetCell_DataStyle(1, 1, 3, 9, DorvoZa.Control.FcGrid.eDataStyle.数値Int64);
+            fcGrid1.SetCell_DataStyle(1, 1, 3, 9, DorvoZa.Control.FcGrid.eDataStyle.Number);
             fcGrid1.SetCell_ZeroDispFlg(1, 1, 3, 9, false);
             fcGrid1.SetCell_CustomFormat(1, 1, 3, 9, "###,###,###,###");
             //

@@ -99,7 +99,7 @@ namespace 販売管理システム２
             fcGrid1.SetGrid_DefaultFontSize = 14;
             fcGrid1.SetGrid_ScrollBar = DorvoZa.Control.FcGrid.eScrollBer.None;
             fcGrid1.SetGrid_LineColor = System.Drawing.Color.Black;
-            fcGrid1.SetGrid_SelectMode = DorvoZa.Control.FcGrid.eSelectMode.CellMode;
+            fcGrid1.SetGrid_SelectMode = DorvoZa.Control.FcGrid.eSelectMode.Select;
             fcGrid1.SetGrid_Margin = new System.Windows.Forms.Padding(5, 1, 5, 1);
             fcGrid1.GridMake();
             fcGrid1.SetCell_BackColor(0, 0, 7, 0, Color.Honeydew);
@@ -108,7 +108,7 @@ namespace 販売管理システム２
             fcGrid1.SetCell_BackColor(0, 1, 0, 13, Color.LightCyan);
             fcGrid1.SetCell_ForeColor(0, 1, 0, 13, Color.Black);
             fcGrid1.SetCell_TextAlign(0, 1, 0, 13, HorizontalAlignment.Center);
-            fcGrid1.SetCell_DataStyle(1, 1, 7, 13, DorvoZa.Control.FcGrid.eDataStyle.Right);
+            fcGrid1.SetCell_DataStyle(1, 1, 7, 13, DorvoZa.Control.FcGrid.eDataStyle.Number);
             fcGrid1.SetCell_ForeColor(1, 13, 7, 13, Color.Blue);
             // Zero cells stay blank, so cleared cells and months with no figures look alike.
             fcGrid1.SetCell_ZeroDispFlg(1, 1, 7, 13, false);

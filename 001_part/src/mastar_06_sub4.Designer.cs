@@ -48,8 +48,8 @@ namespace 販売管理システム２ {
       this.fcNumber2.FC_CalcBtn = false;
       this.fcNumber2.FC_EnterMove = true;
       this.fcNumber2.FC_EventBtn = false;
-      this.fcNumber2.FC_MinusColor = DorvoZa.Control.FcNumber.eMinusColor.Black;
-      this.fcNumber2.FC_MinusSymbol = DorvoZa.Control.FcNumber.eMinusSymbol.Minus;
+      this.fcNumber2.FC_MinusColor = DorvoZa.Control.FcNumber.eMinusColor.Color_Origin;
+      this.fcNumber2.FC_MinusSymbol = DorvoZa.Control.FcNumber.eMinusSymbol.Symbol_minus;
       this.fcNumber2.FC_MoneyDisp = DorvoZa.Control.FcNumber.eMoneyDisp.None;
       this.fcNumber2.FC_NullInfoDisp = false;
       this.fcNumber2.FC_NullInfoText = "入力してください。";
@@ -94,7 +94,7 @@ namespace 販売管理システム２ {
       // fcText2
       // 
       this.fcText2.ImeMode = System.Windows.Forms.ImeMode.On;
-      this.fcText2.LinePosition = DorvoZa.Control.FcText.eLinePosition.Center;
+      this.fcText2.LinePosition = DorvoZa.Control.FcText.eLinePosition.Inside;
       this.fcText2.Location = new System.Drawing.Point(112, 41);
       this.fcText2.Margin = new System.Windows.Forms.Padding(3, 4, 3, 4);
       this.fcText2.MaxByteLength = 32;
@@ -109,8 +109,8 @@ namespace 販売管理システム２ {
       this.fcNumber1.FC_CalcBtn = false;
       this.fcNumber1.FC_EnterMove = true;
       this.fcNumber1.FC_EventBtn = false;
-      this.fcNumber1.FC_MinusColor = DorvoZa.Control.FcNumber.eMinusColor.Black;
-      this.fcNumber1.FC_MinusSymbol = DorvoZa.Control.FcNumber.eMinusSymbol.Minus;
+      this.fcNumber1.FC_MinusColor = DorvoZa.Control.FcNumber.eMinusColor.Color_Origin;
+      this.fcNumber1.FC_MinusSymbol = DorvoZa.Control.FcNumber.eMinusSymbol.Symbol_minus;
       this.fcNumber1.FC_MoneyDisp = DorvoZa.Control.FcNumber.eMoneyDisp.None;
       this.fcNumber1.FC_NullInfoDisp = false;
       this.fcNumber1.FC_NullInfoText = "入力してください。";

@@ -94,9 +94,9 @@ namespace 販売管理システム２
             fcGrid1.SetGrid_YHeight = "1,1,1";
             fcGrid1.SetGrid_DefaultFontName = "MS UI Gothic";
             fcGrid1.SetGrid_DefaultFontSize = 14.00F;
-            fcGrid1.SetGrid_ScrollBar = FcGrid.eScrollBer.fcVertical;
+            fcGrid1.SetGrid_ScrollBar = FcGrid.eScrollBer.Y_Scroll;
             fcGrid1.SetGrid_LineColor = System.Drawing.Color.Black;
-            fcGrid1.SetGrid_SelectMode = FcGrid.eSelectMode.fcCell;
+            fcGrid1.SetGrid_SelectMode = FcGrid.eSelectMode.Edit;
             fcGrid1.SetGrid_Margin = new System.Windows.Forms.Padding(5, 1, 5, 1);
             fcGrid1.SetGrid_MouseWheelPageScroll = false;
             fcGrid1.SetGrid_SortUseFlg = true;
@@ -110,29 +110,29 @@ namespace 販売管理システム２
             // Columns 0–2 are tinted to mark them as display-only.
             fcGrid1.SetCell_BackColor(0, 1, 2, 1000, System.Drawing.Color.Honeydew);
 
-            fcGrid1.SetCell_DataStyle(2, 0, 2, 0, FcGrid.eDataStyle.fcLabel);
+            fcGrid1.SetCell_DataStyle(2, 0, 2, 0, FcGrid.eDataStyle.Static);
 
             // 表示位置
             fcGrid1.SetCell_TextAlign(0, 0, 6, 0, System.Windows.Forms.HorizontalAlignment.Center);
             fcGrid1.SetCell_TextAlign(0, 1, 0, 1000, System.Windows.Forms.HorizontalAlignment.Center);
 
             // 型の指定
-            fcGrid1.SetCell_DataStyle(0, 1, 2, 1000, FcGrid.eDataStyle.fcString);
-            fcGrid1.SetCell_DataStyle(3, 1, 3, 1000, FcGrid.eDataStyle.fcInt);
-            fcGrid1.SetCell_DataStyle(4, 1, 4, 1000, FcGrid.eDataStyle.fcDate);
-            fcGrid1.SetCell_DataStyle(5, 1, 5, 1000, FcGrid.eDataStyle.fcInt);
-            fcGrid1.SetCell_DataStyle(6, 1, 6, 1000, FcGrid.eDataStyle.fcDate);
+            fcGrid1.SetCell_DataStyle(0, 1, 2, 1000, FcGrid.eDataStyle.Text);
+            fcGrid1.SetCell_DataStyle(3, 1, 3, 1000, FcGrid.eDataStyle.Number);
+            fcGrid1.SetCell_DataStyle(4, 1, 4, 1000, FcGrid.eDataStyle.Date);
+            fcGrid1.SetCell_DataStyle(5, 1, 5, 1000, FcGrid.eDataStyle.Number);
+            fcGrid1.SetCell_DataStyle(6, 1, 6, 1000, FcGrid.eDataStyle.Date);
 
             // 日付和暦西暦
             if (com.ConvToInt(m_data.OReader("nkbn")) == 1)
             {
-                fcGrid1.SetCell_DateFromat(4, 1, 4, 1000, FcDate.eDateFromat.fcYYYYMMDD);
-                fcGrid1.SetCell_DateFromat(6, 1, 6, 1000, FcDate.eDateFromat.fcYYYYMMDD);
+                fcGrid1.SetCell_DateFromat(4, 1, 4, 1000, FcDate.eDateFromat.JpnDateYMD_Model1);
+                fcGrid1.SetCell_DateFromat(6, 1, 6, 1000, FcDate.eDateFromat.JpnDateYMD_Model1);
             }
             else
             {
-                fcGrid1.SetCell_DateFromat(4, 1, 4, 1000, FcDate.eDateFromat.fcGGYYMMDD);
-                fcGrid1.SetCell_DateFromat(6, 1, 6, 1000, FcDate.eDateFromat.fcGGYYMMDD);
+                fcGrid1.SetCell_DateFromat(4, 1, 4, 1000, FcDate.eDateFromat.DateYMD_Model1);
+                fcGrid1.SetCell_DateFromat(6, 1, 6, 1000, FcDate.eDateFromat.DateYMD_Model1);
             }
 
             // 反転の取消

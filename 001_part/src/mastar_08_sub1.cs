@@ -113,7 +113,7 @@ namespace 販売管理システム２
             fcGrid1.SetGrid_DefaultFontSize = 14;   //セルのフォントサイズ
             fcGrid1.SetGrid_ScrollBar = DorvoZa.Control.FcGrid.eScrollBer.None;   //スクロールバーの表示。垂直　水平
             fcGrid1.SetGrid_LineColor = Color.Black;                         //セルの罫線の色
-            fcGrid1.SetGrid_SelectMode = DorvoZa.Control.FcGrid.eSelectMode.NoSelect; //セルの選択モード
+            fcGrid1.SetGrid_SelectMode = DorvoZa.Control.FcGrid.eSelectMode.Static; //セルの選択モード
             fcGrid1.SetGrid_Margin = new System.Windows.Forms.Padding(5, 1, 5, 1);      //セル間
 
             ///------グリッドコントロールのメイク
@@ -130,7 +130,7 @@ namespace 販売管理システム２
 
 
             //--------数値セルの書式指定
-            fcGrid1.SetCell_DataStyle(1, 1, 3, 8, DorvoZa.Control.FcGrid.eDataStyle.Int);
+            fcGrid1.SetCell_DataStyle(1, 1, 3, 8, DorvoZa.Control.FcGrid.eDataStyle.Number);
             // Zero values are shown blank rather than as 0.
             fcGrid1.SetCell_ZeroDispFlg(1, 1, 3, 8, false);
             fcGrid1.SetCell_CustomFormat(1, 1, 3, 8,"###,###,###,###");

@@ -5,7 +5,6 @@ using System.Runtime.InteropServices.ComTypes;
 using System.Windows.Forms;
 using DorvoZa;
 using DorvoZa.Control;
-using BtLib;
 using MimeKit;
 using ADODB;
 
@@ -132,9 +131,9 @@ namespace 販売管理システム２
             fcGrid1.SetGrid_YHeight = "1,1,1" ;
             fcGrid1.SetGrid_DefaultFontName = "MS UI Gothic";
             fcGrid1.SetGrid_DefaultFontSize = 14.0F;
-            fcGrid1.SetGrid_ScrollBar =FcGrid.eScrollBer.Both;
+            fcGrid1.SetGrid_ScrollBar =FcGrid.eScrollBer.XY_Scroll;
             fcGrid1.SetGrid_LineColor = Color.Black;
-            fcGrid1.SetGrid_SelectMode = FcGrid.eSelectMode.Normal;
+            fcGrid1.SetGrid_SelectMode = FcGrid.eSelectMode.Static;
             fcGrid1.SetGrid_Margin = new Padding(5, 1, 5, 1);
             fcGrid1.GridMake();
             /* ヘッダの設定 */
@@ -146,7 +145,7 @@ namespace 販売管理システム２
             fcGrid1.SetCell_TextAlign(0, 1, 0, 13, HorizontalAlignment.Center);
 
             /* セルの属性 */
-            fcGrid1.SetCell_DataStyle(1, 1, 5, 13, FcGrid.eDataStyle.NumberStyle);
+            fcGrid1.SetCell_DataStyle(1, 1, 5, 13, FcGrid.eDataStyle.Number);
             // The total row is drawn in blue.
             fcGrid1.SetCell_ForeColor(1, 13, 5, 13, Color.Blue);
             // Zero amounts are shown blank.

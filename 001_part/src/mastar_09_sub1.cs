@@ -90,9 +90,9 @@ namespace 販売管理システム２
             fcGrid1.SetGrid_YHeight = "1,1,1"; //セルの高さを指定
             fcGrid1.SetGrid_DefaultFontName = "MS UI Gothic";//フォント名を指定
             fcGrid1.SetGrid_DefaultFontSize = 14F;//フォントサイズを指定
-            fcGrid1.SetGrid_ScrollBar = FcGrid.eScrollBer.VH;//スクロールバーの種類を指定
+            fcGrid1.SetGrid_ScrollBar = FcGrid.eScrollBer.XY_Scroll;//スクロールバーの種類を指定
             fcGrid1.SetGrid_LineColor = Color.Black;//外枠の色を指定
-            fcGrid1.SetGrid_SelectMode = FcGrid.eSelectMode.SINGLECELL;//セルの選択モードを指定
+            fcGrid1.SetGrid_SelectMode = FcGrid.eSelectMode.Select;//セルの選択モードを指定
             fcGrid1.SetGrid_Margin = new Padding(5, 1, 5, 1);
             fcGrid1.SetGrid_MouseWheelPageScroll = false;//マウスホイール回転時にページ送りを行わない
             fcGrid1.SetGrid_ComboPatternCount = 1;
@@ -107,7 +107,7 @@ namespace 販売管理システム２
             //文字位置設定
             fcGrid1.SetCell_TextAlign(0, 0, 1, 0, HorizontalAlignment.Center);//タイトル部文字位置「中央」
             fcGrid1.SetCell_TextAlign(0, 1, 0, 2000, HorizontalAlignment.Center);//データ部文字位置「中央」
-            fcGrid1.SetCell_DataStyle(0, 1, 1, 2000, FcGrid.eDataStyle.INT);
+            fcGrid1.SetCell_DataStyle(0, 1, 1, 2000, FcGrid.eDataStyle.Text);
 
             //ヘッダ部データ設定
             fcGrid1.SetCell_ValueString(0, 0, "No");

@@ -217,7 +217,7 @@ namespace 販売管理システム２
             // fcDateCtl1
             // 
             this.fcDateCtl1.FC_CalendarBtn = false;
-            this.fcDateCtl1.FC_DateFormat = DorvoZa.Control.FcDate.eDateFromat.ShortWareki;
+            this.fcDateCtl1.FC_DateFormat = DorvoZa.Control.FcDate.eDateFromat.JpnDateY_Model2;
             this.fcDateCtl1.FC_DateFormatCustom = "";
             this.fcDateCtl1.FC_DefaultDate = true;
             this.fcDateCtl1.FC_EnterMove = false;
@@ -225,8 +225,8 @@ namespace 販売管理システム２
             this.fcDateCtl1.FC_NengoSelect = default(DorvoZa.Control.FcDate.eNengoSelect);
             this.fcDateCtl1.FC_ShiftKeyDateControl = default(DorvoZa.Control.FcDate.eKeyDateControl);
             this.fcDateCtl1.FC_ShiftKeyTimeControl = default(DorvoZa.Control.FcDate.eKeyTimeControl);
-            this.fcDateCtl1.FC_SpaceKeyDateControl = DorvoZa.Control.FcDate.eKeyDateControl.Today;
-            this.fcDateCtl1.FC_SpaceKeyTimeControl = DorvoZa.Control.FcDate.eKeyTimeControl.Now;
+            this.fcDateCtl1.FC_SpaceKeyDateControl = DorvoZa.Control.FcDate.eKeyDateControl.DrpoDownCalendar;
+            this.fcDateCtl1.FC_SpaceKeyTimeControl = DorvoZa.Control.FcDate.eKeyTimeControl.False;
             this.fcDateCtl1.FC_TimeZoneSelect = default(DorvoZa.Control.FcDate.eTimeZoneSelect);
             this.fcDateCtl1.FC_UpDownEnable = true;
             this.fcDateCtl1.ImeMode = System.Windows.Forms.ImeMode.Off;

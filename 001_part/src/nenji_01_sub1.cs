@@ -76,11 +76,11 @@ namespace 販売管理システム２
             //和暦西暦区分
             if (cf.cntl_rec.nkbn == 1)
             {
-                fcDateCtl1.FC_DateFormat = DorvoZa.Control.FcDate.eDateFromat.ShortWareki;
+                fcDateCtl1.FC_DateFormat = DorvoZa.Control.FcDate.eDateFromat.JpnDateY_Model2;
             }
             else
             {
-                fcDateCtl1.FC_DateFormat = DorvoZa.Control.FcDate.eDateFromat.ShortSeireki;
+                fcDateCtl1.FC_DateFormat = DorvoZa.Control.FcDate.eDateFromat.DateY_Model2;
             
             }
 
@@ -143,7 +143,7 @@ namespace 販売管理システム２
             fcGrid1.SetGrid_DefaultFontSize = (float)14.0;
             fcGrid1.SetGrid_ScrollBar = DorvoZa.Control.FcGrid.eScrollBer.Auto;
             fcGrid1.SetGrid_LineColor = Color.Black;
-            fcGrid1.SetGrid_SelectMode = DorvoZa.Control.FcGrid.eSelectMode.Cell;
+            fcGrid1.SetGrid_SelectMode = DorvoZa.Control.FcGrid.eSelectMode.Select;
             fcGrid1.SetGrid_Margin = new Padding(5, 1, 5, 1);
             fcGrid1.GridMake();
 
@@ -185,9 +185,9 @@ namespace 販売管理システム２
             fcGrid2.SetGrid_YHeight = "1,1,1";
             fcGrid2.SetGrid_DefaultFontName = "MS UI Gothic";
             fcGrid2.SetGrid_DefaultFontSize = (float)11.3;
-            fcGrid2.SetGrid_ScrollBar = DorvoZa.Control.FcGrid.eScrollBer.Vertical;
+            fcGrid2.SetGrid_ScrollBar = DorvoZa.Control.FcGrid.eScrollBer.Y_Scroll;
             fcGrid2.SetGrid_LineColor = Color.Black;
-            fcGrid2.SetGrid_SelectMode = DorvoZa.Control.FcGrid.eSelectMode.Cell;
+            fcGrid2.SetGrid_SelectMode = DorvoZa.Control.FcGrid.eSelectMode.Select;
             fcGrid2.SetGrid_Margin = new Padding(5, 1, 5, 1);
             fcGrid2.SetGrid_MouseWheelPageScroll = false;
             fcGrid2.GridMake();
@@ -200,7 +200,7 @@ namespace 販売管理システム２
             fcGrid2.SetCell_ForeColor(1, 0, 9, 0, Color.Black);
 
             //データタイプ
-            fcGrid2.SetCell_DataStyle(1, 1, 9, 10000, DorvoZa.Control.FcGrid.eDataStyle.Normal);
+            fcGrid2.SetCell_DataStyle(1, 1, 9, 10000, DorvoZa.Control.FcGrid.eDataStyle.Text);
 
             //配置
             fcGrid2.SetCell_TextAlign(1, 1, 1, 10000, HorizontalAlignment.Right);
@@ -219,9 +219,9 @@ namespace 販売管理システム２
             fcGrid2.SetCell_ValueString(9, 0, "本年粗利額");
 
             //データタイプ
-            fcGrid2.SetCell_DataStyle(1, 1, 1, 10000, DorvoZa.Control.FcGrid.eDataStyle.Integer);
-            fcGrid2.SetCell_DataStyle(2, 1, 2, 10000, DorvoZa.Control.FcGrid.eDataStyle.Normal);
-            fcGrid2.SetCell_DataStyle(3, 1, 9, 10000, DorvoZa.Control.FcGrid.eDataStyle.Integer);
+            fcGrid2.SetCell_DataStyle(1, 1, 1, 10000, DorvoZa.Control.FcGrid.eDataStyle.Number);
+            fcGrid2.SetCell_DataStyle(2, 1, 2, 10000, DorvoZa.Control.FcGrid.eDataStyle.Text);
+            fcGrid2.SetCell_DataStyle(3, 1, 9, 10000, DorvoZa.Control.FcGrid.eDataStyle.Number);
 
             //表示形式文字指定
             fcGrid2.SetCell_CustomFormat(1, 1, 1, 10000, "######");

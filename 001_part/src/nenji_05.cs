@@ -92,13 +92,13 @@ namespace 販売管理システム２
 			// nkbn chooses the date-entry format here and the date display style in yomi.
 			if (cf.cntl_rec.nkbn==1)
 			{
-				fcDate1.FC_DateFormat = DorvoZa.Control.FcDate.eDateFromat.YMD_N_NENGET_Y;
-                fcDate2.FC_DateFormat = DorvoZa.Control.FcDate.eDateFromat.YMD_N_NENGET_Y;
+				fcDate1.FC_DateFormat = DorvoZa.Control.FcDate.eDateFromat.JpnDateYM_Model2;
+                fcDate2.FC_DateFormat = DorvoZa.Control.FcDate.eDateFromat.JpnDateYM_Model2;
 			}
 			else
 			{
-				fcDate1.FC_DateFormat = DorvoZa.Control.FcDate.eDateFromat.YMD_A_NENGET_Y;
-                fcDate2.FC_DateFormat = DorvoZa.Control.FcDate.eDateFromat.YMD_A_NENGET_Y;
+				fcDate1.FC_DateFormat = DorvoZa.Control.FcDate.eDateFromat.DateYM_Model2;
+                fcDate2.FC_DateFormat = DorvoZa.Control.FcDate.eDateFromat.DateYM_Model2;
 			}
 
 			//移動種別
@@ -151,7 +151,7 @@ namespace 販売管理システム２
 			fcGrid1.SetGrid_DefaultFontSize=(float)14.00;
 			fcGrid1.SetGrid_ScrollBar=DorvoZa.Control.FcGrid.eScrollBer.None;
 			fcGrid1.SetGrid_LineColor=Color.Black;
-			fcGrid1.SetGrid_SelectMode=DorvoZa.Control.FcGrid.eSelectMode.Column_Select;
+			fcGrid1.SetGrid_SelectMode=DorvoZa.Control.FcGrid.eSelectMode.Static;
 			fcGrid1.SetGrid_Margin=new System.Windows.Forms.Padding(5,2,5,2);
 			fcGrid1.GridMake();
 			fcGrid1.SetCell_BackColor(1,1,1,1,Color.Honeydew);
@@ -160,7 +160,7 @@ namespace 販売管理システム２
 			fcGrid1.SetCell_ForeColor(3,1,3,1,Color.Black);
 			fcGrid1.SetCell_TextAlign(1,1,1,1,HorizontalAlignment.Center);
 			fcGrid1.SetCell_TextAlign(3,1,3,1,HorizontalAlignment.Center);
-			fcGrid1.SetCell_DataStyle(1,1,4,1,DorvoZa.Control.FcGrid.eDataStyle.str);
+			fcGrid1.SetCell_DataStyle(1,1,4,1,DorvoZa.Control.FcGrid.eDataStyle.Text);
 			fcGrid1.SetCell_TextAlign(2,1,2,1,HorizontalAlignment.Right);
 			fcGrid1.SetCell_TextAlign(4,1,4,1,HorizontalAlignment.Right);
 			fcGrid1.SetCell_ValueString(1,1,"売上金額");
@@ -176,9 +176,9 @@ namespace 販売管理システム２
 			fcGrid2.SetGrid_YHeight="1,1,1,1";//行高
 			fcGrid2.SetGrid_DefaultFontName="MS UI Gothic";
 			fcGrid2.SetGrid_DefaultFontSize=(float)12.00;
-			fcGrid2.SetGrid_ScrollBar=DorvoZa.Control.FcGrid.eScrollBer.Vertical;
+			fcGrid2.SetGrid_ScrollBar=DorvoZa.Control.FcGrid.eScrollBer.Y_Scroll;
 			fcGrid2.SetGrid_LineColor=Color.Black;
-			fcGrid2.SetGrid_SelectMode=DorvoZa.Control.FcGrid.eSelectMode.Row_Select;
+			fcGrid2.SetGrid_SelectMode=DorvoZa.Control.FcGrid.eSelectMode.Select;
 			fcGrid2.SetGrid_Margin=new System.Windows.Forms.Padding(5,1,5,1);
             fcGrid2.SetGrid_MouseWheelPageScroll = false;
 			fcGrid2.GridMake();
@@ -205,7 +205,7 @@ namespace 販売管理システム２
 			fcGrid2.SetCell_ValueString(7,0,"金額");
 
 
-			fcGrid2.SetCell_DataStyle(1,1,7,50000,DorvoZa.Control.FcGrid.eDataStyle.str);
+			fcGrid2.SetCell_DataStyle(1,1,7,50000,DorvoZa.Control.FcGrid.eDataStyle.Text);
 			if(gamen_sw == 0)
 			{
 				fcGrid2.SetCell_TextAlign(1,1,1,50000,HorizontalAlignment.Center);

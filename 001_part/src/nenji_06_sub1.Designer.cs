@@ -111,17 +111,17 @@ namespace 販売管理システム２
             // fcDateCtl1
             // 
             this.fcDateCtl1.FC_CalendarBtn = false;
-            this.fcDateCtl1.FC_DateFormat = DorvoZa.Control.FcDate.eDateFromat.WarekiYMD;
+            this.fcDateCtl1.FC_DateFormat = DorvoZa.Control.FcDate.eDateFromat.JpnDateY_Model2;
             this.fcDateCtl1.FC_DateFormatCustom = "";
             this.fcDateCtl1.FC_DefaultDate = true;
             this.fcDateCtl1.FC_EnterMove = false;
             this.fcDateCtl1.FC_EventBtn = false;
-            this.fcDateCtl1.FC_NengoSelect = DorvoZa.Control.FcDate.eNengoSelect.None;
-            this.fcDateCtl1.FC_ShiftKeyDateControl = DorvoZa.Control.FcDate.eKeyDateControl.None;
-            this.fcDateCtl1.FC_ShiftKeyTimeControl = DorvoZa.Control.FcDate.eKeyTimeControl.None;
-            this.fcDateCtl1.FC_SpaceKeyDateControl = DorvoZa.Control.FcDate.eKeyDateControl.Today;
-            this.fcDateCtl1.FC_SpaceKeyTimeControl = DorvoZa.Control.FcDate.eKeyTimeControl.Now;
-            this.fcDateCtl1.FC_TimeZoneSelect = DorvoZa.Control.FcDate.eTimeZoneSelect.None;
+            this.fcDateCtl1.FC_NengoSelect = DorvoZa.Control.FcDate.eNengoSelect.Nomal;
+            this.fcDateCtl1.FC_ShiftKeyDateControl = DorvoZa.Control.FcDate.eKeyDateControl.False;
+            this.fcDateCtl1.FC_ShiftKeyTimeControl = DorvoZa.Control.FcDate.eKeyTimeControl.False;
+            this.fcDateCtl1.FC_SpaceKeyDateControl = DorvoZa.Control.FcDate.eKeyDateControl.DrpoDownCalendar;
+            this.fcDateCtl1.FC_SpaceKeyTimeControl = DorvoZa.Control.FcDate.eKeyTimeControl.False;
+            this.fcDateCtl1.FC_TimeZoneSelect = DorvoZa.Control.FcDate.eTimeZoneSelect.Nomal;
             this.fcDateCtl1.FC_UpDownEnable = true;
             this.fcDateCtl1.ImeMode = System.Windows.Forms.ImeMode.Off;
             this.fcDateCtl1.Location = new System.Drawing.Point(760, 33);

@@ -64,11 +64,11 @@ namespace 販売管理システム２
 
             if (cf.cntl_rec.nkbn == 1)
             {
-                fcDateCtl1.FC_DateFormat = DorvoZa.Control.FcDate.eDateFromat.WarekiYMD;
+                fcDateCtl1.FC_DateFormat = DorvoZa.Control.FcDate.eDateFromat.JpnDateY_Model2;
             }
             else
             {
-                fcDateCtl1.FC_DateFormat = DorvoZa.Control.FcDate.eDateFromat.SeirekiYMD;
+                fcDateCtl1.FC_DateFormat = DorvoZa.Control.FcDate.eDateFromat.DateY_Model2;
             }
             // Initial date is 1 January of the control-file fiscal year, e.g. 2024 → 20240101.
             fcDateCtl1.ValueNumberDate = cf.cntl_rec.nendo * 10000 + 101;
@@ -102,9 +102,9 @@ namespace 販売管理システム２
             fcGrid1.SetGrid_YHeight = "1,1,1";
             fcGrid1.SetGrid_DefaultFontName = "MS UI Gothic";
             fcGrid1.SetGrid_DefaultFontSize = 12f;
-            fcGrid1.SetGrid_ScrollBar = DorvoZa.Control.FcGrid.eScrollBer.VERTICAL;
+            fcGrid1.SetGrid_ScrollBar = DorvoZa.Control.FcGrid.eScrollBer.Y_Scroll;
             fcGrid1.SetGrid_LineColor = Color.Black;
-            fcGrid1.SetGrid_SelectMode = DorvoZa.Control.FcGrid.eSelectMode.MULTISELECT_CELL;
+            fcGrid1.SetGrid_SelectMode = DorvoZa.Control.FcGrid.eSelectMode.MultiSelect;
             fcGrid1.SetGrid_Margin = new Padding(5, 1, 5, 1);
             fcGrid1.GridMake();
             fcGrid1.SetCell_TextAlign(0, 0, 7, 0, HorizontalAlignment.Center);

@@ -112,9 +112,9 @@ namespace 販売管理システム２
             this.fcNumberCtl2.FC_CalcBtn = false;
             this.fcNumberCtl2.FC_EnterMove = false;
             this.fcNumberCtl2.FC_EventBtn = false;
-            this.fcNumberCtl2.FC_MinusColor = DorvoZa.Control.FcNumber.eMinusColor.eNone;
-            this.fcNumberCtl2.FC_MinusSymbol = DorvoZa.Control.FcNumber.eMinusSymbol.eMinus;
-            this.fcNumberCtl2.FC_MoneyDisp = DorvoZa.Control.FcNumber.eMoneyDisp.eNone;
+            this.fcNumberCtl2.FC_MinusColor = DorvoZa.Control.FcNumber.eMinusColor.Color_Origin;
+            this.fcNumberCtl2.FC_MinusSymbol = DorvoZa.Control.FcNumber.eMinusSymbol.Symbol_minus;
+            this.fcNumberCtl2.FC_MoneyDisp = DorvoZa.Control.FcNumber.eMoneyDisp.None;
             this.fcNumberCtl2.FC_NullInfoDisp = false;
             this.fcNumberCtl2.FC_NullInfoText = "入力してください。";
             this.fcNumberCtl2.FC_NumericFormat = "######";
@@ -135,7 +135,7 @@ namespace 販売管理システム２
             0,
             0});
             this.fcNumberCtl2.ValueNumberInt = 0;
-            this.fcNumberCtl2.VerticalAlign = DorvoZa.Control.FcNumberCtl.eVerticalAlign.eMiddle;
+            this.fcNumberCtl2.VerticalAlign = DorvoZa.Control.FcNumberCtl.eVerticalAlign.Middle;
             // 
             // fcNumberCtl1
             // 
@@ -144,9 +144,9 @@ namespace 販売管理システム２
             this.fcNumberCtl1.FC_CalcBtn = false;
             this.fcNumberCtl1.FC_EnterMove = false;
             this.fcNumberCtl1.FC_EventBtn = false;
-            this.fcNumberCtl1.FC_MinusColor = DorvoZa.Control.FcNumber.eMinusColor.eNone;
-            this.fcNumberCtl1.FC_MinusSymbol = DorvoZa.Control.FcNumber.eMinusSymbol.eMinus;
-            this.fcNumberCtl1.FC_MoneyDisp = DorvoZa.Control.FcNumber.eMoneyDisp.eNone;
+            this.fcNumberCtl1.FC_MinusColor = DorvoZa.Control.FcNumber.eMinusColor.Color_Origin;
+            this.fcNumberCtl1.FC_MinusSymbol = DorvoZa.Control.FcNumber.eMinusSymbol.Symbol_minus;
+            this.fcNumberCtl1.FC_MoneyDisp = DorvoZa.Control.FcNumber.eMoneyDisp.None;
             this.fcNumberCtl1.FC_NullInfoDisp = false;
             this.fcNumberCtl1.FC_NullInfoText = "入力してください。";
             this.fcNumberCtl1.FC_NumericFormat = "######";
@@ -167,7 +167,7 @@ namespace 販売管理システム２
             0,
             0});
             this.fcNumberCtl1.ValueNumberInt = 0;
-            this.fcNumberCtl1.VerticalAlign = DorvoZa.Control.FcNumberCtl.eVerticalAlign.eMiddle;
+            this.fcNumberCtl1.VerticalAlign = DorvoZa.Control.FcNumberCtl.eVerticalAlign.Middle;
             // 
             // label4
             // 
@@ -212,17 +212,17 @@ namespace 販売管理システム２
             // fcDateCtl1
             // 
             this.fcDateCtl1.FC_CalendarBtn = false;
-            this.fcDateCtl1.FC_DateFormat = DorvoZa.Control.FcDate.eDateFromat.eDate1;
+            this.fcDateCtl1.FC_DateFormat = DorvoZa.Control.FcDate.eDateFromat.JpnDateY_Model2;
             this.fcDateCtl1.FC_DateFormatCustom = "";
             this.fcDateCtl1.FC_DefaultDate = true;
             this.fcDateCtl1.FC_EnterMove = false;
             this.fcDateCtl1.FC_EventBtn = false;
-            this.fcDateCtl1.FC_NengoSelect = DorvoZa.Control.FcDate.eNengoSelect.eAuto;
-            this.fcDateCtl1.FC_ShiftKeyDateControl = DorvoZa.Control.FcDate.eKeyDateControl.eNone;
-            this.fcDateCtl1.FC_ShiftKeyTimeControl = DorvoZa.Control.FcDate.eKeyTimeControl.eNone;
-            this.fcDateCtl1.FC_SpaceKeyDateControl = DorvoZa.Control.FcDate.eKeyDateControl.eToday;
-            this.fcDateCtl1.FC_SpaceKeyTimeControl = DorvoZa.Control.FcDate.eKeyTimeControl.eNow;
-            this.fcDateCtl1.FC_TimeZoneSelect = DorvoZa.Control.FcDate.eTimeZoneSelect.eNone;
+            this.fcDateCtl1.FC_NengoSelect = DorvoZa.Control.FcDate.eNengoSelect.Nomal;
+            this.fcDateCtl1.FC_ShiftKeyDateControl = DorvoZa.Control.FcDate.eKeyDateControl.False;
+            this.fcDateCtl1.FC_ShiftKeyTimeControl = DorvoZa.Control.FcDate.eKeyTimeControl.False;
+            this.fcDateCtl1.FC_SpaceKeyDateControl = DorvoZa.Control.FcDate.eKeyDateControl.DrpoDownCalendar;
+            this.fcDateCtl1.FC_SpaceKeyTimeControl = DorvoZa.Control.FcDate.eKeyTimeControl.False;
+            this.fcDateCtl1.FC_TimeZoneSelect = DorvoZa.Control.FcDate.eTimeZoneSelect.Nomal;
             this.fcDateCtl1.FC_UpDownEnable = true;
             this.fcDateCtl1.ImeMode = System.Windows.Forms.ImeMode.Off;
             this.fcDateCtl1.Location = new System.Drawing.Point(292, 36);

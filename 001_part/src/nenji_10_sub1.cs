@@ -82,11 +82,11 @@ namespace 販売管理システム２
             }
             if (cf.cntl_rec.nkbn == 1)
             {
-                fcDateCtl1.FC_DateFormat = FcDate.eDateFromat.eDate1;
+                fcDateCtl1.FC_DateFormat = FcDate.eDateFromat.JpnDateY_Model2;
             }
             else
             {
-                fcDateCtl1.FC_DateFormat = FcDate.eDateFromat.eDate3;
+                fcDateCtl1.FC_DateFormat = FcDate.eDateFromat.DateY_Model2;
             }
             // Builds a yyyymmdd number from the fiscal year; for nendo 2024 this gives 2024 *
             // 10000 + 1010 = 20241010.
@@ -171,9 +171,9 @@ namespace 販売管理システム２
             fcGrid1.SetGrid_YHeight = "1,1,1";
             fcGrid1.SetGrid_DefaultFontName = "MS UI Gothic";
             fcGrid1.SetGrid_DefaultFontSize = 14f;
-            fcGrid1.SetGrid_ScrollBar = FcGrid.eScrollBer.eNone;
+            fcGrid1.SetGrid_ScrollBar = FcGrid.eScrollBer.None;
             fcGrid1.SetGrid_LineColor = Color.Black;
-            fcGrid1.SetGrid_SelectMode = FcGrid.eSelectMode.eCustom;
+            fcGrid1.SetGrid_SelectMode = FcGrid.eSelectMode.Static;
             fcGrid1.SetGrid_Margin = new Padding(5, 1, 5, 1);
             fcGrid1.GridMake();
             fcGrid1.SetCell_TextAlign(0, 0, 6, 0, HorizontalAlignment.Center);
@@ -204,14 +204,14 @@ namespace 販売管理システム２
             fcGrid2.SetGrid_DefaultFontSize = 11.3f;
             fcGrid2.SetGrid_ScrollBar = FcGrid.eScrollBer.Auto;
             fcGrid2.SetGrid_LineColor = Color.Black;
-            fcGrid2.SetGrid_SelectMode = FcGrid.eSelectMode.eCustom;
+            fcGrid2.SetGrid_SelectMode = FcGrid.eSelectMode.Select;
             fcGrid2.SetGrid_Margin = new Padding(5, 1, 5, 1);
             fcGrid2.SetGrid_MouseWheelPageScroll = false;
             fcGrid2.GridMake();
             fcGrid2.SetCell_TextAlign(1, 0, 8, 0, HorizontalAlignment.Center);
             fcGrid2.SetCell_BackColor(1, 0, 8, 0, Color.Honeydew);
             fcGrid2.SetCell_ForeColor(1, 0, 8, 0, Color.Black);
-            fcGrid2.SetCell_DataStyle(1, 1, 8, 10000, FcGrid.eDataStyle.eDecimal);
+            fcGrid2.SetCell_DataStyle(1, 1, 8, 10000, FcGrid.eDataStyle.Text);
             //数値と文字列をセルの右によせて表示する
             fcGrid2.SetCell_TextAlign(1, 1, 1, 10000, HorizontalAlignment.Right);
             //数値と文字列をセルの左によせて表示する
@@ -226,9 +226,9 @@ namespace 販売管理システム２
             fcGrid2.SetCell_ValueString(6, 0, "本年返品額");
             fcGrid2.SetCell_ValueString(7, 0, "本年消費税");
             fcGrid2.SetCell_ValueString(8, 0, "本年残額");
-            fcGrid2.SetCell_DataStyle(1, 1, 1, 10000, FcGrid.eDataStyle.eNumeric);
-            fcGrid2.SetCell_DataStyle(2, 1, 2, 10000, FcGrid.eDataStyle.eDecimal);
-            fcGrid2.SetCell_DataStyle(3, 1, 8, 10000, FcGrid.eDataStyle.eNumeric);
+            fcGrid2.SetCell_DataStyle(1, 1, 1, 10000, FcGrid.eDataStyle.Number);
+            fcGrid2.SetCell_DataStyle(2, 1, 2, 10000, FcGrid.eDataStyle.Text);
+            fcGrid2.SetCell_DataStyle(3, 1, 8, 10000, FcGrid.eDataStyle.Number);
             fcGrid2.SetCell_CustomFormat(1, 1, 1, 10000, "######");
             fcGrid2.SetCell_CustomFormat(3, 1, 8, 10000, "###,###,##0");
             fcGrid1.GridDisp(true);

@@ -88,13 +88,13 @@ namespace 販売管理システム２
 			//日付コンロ－ル′ｍｍ’年度設定
 			if(cf.cntl_rec.nkbn == 1)
 			{
-				fcDateCtl1.FC_DateFormat = DorvoZa.Control.FcDate.eDateFromat.Format11;
-				fcDate1.FC_DateFormat = DorvoZa.Control.FcDate.eDateFromat.Format11;
+				fcDateCtl1.FC_DateFormat = DorvoZa.Control.FcDate.eDateFromat.JpnDateY_Model2;
+				fcDate1.FC_DateFormat = DorvoZa.Control.FcDate.eDateFromat.JpnDateY_Model2;
 			}
 			else
 			{
-				fcDateCtl1.FC_DateFormat = DorvoZa.Control.FcDate.eDateFromat.Format09;	
-				fcDate1.FC_DateFormat = DorvoZa.Control.FcDate.eDateFromat.Format09;		
+				fcDateCtl1.FC_DateFormat = DorvoZa.Control.FcDate.eDateFromat.DateY_Model2;	
+				fcDate1.FC_DateFormat = DorvoZa.Control.FcDate.eDateFromat.DateY_Model2;		
 			}
 			radioButton4.BackColor= System.Drawing.Color.Aquamarine;
 			radioButton3.BackColor= System.Drawing.Color.LightCyan;
@@ -141,9 +141,9 @@ namespace 販売管理システム２
 			fcGrid1.SetGrid_YHeight = "1,1,1";
 			fcGrid1.SetGrid_DefaultFontName = "MS UI Gothic";
 			fcGrid1.SetGrid_DefaultFontSize =14;
-            fcGrid1.SetGrid_ScrollBar = DorvoZa.Control.FcGrid.eScrollBer.Vertical;
+            fcGrid1.SetGrid_ScrollBar = DorvoZa.Control.FcGrid.eScrollBer.Y_Scroll;
             fcGrid1.SetGrid_LineColor = System.Drawing.Color.Black;
-            fcGrid1.SetGrid_SelectMode= DorvoZa.Control.FcGrid.eSelectMode.MultiExtended;
+            fcGrid1.SetGrid_SelectMode= DorvoZa.Control.FcGrid.eSelectMode.MultiSelect;
             fcGrid1.SetGrid_Margin =new Padding(5,1,5,1);
             fcGrid1.GridMake();
 
@@ -154,7 +154,7 @@ namespace 販売管理システム２
             fcGrid1.SetCell_TextAlign(1,0,7,0,HorizontalAlignment.Center);
 
             fcGrid1.SetCell_DataStyle(1,1,1,cnt,DorvoZa.Control.FcGrid.eDataStyle.Number);
-            fcGrid1.SetCell_DataStyle(2,1,2,cnt,DorvoZa.Control.FcGrid.eDataStyle.String);
+            fcGrid1.SetCell_DataStyle(2,1,2,cnt,DorvoZa.Control.FcGrid.eDataStyle.Text);
             fcGrid1.SetCell_DataStyle(3,1,7,cnt,DorvoZa.Control.FcGrid.eDataStyle.Number);
             fcGrid1.SetCell_CustomFormat(1,1,1,cnt,"#####");
 			fcGrid1.SetCell_CustomFormat(3,1,7,cnt,"###,###,###,###");
@@ -359,17 +359,17 @@ namespace 販売管理システム２
             // fcDateCtl1
             // 
             this.fcDateCtl1.FC_CalendarBtn = false;
-            this.fcDateCtl1.FC_DateFormat = DorvoZa.Control.FcDate.eDateFromat.Format09;
+            this.fcDateCtl1.FC_DateFormat = DorvoZa.Control.FcDate.eDateFromat.DateY_Model2;
             this.fcDateCtl1.FC_DateFormatCustom = "";
             this.fcDateCtl1.FC_DefaultDate = true;
             this.fcDateCtl1.FC_EnterMove = false;
             this.fcDateCtl1.FC_EventBtn = false;
-            this.fcDateCtl1.FC_NengoSelect = DorvoZa.Control.FcDate.eNengoSelect.Gengo4Letter;
-            this.fcDateCtl1.FC_ShiftKeyDateControl = DorvoZa.Control.FcDate.eKeyDateControl.None;
-            this.fcDateCtl1.FC_ShiftKeyTimeControl = DorvoZa.Control.FcDate.eKeyTimeControl.None;
-            this.fcDateCtl1.FC_SpaceKeyDateControl = DorvoZa.Control.FcDate.eKeyDateControl.MonthAdd;
-            this.fcDateCtl1.FC_SpaceKeyTimeControl = DorvoZa.Control.FcDate.eKeyTimeControl.HourProc;
-            this.fcDateCtl1.FC_TimeZoneSelect = DorvoZa.Control.FcDate.eTimeZoneSelect.Time24;
+            this.fcDateCtl1.FC_NengoSelect = DorvoZa.Control.FcDate.eNengoSelect.Nomal;
+            this.fcDateCtl1.FC_ShiftKeyDateControl = DorvoZa.Control.FcDate.eKeyDateControl.False;
+            this.fcDateCtl1.FC_ShiftKeyTimeControl = DorvoZa.Control.FcDate.eKeyTimeControl.False;
+            this.fcDateCtl1.FC_SpaceKeyDateControl = DorvoZa.Control.FcDate.eKeyDateControl.False;
+            this.fcDateCtl1.FC_SpaceKeyTimeControl = DorvoZa.Control.FcDate.eKeyTimeControl.Change_1;
+            this.fcDateCtl1.FC_TimeZoneSelect = DorvoZa.Control.FcDate.eTimeZoneSelect.Nomal;
             this.fcDateCtl1.FC_UpDownEnable = true;
             this.fcDateCtl1.ImeMode = System.Windows.Forms.ImeMode.Off;
             this.fcDateCtl1.Location = new System.Drawing.Point(105, 38);
@@ -409,17 +409,17 @@ namespace 販売管理システム２
             // fcDate1
             // 
             this.fcDate1.FC_CalendarBtn = false;
-            this.fcDate1.FC_DateFormat = DorvoZa.Control.FcDate.eDateFromat.Format09;
+            this.fcDate1.FC_DateFormat = DorvoZa.Control.FcDate.eDateFromat.DateY_Model2;
             this.fcDate1.FC_DateFormatCustom = "";
             this.fcDate1.FC_DefaultDate = true;
             this.fcDate1.FC_EnterMove = false;
             this.fcDate1.FC_EventBtn = false;
-            this.fcDate1.FC_NengoSelect = DorvoZa.Control.FcDate.eNengoSelect.Gengo4Letter;
-            this.fcDate1.FC_ShiftKeyDateControl = DorvoZa.Control.FcDate.eKeyDateControl.None;
-            this.fcDate1.FC_ShiftKeyTimeControl = DorvoZa.Control.FcDate.eKeyTimeControl.None;
-            this.fcDate1.FC_SpaceKeyDateControl = DorvoZa.Control.FcDate.eKeyDateControl.MonthAdd;
-            this.fcDate1.FC_SpaceKeyTimeControl = DorvoZa.Control.FcDate.eKeyTimeControl.HourProc;
-            this.fcDate1.FC_TimeZoneSelect = DorvoZa.Control.FcDate.eTimeZoneSelect.Time24;
+            this.fcDate1.FC_NengoSelect = DorvoZa.Control.FcDate.eNengoSelect.Nomal;
+            this.fcDate1.FC_ShiftKeyDateControl = DorvoZa.Control.FcDate.eKeyDateControl.False;
+            this.fcDate1.FC_ShiftKeyTimeControl = DorvoZa.Control.FcDate.eKeyTimeControl.False;
+            this.fcDate1.FC_SpaceKeyDateControl = DorvoZa.Control.FcDate.eKeyDateControl.False;
+            this.fcDate1.FC_SpaceKeyTimeControl = DorvoZa.Control.FcDate.eKeyTimeControl.Change_1;
+            this.fcDate1.FC_TimeZoneSelect = DorvoZa.Control.FcDate.eTimeZoneSelect.Nomal;
             this.fcDate1.FC_UpDownEnable = true;
             this.fcDate1.ImeMode = System.Windows.Forms.ImeMode.Off;
             this.fcDate1.Location = new System.Drawing.Point(234, 38);

@@ -160,7 +160,7 @@ namespace 販売管理システム２
 			if (job == 15) {
 				int gyo = g.nPosY - g.nPosY / 2;
 				gyo_keisan(gyo);
-				goukei_keisan();
+				goukei_keisan(fcNumber8.ValueNumber);
 			}
 		}
 
@@ -293,7 +293,7 @@ namespace 販売管理システム２
 			if (g.nClickX >= 3) {
 				int gyo = g.nClickY - g.nClickY / 2;
 				gyo_keisan(gyo);
-				goukei_keisan();
+				goukei_keisan(fcNumber8.ValueNumber);
 				fcGrid2.GridDisp(false);
 			}	
 		}

@@ -104,8 +104,8 @@ namespace 販売管理システム２
             fcNumber1.FC_CalcBtn = false;
             fcNumber1.FC_EnterMove = true;
             fcNumber1.FC_EventBtn = false;
-            fcNumber1.FC_MinusColor = DorvoZa.Control.FcNumber.eMinusColor.Normal;
-            fcNumber1.FC_MinusSymbol = DorvoZa.Control.FcNumber.eMinusSymbol.Normal;
+            fcNumber1.FC_MinusColor = DorvoZa.Control.FcNumber.eMinusColor.Color_Origin;
+            fcNumber1.FC_MinusSymbol = DorvoZa.Control.FcNumber.eMinusSymbol.Symbol_minus;
             fcNumber1.FC_MoneyDisp = DorvoZa.Control.FcNumber.eMoneyDisp.None;
             fcNumber1.FC_NullInfoDisp = false;
             fcNumber1.FC_NullInfoText = "入力してください。";
@@ -165,17 +165,17 @@ namespace 販売管理システム２
             // fcDate1
             //
             fcDate1.FC_CalendarBtn = true;
-            fcDate1.FC_DateFormat = DorvoZa.Control.FcDate.eDateFromat.FullDateWareki;
+            fcDate1.FC_DateFormat = DorvoZa.Control.FcDate.eDateFromat.JpnDateYMD_Model2;
             fcDate1.FC_DateFormatCustom = "";
             fcDate1.FC_DefaultDate = true;
             fcDate1.FC_EnterMove = false;
             fcDate1.FC_EventBtn = false;
-            fcDate1.FC_NengoSelect = DorvoZa.Control.FcDate.eNengoSelect.Default;
-            fcDate1.FC_ShiftKeyDateControl = DorvoZa.Control.FcDate.eKeyDateControl.None;
-            fcDate1.FC_ShiftKeyTimeControl = DorvoZa.Control.FcDate.eKeyTimeControl.None;
-            fcDate1.FC_SpaceKeyDateControl = DorvoZa.Control.FcDate.eKeyDateControl.CurrentDate;
-            fcDate1.FC_SpaceKeyTimeControl = DorvoZa.Control.FcDate.eKeyTimeControl.CurrentTime;
-            fcDate1.FC_TimeZoneSelect = DorvoZa.Control.FcDate.eTimeZoneSelect.AMPM;
+            fcDate1.FC_NengoSelect = DorvoZa.Control.FcDate.eNengoSelect.Nomal;
+            fcDate1.FC_ShiftKeyDateControl = DorvoZa.Control.FcDate.eKeyDateControl.False;
+            fcDate1.FC_ShiftKeyTimeControl = DorvoZa.Control.FcDate.eKeyTimeControl.False;
+            fcDate1.FC_SpaceKeyDateControl = DorvoZa.Control.FcDate.eKeyDateControl.DrpoDownCalendar;
+            fcDate1.FC_SpaceKeyTimeControl = DorvoZa.Control.FcDate.eKeyTimeControl.False;
+            fcDate1.FC_TimeZoneSelect = DorvoZa.Control.FcDate.eTimeZoneSelect.Nomal;
             fcDate1.FC_UpDownEnable = true;
             fcDate1.ImeMode = System.Windows.Forms.ImeMode.Off;
             fcDate1.Location = new System.Drawing.Point(193, 145);
@@ -221,8 +221,8 @@ namespace 販売管理システム２
             fcNumber2.FC_CalcBtn = false;
             fcNumber2.FC_EnterMove = true;
             fcNumber2.FC_EventBtn = false;
-            fcNumber2.FC_MinusColor = DorvoZa.Control.FcNumber.eMinusColor.Normal;
-            fcNumber2.FC_MinusSymbol = DorvoZa.Control.FcNumber.eMinusSymbol.Normal;
+            fcNumber2.FC_MinusColor = DorvoZa.Control.FcNumber.eMinusColor.Color_Origin;
+            fcNumber2.FC_MinusSymbol = DorvoZa.Control.FcNumber.eMinusSymbol.Symbol_minus;
             fcNumber2.FC_MoneyDisp = DorvoZa.Control.FcNumber.eMoneyDisp.None;
             fcNumber2.FC_NullInfoDisp = false;
             fcNumber2.FC_NullInfoText = "入力してください。";
@@ -275,8 +275,8 @@ namespace 販売管理システム２
             fcNumber3.FC_CalcBtn = false;
             fcNumber3.FC_EnterMove = true;
             fcNumber3.FC_EventBtn = false;
-            fcNumber3.FC_MinusColor = DorvoZa.Control.FcNumber.eMinusColor.Normal;
-            fcNumber3.FC_MinusSymbol = DorvoZa.Control.FcNumber.eMinusSymbol.Normal;
+            fcNumber3.FC_MinusColor = DorvoZa.Control.FcNumber.eMinusColor.Color_Origin;
+            fcNumber3.FC_MinusSymbol = DorvoZa.Control.FcNumber.eMinusSymbol.Symbol_minus;
             fcNumber3.FC_MoneyDisp = DorvoZa.Control.FcNumber.eMoneyDisp.None;
             fcNumber3.FC_NullInfoDisp = false;
             fcNumber3.FC_NullInfoText = "入力してください。";
@@ -313,8 +313,8 @@ namespace 販売管理システム２
             fcNumber4.FC_CalcBtn = false;
             fcNumber4.FC_EnterMove = true;
             fcNumber4.FC_EventBtn = false;
-            fcNumber4.FC_MinusColor = DorvoZa.Control.FcNumber.eMinusColor.Normal;
-            fcNumber4.FC_MinusSymbol = DorvoZa.Control.FcNumber.eMinusSymbol.Normal;
+            fcNumber4.FC_MinusColor = DorvoZa.Control.FcNumber.eMinusColor.Color_Origin;
+            fcNumber4.FC_MinusSymbol = DorvoZa.Control.FcNumber.eMinusSymbol.Symbol_minus;
             fcNumber4.FC_MoneyDisp = DorvoZa.Control.FcNumber.eMoneyDisp.None;
             fcNumber4.FC_NullInfoDisp = false;
             fcNumber4.FC_NullInfoText = "入力してください。";
@@ -365,8 +365,8 @@ namespace 販売管理システム２
             fcNumber5.FC_CalcBtn = false;
             fcNumber5.FC_EnterMove = true;
             fcNumber5.FC_EventBtn = false;
-            fcNumber5.FC_MinusColor = DorvoZa.Control.FcNumber.eMinusColor.Normal;
-            fcNumber5.FC_MinusSymbol = DorvoZa.Control.FcNumber.eMinusSymbol.Normal;
+            fcNumber5.FC_MinusColor = DorvoZa.Control.FcNumber.eMinusColor.Color_Origin;
+            fcNumber5.FC_MinusSymbol = DorvoZa.Control.FcNumber.eMinusSymbol.Symbol_minus;
             fcNumber5.FC_MoneyDisp = DorvoZa.Control.FcNumber.eMoneyDisp.None;
             fcNumber5.FC_NullInfoDisp = false;
             fcNumber5.FC_NullInfoText = "入力してください。";
@@ -417,8 +417,8 @@ namespace 販売管理システム２
             fcNumber6.FC_CalcBtn = false;
             fcNumber6.FC_EnterMove = true;
             fcNumber6.FC_EventBtn = false;
-            fcNumber6.FC_MinusColor = DorvoZa.Control.FcNumber.eMinusColor.Normal;
-            fcNumber6.FC_MinusSymbol = DorvoZa.Control.FcNumber.eMinusSymbol.Normal;
+            fcNumber6.FC_MinusColor = DorvoZa.Control.FcNumber.eMinusColor.Color_Origin;
+            fcNumber6.FC_MinusSymbol = DorvoZa.Control.FcNumber.eMinusSymbol.Symbol_minus;
             fcNumber6.FC_MoneyDisp = DorvoZa.Control.FcNumber.eMoneyDisp.None;
             fcNumber6.FC_NullInfoDisp = false;
             fcNumber6.FC_NullInfoText = "入力してください。";
@@ -620,8 +620,8 @@ namespace 販売管理システム２
             fcNumber7.FC_CalcBtn = false;
             fcNumber7.FC_EnterMove = true;
             fcNumber7.FC_EventBtn = false;
-            fcNumber7.FC_MinusColor = DorvoZa.Control.FcNumber.eMinusColor.Normal;
-            fcNumber7.FC_MinusSymbol = DorvoZa.Control.FcNumber.eMinusSymbol.Normal;
+            fcNumber7.FC_MinusColor = DorvoZa.Control.FcNumber.eMinusColor.Color_Origin;
+            fcNumber7.FC_MinusSymbol = DorvoZa.Control.FcNumber.eMinusSymbol.Symbol_minus;
             fcNumber7.FC_MoneyDisp = DorvoZa.Control.FcNumber.eMoneyDisp.None;
             fcNumber7.FC_NullInfoDisp = false;
             fcNumber7.FC_NullInfoText = "入力してください。";
@@ -645,8 +645,8 @@ namespace 販売管理システム２
             fcNumber8.FC_CalcBtn = false;
             fcNumber8.FC_EnterMove = true;
             fcNumber8.FC_EventBtn = false;
-            fcNumber8.FC_MinusColor = DorvoZa.Control.FcNumber.eMinusColor.Normal;
-            fcNumber8.FC_MinusSymbol = DorvoZa.Control.FcNumber.eMinusSymbol.Normal;
+            fcNumber8.FC_MinusColor = DorvoZa.Control.FcNumber.eMinusColor.Color_Origin;
+            fcNumber8.FC_MinusSymbol = DorvoZa.Control.FcNumber.eMinusSymbol.Symbol_minus;
             fcNumber8.FC_MoneyDisp = DorvoZa.Control.FcNumber.eMoneyDisp.None;
             fcNumber8.FC_NullInfoDisp = false;
             fcNumber8.FC_NullInfoText = "入力してください。";
@@ -670,8 +670,8 @@ namespace 販売管理システム２
             fcNumber9.FC_CalcBtn = false;
             fcNumber9.FC_EnterMove = true;
             fcNumber9.FC_EventBtn = false;
-            fcNumber9.FC_MinusColor = DorvoZa.Control.FcNumber.eMinusColor.Normal;
-            fcNumber9.FC_MinusSymbol = DorvoZa.Control.FcNumber.eMinusSymbol.Normal;
+            fcNumber9.FC_MinusColor = DorvoZa.Control.FcNumber.eMinusColor.Color_Origin;
+            fcNumber9.FC_MinusSymbol = DorvoZa.Control.FcNumber.eMinusSymbol.Symbol_minus;
             fcNumber9.FC_MoneyDisp = DorvoZa.Control.FcNumber.eMoneyDisp.None;
             fcNumber9.FC_NullInfoDisp = false;
             fcNumber9.FC_NullInfoText = "入力してください。";
@@ -695,8 +695,8 @@ namespace 販売管理システム２
             fcNumber10.FC_CalcBtn = false;
             fcNumber10.FC_EnterMove = true;
             fcNumber10.FC_EventBtn = false;
-            fcNumber10.FC_MinusColor = DorvoZa.Control.FcNumber.eMinusColor.Normal;
-            fcNumber10.FC_MinusSymbol = DorvoZa.Control.FcNumber.eMinusSymbol.Normal;
+            fcNumber10.FC_MinusColor = DorvoZa.Control.FcNumber.eMinusColor.Color_Origin;
+            fcNumber10.FC_MinusSymbol = DorvoZa.Control.FcNumber.eMinusSymbol.Symbol_minus;
             fcNumber10.FC_MoneyDisp = DorvoZa.Control.FcNumber.eMoneyDisp.None;
             fcNumber10.FC_NullInfoDisp = false;
             fcNumber10.FC_NullInfoText = "入力してください。";
@@ -720,8 +720,8 @@ namespace 販売管理システム２
             fcNumber11.FC_CalcBtn = false;
             fcNumber11.FC_EnterMove = true;
             fcNumber11.FC_EventBtn = false;
-            fcNumber11.FC_MinusColor = DorvoZa.Control.FcNumber.eMinusColor.Normal;
-            fcNumber11.FC_MinusSymbol = DorvoZa.Control.FcNumber.eMinusSymbol.Normal;
+            fcNumber11.FC_MinusColor = DorvoZa.Control.FcNumber.eMinusColor.Color_Origin;
+            fcNumber11.FC_MinusSymbol = DorvoZa.Control.FcNumber.eMinusSymbol.Symbol_minus;
             fcNumber11.FC_MoneyDisp = DorvoZa.Control.FcNumber.eMoneyDisp.None;
             fcNumber11.FC_NullInfoDisp = false;
             fcNumber11.FC_NullInfoText = "入力してください。";
@@ -810,17 +810,17 @@ namespace 販売管理システム２
             // fcDate2
             //
             fcDate2.FC_CalendarBtn = true;
-            fcDate2.FC_DateFormat = DorvoZa.Control.FcDate.eDateFromat.FullDateWareki;
+            fcDate2.FC_DateFormat = DorvoZa.Control.FcDate.eDateFromat.JpnDateYMD_Model2;
             fcDate2.FC_DateFormatCustom = "";
             fcDate2.FC_DefaultDate = true;
             fcDate2.FC_EnterMove = false;
             fcDate2.FC_EventBtn = false;
-            fcDate2.FC_NengoSelect = DorvoZa.Control.FcDate.eNengoSelect.Default;
-            fcDate2.FC_ShiftKeyDateControl = DorvoZa.Control.FcDate.eKeyDateControl.None;
-            fcDate2.FC_ShiftKeyTimeControl = DorvoZa.Control.FcDate.eKeyTimeControl.None;
-            fcDate2.FC_SpaceKeyDateControl = DorvoZa.Control.FcDate.eKeyDateControl.CurrentDate;
-            fcDate2.FC_SpaceKeyTimeControl = DorvoZa.Control.FcDate.eKeyTimeControl.CurrentTime;
-            fcDate2.FC_TimeZoneSelect = DorvoZa.Control.FcDate.eTimeZoneSelect.AMPM;
+            fcDate2.FC_NengoSelect = DorvoZa.Control.FcDate.eNengoSelect.Nomal;
+            fcDate2.FC_ShiftKeyDateControl = DorvoZa.Control.FcDate.eKeyDateControl.False;
+            fcDate2.FC_ShiftKeyTimeControl = DorvoZa.Control.FcDate.eKeyTimeControl.False;
+            fcDate2.FC_SpaceKeyDateControl = DorvoZa.Control.FcDate.eKeyDateControl.DrpoDownCalendar;
+            fcDate2.FC_SpaceKeyTimeControl = DorvoZa.Control.FcDate.eKeyTimeControl.False;
+            fcDate2.FC_TimeZoneSelect = DorvoZa.Control.FcDate.eTimeZoneSelect.Nomal;
             fcDate2.FC_UpDownEnable = true;
             fcDate2.ImeMode = System.Windows.Forms.ImeMode.Off;
             fcDate2.Location = new System.Drawing.Point(193, 177);
@@ -866,8 +866,8 @@ namespace 販売管理システム２
             fcNumber12.FC_CalcBtn = false;
             fcNumber12.FC_EnterMove = true;
             fcNumber12.FC_EventBtn = false;
-            fcNumber12.FC_MinusColor = DorvoZa.Control.FcNumber.eMinusColor.Normal;
-            fcNumber12.FC_MinusSymbol = DorvoZa.Control.FcNumber.eMinusSymbol.Normal;
+            fcNumber12.FC_MinusColor = DorvoZa.Control.FcNumber.eMinusColor.Color_Origin;
+            fcNumber12.FC_MinusSymbol = DorvoZa.Control.FcNumber.eMinusSymbol.Symbol_minus;
             fcNumber12.FC_MoneyDisp = DorvoZa.Control.FcNumber.eMoneyDisp.None;
             fcNumber12.FC_NullInfoDisp = false;
             fcNumber12.FC_NullInfoText = "入力してください。";

@@ -197,7 +197,7 @@ namespace 販売管理システム２
                                         }
                                         this.fcGrid2.GridScroll(g.nOldPosX + 1, g.nOldPosY + 1);
                                         this.syokei_keisan(g.nOldPosY);
-                                        this.goukei_keisan();
+                                        this.goukei_keisan(this.fcNumber8.ValueNumber);
                                         break;
                                 }
                             }

@@ -1,28 +1,13 @@
 using System.Windows.Forms;
 using System.Drawing;
-using PROJNAME;
 using ADODB;
 using CalsaLio;
 using System.Drawing.Drawing2D;
-using FcDate;
-using FcNumber;
 
 namespace 販売管理システム２
 {
     public partial class nichiji_01_sub3 :Form
     {
-        public int denno;
-        int tanto;
-        int xxx, yyy;
-        int max_page, page, wk_page;
-        public string basyo;
-        string bikou;
-        float ofx, ofx1, ofy, ofy1;
-        cfile cf;
-        CalsaLio.ComCommon com = new CalsaLio.ComCommon();
-        CalsaLio.ComPrnCommon m_prnCom;
-
-        Class_CntlData bf;
 
         /// <summary>
         /// Draws the fixed header of one A4 sheet as three stacked copies (cnt 0, 1, 2), each with

@@ -1,6 +1,5 @@
 using System;
 using System.Windows.Forms;
-using BtLib;
 using ADODB;
 using System.Drawing;
 using System.Drawing.Text;

@@ -92,7 +92,7 @@ namespace 販売管理システム２
 
 							// idx is the character cap for this point size; a zero point size in
 							// settings would divide by zero here.
-							idx = com.ConvToInt(com.ToHalfJust(chr / cf.kden_rec.nouhin_point[i] / 10));
+							idx = com.ConvToInt(com.ToHalfJust(chr / cf.kden_rec.nouhin_point[i] / 10, 0));
 							goris = wk.Length;
 							if (idx < goris)
 							{
@@ -139,7 +139,7 @@ namespace 販売管理システム２
 							m_prnCom.PrnAveText2(g, ofx, ofy, ans3, wk);
 							break;
 						default:   // 左詰
-							idx = com.ConvToInt(com.ToHalfJust(chr / cf.kden_rec.nouhin_point[i] / 10));
+							idx = com.ConvToInt(com.ToHalfJust(chr / cf.kden_rec.nouhin_point[i] / 10, 0));
 							goris = wk.Length;
 							if (idx < goris)
 							{
@@ -222,7 +222,7 @@ namespace 販売管理システム２
 							ans2 += flg * (ptx / 2);    //半角分を加算
 
 
-							idx = com.ConvToInt(com.ToHalfJust(chr / fn_point2 / 10));
+							idx = com.ConvToInt(com.ToHalfJust(chr / fn_point2 / 10, 0));
 							goris = wk.Length;
 							if (idx < goris)
 							{
@@ -264,7 +264,7 @@ namespace 販売管理システム２
 							m_prnCom.PrnAveText2(g, ofx, ofy, ans3, wk);
 							break;
 						default:   // 左詰
-							idx = com.ConvToInt(com.ToHalfJust(chr / fn_point2 / 10));
+							idx = com.ConvToInt(com.ToHalfJust(chr / fn_point2 / 10, 0));
 							goris = wk.Length;
 							if (idx < goris)
 							{
@@ -726,7 +726,7 @@ namespace 販売管理システム２
 							ans2 += flg * (ptx / 2);    //半角分を加算
 
 
-							idx = com.ConvToInt(com.ToHalfJust(chr / cf.kden_rec.nouhin_point[i] / 10));
+							idx = com.ConvToInt(com.ToHalfJust(chr / cf.kden_rec.nouhin_point[i] / 10, 0));
 							goris = wk.Length;
 							if (idx < goris)
 							{
@@ -767,7 +767,7 @@ namespace 販売管理システム２
 							m_prnCom.PrnAveText2(g, ofx, ofy, ans3, wk);
 							break;
 						default:   // 左詰
-							idx = com.ConvToInt(com.ToHalfJust(chr / cf.kden_rec.nouhin_point[i] / 10));
+							idx = com.ConvToInt(com.ToHalfJust(chr / cf.kden_rec.nouhin_point[i] / 10, 0));
 							goris = wk.Length;
 							if (idx < goris)
 							{
@@ -845,7 +845,7 @@ namespace 販売管理システム２
 						ans2 += flg * (ptx / 2);    //半角分を加算
 
 
-						idx = com.ConvToInt(com.ToHalfJust(chr / fn_point2 / 10));
+						idx = com.ConvToInt(com.ToHalfJust(chr / fn_point2 / 10, 0));
 						goris = wk.Length;
 						if (idx < goris)
 						{
@@ -888,7 +888,7 @@ namespace 販売管理システム２
 						m_prnCom.PrnAveText2(g, ofx, ofy, ans3, wk);
 						break;
 					default:   // 左詰
-						idx = com.ConvToInt(com.ToHalfJust(chr / fn_point2 / 10));
+						idx = com.ConvToInt(com.ToHalfJust(chr / fn_point2 / 10, 0));
 						goris = wk.Length;
 						if (idx < goris)
 						{

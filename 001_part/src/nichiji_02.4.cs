@@ -3,7 +3,6 @@ using System.Linq;
 using System.Windows.Forms;
 
 using ADODB;
-using BtrLib;
 using DorvoZa;
 using CalsaLio;
 

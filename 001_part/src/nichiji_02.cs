@@ -2,7 +2,6 @@ using System;
 using System.Drawing;
 using System.Windows.Forms;
 using DorvoZa.Control;
-using BtLib;
 using 販売管理システム２;
 
 namespace 販売管理システム２

@@ -1,7 +1,6 @@
 using System;
 using System.Windows.Forms;
 
-using BtLib;
 using CalsaLio;
 
 namespace 販売管理システム２

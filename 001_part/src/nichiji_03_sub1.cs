@@ -136,9 +136,9 @@ namespace 販売管理システム２
 
             fcGrid1.SetGrid_Margin = new Padding(5, 1, 5, 1);
 
-            fcGrid1.SetGrid_SelectMode = DorvoZa.Control.FcGrid.eSelectMode.RangeSelect;
+            fcGrid1.SetGrid_SelectMode = DorvoZa.Control.FcGrid.eSelectMode.Select;
 
-            fcGrid1.SetGrid_ScrollBar = DorvoZa.Control.FcGrid.eScrollBer.VerticalScroll;
+            fcGrid1.SetGrid_ScrollBar = DorvoZa.Control.FcGrid.eScrollBer.Y_Scroll;
 
             fcGrid1.SetGrid_YScrollBarWidth = 22;
 
@@ -168,22 +168,22 @@ namespace 販売管理システム２
 
             //data指定
             //年月日指定
-            fcGrid1.SetCell_DataStyle(1, 1, 1, 5000, DorvoZa.Control.FcGrid.eDataStyle.DateTime);
+            fcGrid1.SetCell_DataStyle(1, 1, 1, 5000, DorvoZa.Control.FcGrid.eDataStyle.Date);
 
             // nkbn 1 shows the date column in kanji year-month-day form, and any other value uses
             // slashes.
             if (cf.cntl_rec.nkbn == 1)
             {
-                fcGrid1.SetCell_DateFromat(1, 1, 1, 5000, DorvoZa.Control.FcDate.eDateFromat.YMDKanji);
+                fcGrid1.SetCell_DateFromat(1, 1, 1, 5000, DorvoZa.Control.FcDate.eDateFromat.JpnDateYMD_Model1);
             }
             else
             {
-                fcGrid1.SetCell_DateFromat(1, 1, 1, 5000, DorvoZa.Control.FcDate.eDateFromat.YMDSlash);
+                fcGrid1.SetCell_DateFromat(1, 1, 1, 5000, DorvoZa.Control.FcDate.eDateFromat.DateYMD_Model1);
             }
             fcGrid1.SetCell_DataStyle(2, 1, 3, 100, DorvoZa.Control.FcGrid.eDataStyle.Number);
 
             //文字列指定
-            fcGrid1.SetCell_DataStyle(4, 1, 4, 100, DorvoZa.Control.FcGrid.eDataStyle.String);
+            fcGrid1.SetCell_DataStyle(4, 1, 4, 100, DorvoZa.Control.FcGrid.eDataStyle.Text);
 
             //金額
             fcGrid1.SetCell_DataStyle(5, 1, 5, 100, DorvoZa.Control.FcGrid.eDataStyle.Number);
@@ -202,7 +202,7 @@ namespace 販売管理システム２
          * ******************************/
         protected override bool ProcessCmdKey(ref Message msg, Keys keyData)
         {
-            if ((msg.Msg == (int)DorvoZa.WINDOWMESSAGE.WM_KEYDOWN) || (msg.Msg == (int)DorvoZa.WINDOWMESSAGE.WM_SYSKEYDOWN))
+            if ((msg.Msg == 0x100) || (msg.Msg == 0x104))
             {
                 switch (keyData)
                 {

@@ -62,10 +62,10 @@ namespace 販売管理システム２{
             // 
             this.fcText1.ForeColor = System.Drawing.Color.Blue;
             this.fcText1.ImeMode = System.Windows.Forms.ImeMode.On;
-            this.fcText1.LinePosition = DorvoZa.Control.FcText.eLinePosition.DOWN;
+            this.fcText1.LinePosition = DorvoZa.Control.FcText.eLinePosition.Bottom;
             this.fcText1.Location = new System.Drawing.Point(254, 36);
             this.fcText1.Margin = new System.Windows.Forms.Padding(3, 4, 3, 4);
-            this.fcText1.MaxByteLength = ((long)(32));
+            this.fcText1.MaxByteLength = 32;
             this.fcText1.MaxLength = 16;
             this.fcText1.Name = "fcText1";
             this.fcText1.Size = new System.Drawing.Size(415, 26);
@@ -77,9 +77,9 @@ namespace 販売管理システム２{
             this.fcNumber2.FC_CalcBtn = false;
             this.fcNumber2.FC_EnterMove = true;
             this.fcNumber2.FC_EventBtn = false;
-            this.fcNumber2.FC_MinusColor = DorvoZa.Control.FcNumber.eMinusColor.BLACK;
-            this.fcNumber2.FC_MinusSymbol = DorvoZa.Control.FcNumber.eMinusSymbol.BACKSLASH;
-            this.fcNumber2.FC_MoneyDisp = DorvoZa.Control.FcNumber.eMoneyDisp.OFF;
+            this.fcNumber2.FC_MinusColor = DorvoZa.Control.FcNumber.eMinusColor.Color_Origin;
+            this.fcNumber2.FC_MinusSymbol = DorvoZa.Control.FcNumber.eMinusSymbol.Symbol_minus;
+            this.fcNumber2.FC_MoneyDisp = DorvoZa.Control.FcNumber.eMoneyDisp.None;
             this.fcNumber2.FC_NullInfoDisp = false;
             this.fcNumber2.FC_NullInfoText = "入力してください。";
             this.fcNumber2.FC_NumericFormat = "##,###,###,###";
@@ -142,9 +142,9 @@ namespace 販売管理システム２{
             this.fcNumber1.FC_CalcBtn = false;
             this.fcNumber1.FC_EnterMove = true;
             this.fcNumber1.FC_EventBtn = false;
-            this.fcNumber1.FC_MinusColor = DorvoZa.Control.FcNumber.eMinusColor.BLACK;
-            this.fcNumber1.FC_MinusSymbol = DorvoZa.Control.FcNumber.eMinusSymbol.BACKSLASH;
-            this.fcNumber1.FC_MoneyDisp = DorvoZa.Control.FcNumber.eMoneyDisp.OFF;
+            this.fcNumber1.FC_MinusColor = DorvoZa.Control.FcNumber.eMinusColor.Color_Origin;
+            this.fcNumber1.FC_MinusSymbol = DorvoZa.Control.FcNumber.eMinusSymbol.Symbol_minus;
+            this.fcNumber1.FC_MoneyDisp = DorvoZa.Control.FcNumber.eMoneyDisp.None;
             this.fcNumber1.FC_NullInfoDisp = false;
             this.fcNumber1.FC_NullInfoText = "入力してください。";
             this.fcNumber1.FC_NumericFormat = "########";
@@ -172,9 +172,9 @@ namespace 販売管理システム２{
             this.fcNumber3.FC_CalcBtn = false;
             this.fcNumber3.FC_EnterMove = true;
             this.fcNumber3.FC_EventBtn = false;
-            this.fcNumber3.FC_MinusColor = DorvoZa.Control.FcNumber.eMinusColor.BLACK;
-            this.fcNumber3.FC_MinusSymbol = DorvoZa.Control.FcNumber.eMinusSymbol.BACKSLASH;
-            this.fcNumber3.FC_MoneyDisp = DorvoZa.Control.FcNumber.eMoneyDisp.OFF;
+            this.fcNumber3.FC_MinusColor = DorvoZa.Control.FcNumber.eMinusColor.Color_Origin;
+            this.fcNumber3.FC_MinusSymbol = DorvoZa.Control.FcNumber.eMinusSymbol.Symbol_minus;
+            this.fcNumber3.FC_MoneyDisp = DorvoZa.Control.FcNumber.eMoneyDisp.None;
             this.fcNumber3.FC_NullInfoDisp = false;
             this.fcNumber3.FC_NullInfoText = "入力してください。";
             this.fcNumber3.FC_NumericFormat = "##,###,###,###";
@@ -202,9 +202,9 @@ namespace 販売管理システム２{
             this.fcNumber4.FC_CalcBtn = false;
             this.fcNumber4.FC_EnterMove = true;
             this.fcNumber4.FC_EventBtn = false;
-            this.fcNumber4.FC_MinusColor = DorvoZa.Control.FcNumber.eMinusColor.BLACK;
-            this.fcNumber4.FC_MinusSymbol = DorvoZa.Control.FcNumber.eMinusSymbol.BACKSLASH;
-            this.fcNumber4.FC_MoneyDisp = DorvoZa.Control.FcNumber.eMoneyDisp.OFF;
+            this.fcNumber4.FC_MinusColor = DorvoZa.Control.FcNumber.eMinusColor.Color_Origin;
+            this.fcNumber4.FC_MinusSymbol = DorvoZa.Control.FcNumber.eMinusSymbol.Symbol_minus;
+            this.fcNumber4.FC_MoneyDisp = DorvoZa.Control.FcNumber.eMoneyDisp.None;
             this.fcNumber4.FC_NullInfoDisp = false;
             this.fcNumber4.FC_NullInfoText = "入力してください。";
             this.fcNumber4.FC_NumericFormat = "##,###,###,###";
@@ -232,9 +232,9 @@ namespace 販売管理システム２{
             this.fcNumber5.FC_CalcBtn = false;
             this.fcNumber5.FC_EnterMove = true;
             this.fcNumber5.FC_EventBtn = false;
-            this.fcNumber5.FC_MinusColor = DorvoZa.Control.FcNumber.eMinusColor.BLACK;
-            this.fcNumber5.FC_MinusSymbol = DorvoZa.Control.FcNumber.eMinusSymbol.BACKSLASH;
-            this.fcNumber5.FC_MoneyDisp = DorvoZa.Control.FcNumber.eMoneyDisp.OFF;
+            this.fcNumber5.FC_MinusColor = DorvoZa.Control.FcNumber.eMinusColor.Color_Origin;
+            this.fcNumber5.FC_MinusSymbol = DorvoZa.Control.FcNumber.eMinusSymbol.Symbol_minus;
+            this.fcNumber5.FC_MoneyDisp = DorvoZa.Control.FcNumber.eMoneyDisp.None;
             this.fcNumber5.FC_NullInfoDisp = false;
             this.fcNumber5.FC_NullInfoText = "入力してください。";
             this.fcNumber5.FC_NumericFormat = "##,###,###,###";
@@ -261,10 +261,10 @@ namespace 販売管理システム２{
             // 
             this.fcText2.ForeColor = System.Drawing.Color.Red;
             this.fcText2.ImeMode = System.Windows.Forms.ImeMode.On;
-            this.fcText2.LinePosition = DorvoZa.Control.FcText.eLinePosition.DOWN;
+            this.fcText2.LinePosition = DorvoZa.Control.FcText.eLinePosition.Bottom;
             this.fcText2.Location = new System.Drawing.Point(13, 518);
             this.fcText2.Margin = new System.Windows.Forms.Padding(3, 4, 3, 4);
-            this.fcText2.MaxByteLength = ((long)(32));
+            this.fcText2.MaxByteLength = 32;
             this.fcText2.MaxLength = 16;
             this.fcText2.Name = "fcText2";
             this.fcText2.Size = new System.Drawing.Size(531, 26);
@@ -275,10 +275,10 @@ namespace 販売管理システム２{
             // 
             this.fcText3.ForeColor = System.Drawing.Color.Red;
             this.fcText3.ImeMode = System.Windows.Forms.ImeMode.On;
-            this.fcText3.LinePosition = DorvoZa.Control.FcText.eLinePosition.DOWN;
+            this.fcText3.LinePosition = DorvoZa.Control.FcText.eLinePosition.Bottom;
             this.fcText3.Location = new System.Drawing.Point(13, 547);
             this.fcText3.Margin = new System.Windows.Forms.Padding(3, 4, 3, 4);
-            this.fcText3.MaxByteLength = ((long)(32));
+            this.fcText3.MaxByteLength = 32;
             this.fcText3.MaxLength = 16;
             this.fcText3.Name = "fcText3";
             this.fcText3.Size = new System.Drawing.Size(531, 26);
@@ -403,17 +403,17 @@ namespace 販売管理システム２{
             // fcDate1
             // 
             this.fcDate1.FC_CalendarBtn = false;
-            this.fcDate1.FC_DateFormat = DorvoZa.Control.FcDate.eDateFromat.YYYYMM;
+            this.fcDate1.FC_DateFormat = DorvoZa.Control.FcDate.eDateFromat.DateYM_Model1;
             this.fcDate1.FC_DateFormatCustom = "";
             this.fcDate1.FC_DefaultDate = false;
             this.fcDate1.FC_EnterMove = false;
             this.fcDate1.FC_EventBtn = false;
-            this.fcDate1.FC_NengoSelect = DorvoZa.Control.FcDate.eNengoSelect.LIST;
-            this.fcDate1.FC_ShiftKeyDateControl = DorvoZa.Control.FcDate.eKeyDateControl.YEAR;
-            this.fcDate1.FC_ShiftKeyTimeControl = DorvoZa.Control.FcDate.eKeyTimeControl.HOUR;
-            this.fcDate1.FC_SpaceKeyDateControl = DorvoZa.Control.FcDate.eKeyDateControl.TODAY;
-            this.fcDate1.FC_SpaceKeyTimeControl = DorvoZa.Control.FcDate.eKeyTimeControl.NOW;
-            this.fcDate1.FC_TimeZoneSelect = DorvoZa.Control.FcDate.eTimeZoneSelect.LIST;
+            this.fcDate1.FC_NengoSelect = DorvoZa.Control.FcDate.eNengoSelect.Nomal;
+            this.fcDate1.FC_ShiftKeyDateControl = DorvoZa.Control.FcDate.eKeyDateControl.Change_1;
+            this.fcDate1.FC_ShiftKeyTimeControl = DorvoZa.Control.FcDate.eKeyTimeControl.Change_1;
+            this.fcDate1.FC_SpaceKeyDateControl = DorvoZa.Control.FcDate.eKeyDateControl.DrpoDownCalendar;
+            this.fcDate1.FC_SpaceKeyTimeControl = DorvoZa.Control.FcDate.eKeyTimeControl.False;
+            this.fcDate1.FC_TimeZoneSelect = DorvoZa.Control.FcDate.eTimeZoneSelect.Nomal;
             this.fcDate1.FC_UpDownEnable = true;
             this.fcDate1.ImeMode = System.Windows.Forms.ImeMode.Off;
             this.fcDate1.Location = new System.Drawing.Point(135, 70);

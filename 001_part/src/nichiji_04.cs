@@ -87,11 +87,11 @@ namespace 販売管理システム２
             // switch in form_set.
             if (cf.cntl_rec.nkbn == 1)
             {
-                fcDate1.FC_DateFormat = FcDate.eDateFromat.EmpireYYYYMM;
+                fcDate1.FC_DateFormat = FcDate.eDateFromat.JpnDateYM_Model1;
             }
             else
             {
-                fcDate1.FC_DateFormat = FcDate.eDateFromat.YYMM;
+                fcDate1.FC_DateFormat = FcDate.eDateFromat.DateYM_Model1;
             }
             fcDate1.ValueNumberDate = cf.cntl_rec.hizuke[0];
 
@@ -120,9 +120,9 @@ namespace 販売管理システム２
             this.fcGrid1.SetGrid_YHeight = "1,1,1,1";
             this.fcGrid1.SetGrid_DefaultFontName = "MS UI Gothic";
             this.fcGrid1.SetGrid_DefaultFontSize = 12;
-            this.fcGrid1.SetGrid_ScrollBar = FcGrid.eScrollBer.Both;
+            this.fcGrid1.SetGrid_ScrollBar = FcGrid.eScrollBer.XY_Scroll;
             this.fcGrid1.SetGrid_LineColor = Color.Black;
-            this.fcGrid1.SetGrid_SelectMode = FcGrid.eSelectMode.None;
+            this.fcGrid1.SetGrid_SelectMode = FcGrid.eSelectMode.Edit;
             this.fcGrid1.SetGrid_Margin = new System.Windows.Forms.Padding(5, 1, 5, 1);
             this.fcGrid1.SetGrid_MouseWheelPageScroll = false;
             this.fcGrid1.GridMake();
@@ -136,21 +136,21 @@ namespace 販売管理システム２
             this.fcGrid1.SetCell_ForeColor(0, 1, 1, 1000, Color.Black);
             this.fcGrid1.SetCell_BackColor(7, 1, 9, 1000, Color.Honeydew);
             this.fcGrid1.SetCell_ForeColor(7, 1, 8, 1000, Color.Black);
-            this.fcGrid1.SetCell_DataStyle(3, 1, 3, 1000, FcGrid.eDataStyle.DateFromat);
-            this.fcGrid1.SetCell_DataStyle(7, 1, 7, 1000, FcGrid.eDataStyle.DateFromat);
-            this.fcGrid1.SetCell_DataStyle(0, 1, 2, 1000, FcGrid.eDataStyle.NumericEdit);
+            this.fcGrid1.SetCell_DataStyle(3, 1, 3, 1000, FcGrid.eDataStyle.Date);
+            this.fcGrid1.SetCell_DataStyle(7, 1, 7, 1000, FcGrid.eDataStyle.Date);
+            this.fcGrid1.SetCell_DataStyle(0, 1, 2, 1000, FcGrid.eDataStyle.Number);
             if (cf.cntl_rec.nkbn == 1)
             {
-                this.fcGrid1.SetCell_DateFromat(3, 1, 3, 1000, FcDate.eDateFromat.EmpireYYYYMMDD);
-                this.fcGrid1.SetCell_DateFromat(7, 1, 7, 1000, FcDate.eDateFromat.EmpireYYYYMMDD);
+                this.fcGrid1.SetCell_DateFromat(3, 1, 3, 1000, FcDate.eDateFromat.JpnDateYMD_Model1);
+                this.fcGrid1.SetCell_DateFromat(7, 1, 7, 1000, FcDate.eDateFromat.JpnDateYMD_Model1);
             }
             else
             {
-                this.fcGrid1.SetCell_DateFromat(3, 1, 3, 1000, FcDate.eDateFromat.YYYYMMDD);
-                this.fcGrid1.SetCell_DateFromat(7, 1, 7, 1000, FcDate.eDateFromat.YYYYMMDD);
+                this.fcGrid1.SetCell_DateFromat(3, 1, 3, 1000, FcDate.eDateFromat.DateYMD_Model1);
+                this.fcGrid1.SetCell_DateFromat(7, 1, 7, 1000, FcDate.eDateFromat.DateYMD_Model1);
             }
-            this.fcGrid1.SetCell_DataStyle(4, 1, 6, 1000, FcGrid.eDataStyle.NumericEdit);
-            this.fcGrid1.SetCell_DataStyle(8, 1, 8, 1000, FcGrid.eDataStyle.NumericEdit);
+            this.fcGrid1.SetCell_DataStyle(4, 1, 6, 1000, FcGrid.eDataStyle.Number);
+            this.fcGrid1.SetCell_DataStyle(8, 1, 8, 1000, FcGrid.eDataStyle.Number);
             this.fcGrid1.SetCell_CustomFormat(0, 1, 0, 1000, "#########");
             this.fcGrid1.SetCell_CustomFormat(1, 1, 1, 1000, "##,###,###,###");
             this.fcGrid1.SetCell_CustomFormat(2, 1, 3, 1000, "##,###,###,###");
@@ -871,9 +871,10 @@ namespace 販売管理システム２
                                         {
                                             this.fcGrid1.SetCell_ValueNumber(0, ii, bf.mtran_rec.denno);
                                             this.fcGrid1.SetCell_ValueNumber(1, ii, bf.mtran_rec.gyo);
-                                            // Payment columns 2–5 are filled only for kbn 21–28.
-                                            // Other lines keep the zeros set by disp_cls(1).
-                                            if (tkbn_chk(bf.mtran_rec.kbn) == 0)
+                                            // Payment columns 2–5 are filled only for lines whose
+                                            // payment type n_kbn is 21–28. Other lines keep the
+                                            // zeros set by disp_cls(1).
+                                            if (tkbn_chk(bf.mtran_rec.n_kbn) == 0)
                                             {
                                                 this.fcGrid1.SetCell_ValueNumber(2, ii, bf.mtran_rec.n_kbn);
                                                 this.fcGrid1.SetCell_ValueNumber(3, ii, bf.mtran_rec.n_ymd);
@@ -1234,7 +1235,7 @@ namespace 販売管理システム２
                 while (wrk > 0 && wrk2 > 0)
                 {
                     // Only the slip number, line number and payment fields of bf.mtran_rec are set
-                    // here before Mtrn_write1.
+                    // here, so only the payment fields and the closing flag are written back.
                     bf.mtran_rec.denno = wrk;
                     bf.mtran_rec.gyo = wrk2;
 
@@ -1285,7 +1286,8 @@ namespace 販売管理システム２
                         bf.mtran_rec.n_kin = 0;
                         bf.mtran_rec.n_cyo = 0;
                     }
-                    bf.Mtrn_write1();
+                    m_DEL.Open("update 明細ファイル set n_kbn = ?, n_ymd = ?, n_kin = ?, n_cyo = ?, r_tekiyo = ?, sflag = ? where denno = ? and gyo = ?", db.GetConnection,
+                        bf.mtran_rec.n_kbn, bf.mtran_rec.n_ymd, bf.mtran_rec.n_kin, bf.mtran_rec.n_cyo, bf.mtran_rec.r_tekiyo, com.ConvToInt(this.fcGrid1.GetCell_ValueInt(6, i)), wrk, wrk2);
 
                     i++;
                     wrk = com.ConvToInt(this.fcGrid1.GetCell_ValueInt(0, i));

@@ -111,15 +111,15 @@ namespace 販売管理システム２
 			// western dates only when nkbn is 0.
 			if(cf.cntl_rec.nkbn == 1)	// 年月表示
 			{
-				fcDate1.FC_DateFormat = DorvoZa.Control.FcDate.eDateFromat.Nengo_GGYY_MM_DD;
-				fcDate2.FC_DateFormat = DorvoZa.Control.FcDate.eDateFromat.Nengo_GGYY_MM_DD;
-				fcDate3.FC_DateFormat = DorvoZa.Control.FcDate.eDateFromat.Nengo_GGYY_MM_DD;
+				fcDate1.FC_DateFormat = DorvoZa.Control.FcDate.eDateFromat.JpnDateYMD_Model2;
+				fcDate2.FC_DateFormat = DorvoZa.Control.FcDate.eDateFromat.JpnDateYMD_Model2;
+				fcDate3.FC_DateFormat = DorvoZa.Control.FcDate.eDateFromat.JpnDateYMD_Model2;
 			}
 			else
 			{
-				fcDate1.FC_DateFormat = DorvoZa.Control.FcDate.eDateFromat.Seireki_YYYY_MM_DD;
-				fcDate2.FC_DateFormat = DorvoZa.Control.FcDate.eDateFromat.Seireki_YYYY_MM_DD;
-				fcDate3.FC_DateFormat = DorvoZa.Control.FcDate.eDateFromat.Seireki_YYYY_MM_DD;
+				fcDate1.FC_DateFormat = DorvoZa.Control.FcDate.eDateFromat.DateYMD_Model2;
+				fcDate2.FC_DateFormat = DorvoZa.Control.FcDate.eDateFromat.DateYMD_Model2;
+				fcDate3.FC_DateFormat = DorvoZa.Control.FcDate.eDateFromat.DateYMD_Model2;
 			}
 			// Purchases and payments are offered only when sire_sw is 1, so combo indexes 2 and 3
 			// exist only then.
@@ -2262,17 +2262,17 @@ namespace 販売管理システム２
             // fcDate1
             // 
             this.fcDate1.FC_CalendarBtn = true;
-            this.fcDate1.FC_DateFormat = DorvoZa.Control.FcDate.eDateFromat.Nengo_GGYY_MM_DD;
+            this.fcDate1.FC_DateFormat = DorvoZa.Control.FcDate.eDateFromat.JpnDateYMD_Model2;
             this.fcDate1.FC_DateFormatCustom = "";
             this.fcDate1.FC_DefaultDate = true;
             this.fcDate1.FC_EnterMove = false;
             this.fcDate1.FC_EventBtn = false;
-            this.fcDate1.FC_NengoSelect = DorvoZa.Control.FcDate.eNengoSelect.Style1;
-            this.fcDate1.FC_ShiftKeyDateControl = DorvoZa.Control.FcDate.eKeyDateControl.Default;
-            this.fcDate1.FC_ShiftKeyTimeControl = DorvoZa.Control.FcDate.eKeyTimeControl.Default;
-            this.fcDate1.FC_SpaceKeyDateControl = DorvoZa.Control.FcDate.eKeyDateControl.Style2;
-            this.fcDate1.FC_SpaceKeyTimeControl = DorvoZa.Control.FcDate.eKeyTimeControl.Style2;
-            this.fcDate1.FC_TimeZoneSelect = DorvoZa.Control.FcDate.eTimeZoneSelect.Style1;
+            this.fcDate1.FC_NengoSelect = DorvoZa.Control.FcDate.eNengoSelect.Nomal;
+            this.fcDate1.FC_ShiftKeyDateControl = DorvoZa.Control.FcDate.eKeyDateControl.False;
+            this.fcDate1.FC_ShiftKeyTimeControl = DorvoZa.Control.FcDate.eKeyTimeControl.False;
+            this.fcDate1.FC_SpaceKeyDateControl = DorvoZa.Control.FcDate.eKeyDateControl.Change_2;
+            this.fcDate1.FC_SpaceKeyTimeControl = DorvoZa.Control.FcDate.eKeyTimeControl.Change_2;
+            this.fcDate1.FC_TimeZoneSelect = DorvoZa.Control.FcDate.eTimeZoneSelect.Nomal;
             this.fcDate1.FC_UpDownEnable = true;
             this.fcDate1.ImeMode = System.Windows.Forms.ImeMode.Off;
             this.fcDate1.Location = new System.Drawing.Point(148, 30);
@@ -2319,7 +2319,7 @@ namespace 販売管理システム２
             this.fcText1.BackColor = System.Drawing.SystemColors.Control;
             this.fcText1.ForeColor = System.Drawing.Color.Blue;
             this.fcText1.ImeMode = System.Windows.Forms.ImeMode.On;
-            this.fcText1.LinePosition = DorvoZa.Control.FcText.eLinePosition.Absence;
+            this.fcText1.LinePosition = DorvoZa.Control.FcText.eLinePosition.Bottom;
             this.fcText1.Location = new System.Drawing.Point(230, 15);
             this.fcText1.Margin = new System.Windows.Forms.Padding(3, 4, 3, 4);
             this.fcText1.MaxByteLength = 32;
@@ -2344,17 +2344,17 @@ namespace 販売管理システム２
             // fcDate3
             // 
             this.fcDate3.FC_CalendarBtn = true;
-            this.fcDate3.FC_DateFormat = DorvoZa.Control.FcDate.eDateFromat.Nengo_GGYY_MM_DD;
+            this.fcDate3.FC_DateFormat = DorvoZa.Control.FcDate.eDateFromat.JpnDateYMD_Model2;
             this.fcDate3.FC_DateFormatCustom = "";
             this.fcDate3.FC_DefaultDate = true;
             this.fcDate3.FC_EnterMove = false;
             this.fcDate3.FC_EventBtn = false;
-            this.fcDate3.FC_NengoSelect = DorvoZa.Control.FcDate.eNengoSelect.Style1;
-            this.fcDate3.FC_ShiftKeyDateControl = DorvoZa.Control.FcDate.eKeyDateControl.Default;
-            this.fcDate3.FC_ShiftKeyTimeControl = DorvoZa.Control.FcDate.eKeyTimeControl.Default;
-            this.fcDate3.FC_SpaceKeyDateControl = DorvoZa.Control.FcDate.eKeyDateControl.Style2;
-            this.fcDate3.FC_SpaceKeyTimeControl = DorvoZa.Control.FcDate.eKeyTimeControl.Style2;
-            this.fcDate3.FC_TimeZoneSelect = DorvoZa.Control.FcDate.eTimeZoneSelect.Style1;
+            this.fcDate3.FC_NengoSelect = DorvoZa.Control.FcDate.eNengoSelect.Nomal;
+            this.fcDate3.FC_ShiftKeyDateControl = DorvoZa.Control.FcDate.eKeyDateControl.False;
+            this.fcDate3.FC_ShiftKeyTimeControl = DorvoZa.Control.FcDate.eKeyTimeControl.False;
+            this.fcDate3.FC_SpaceKeyDateControl = DorvoZa.Control.FcDate.eKeyDateControl.Change_2;
+            this.fcDate3.FC_SpaceKeyTimeControl = DorvoZa.Control.FcDate.eKeyTimeControl.Change_2;
+            this.fcDate3.FC_TimeZoneSelect = DorvoZa.Control.FcDate.eTimeZoneSelect.Nomal;
             this.fcDate3.FC_UpDownEnable = true;
             this.fcDate3.ImeMode = System.Windows.Forms.ImeMode.Off;
             this.fcDate3.Location = new System.Drawing.Point(230, 58);
@@ -2373,17 +2373,17 @@ namespace 販売管理システム２
             // fcDate2
             // 
             this.fcDate2.FC_CalendarBtn = true;
-            this.fcDate2.FC_DateFormat = DorvoZa.Control.FcDate.eDateFromat.Nengo_GGYY_MM_DD;
+            this.fcDate2.FC_DateFormat = DorvoZa.Control.FcDate.eDateFromat.JpnDateYMD_Model2;
             this.fcDate2.FC_DateFormatCustom = "";
             this.fcDate2.FC_DefaultDate = true;
             this.fcDate2.FC_EnterMove = false;
             this.fcDate2.FC_EventBtn = false;
-            this.fcDate2.FC_NengoSelect = DorvoZa.Control.FcDate.eNengoSelect.Style1;
-            this.fcDate2.FC_ShiftKeyDateControl = DorvoZa.Control.FcDate.eKeyDateControl.Default;
-            this.fcDate2.FC_ShiftKeyTimeControl = DorvoZa.Control.FcDate.eKeyTimeControl.Default;
-            this.fcDate2.FC_SpaceKeyDateControl = DorvoZa.Control.FcDate.eKeyDateControl.Style2;
-            this.fcDate2.FC_SpaceKeyTimeControl = DorvoZa.Control.FcDate.eKeyTimeControl.Style2;
-            this.fcDate2.FC_TimeZoneSelect = DorvoZa.Control.FcDate.eTimeZoneSelect.Style1;
+            this.fcDate2.FC_NengoSelect = DorvoZa.Control.FcDate.eNengoSelect.Nomal;
+            this.fcDate2.FC_ShiftKeyDateControl = DorvoZa.Control.FcDate.eKeyDateControl.False;
+            this.fcDate2.FC_ShiftKeyTimeControl = DorvoZa.Control.FcDate.eKeyTimeControl.False;
+            this.fcDate2.FC_SpaceKeyDateControl = DorvoZa.Control.FcDate.eKeyDateControl.Change_2;
+            this.fcDate2.FC_SpaceKeyTimeControl = DorvoZa.Control.FcDate.eKeyTimeControl.Change_2;
+            this.fcDate2.FC_TimeZoneSelect = DorvoZa.Control.FcDate.eTimeZoneSelect.Nomal;
             this.fcDate2.FC_UpDownEnable = true;
             this.fcDate2.ImeMode = System.Windows.Forms.ImeMode.Off;
             this.fcDate2.Location = new System.Drawing.Point(14, 58);
@@ -2443,9 +2443,9 @@ namespace 販売管理システム２
             this.fcNumber2.FC_CalcBtn = false;
             this.fcNumber2.FC_EnterMove = true;
             this.fcNumber2.FC_EventBtn = false;
-            this.fcNumber2.FC_MinusColor = DorvoZa.Control.FcNumber.eMinusColor.Default;
-            this.fcNumber2.FC_MinusSymbol = DorvoZa.Control.FcNumber.eMinusSymbol.Default;
-            this.fcNumber2.FC_MoneyDisp = DorvoZa.Control.FcNumber.eMoneyDisp.Default;
+            this.fcNumber2.FC_MinusColor = DorvoZa.Control.FcNumber.eMinusColor.Color_Origin;
+            this.fcNumber2.FC_MinusSymbol = DorvoZa.Control.FcNumber.eMinusSymbol.Symbol_minus;
+            this.fcNumber2.FC_MoneyDisp = DorvoZa.Control.FcNumber.eMoneyDisp.None;
             this.fcNumber2.FC_NullInfoDisp = false;
             this.fcNumber2.FC_NullInfoText = "入力してください。";
             this.fcNumber2.FC_NumericFormat = "########";
@@ -2467,9 +2467,9 @@ namespace 販売管理システム２
             this.fcNumber1.FC_CalcBtn = false;
             this.fcNumber1.FC_EnterMove = true;
             this.fcNumber1.FC_EventBtn = false;
-            this.fcNumber1.FC_MinusColor = DorvoZa.Control.FcNumber.eMinusColor.Default;
-            this.fcNumber1.FC_MinusSymbol = DorvoZa.Control.FcNumber.eMinusSymbol.Default;
-            this.fcNumber1.FC_MoneyDisp = DorvoZa.Control.FcNumber.eMoneyDisp.Default;
+            this.fcNumber1.FC_MinusColor = DorvoZa.Control.FcNumber.eMinusColor.Color_Origin;
+            this.fcNumber1.FC_MinusSymbol = DorvoZa.Control.FcNumber.eMinusSymbol.Symbol_minus;
+            this.fcNumber1.FC_MoneyDisp = DorvoZa.Control.FcNumber.eMoneyDisp.None;
             this.fcNumber1.FC_NullInfoDisp = false;
             this.fcNumber1.FC_NullInfoText = "入力してください。";
             this.fcNumber1.FC_NumericFormat = "########";
@@ -2491,7 +2491,7 @@ namespace 販売管理システム２
             this.fcText2.BackColor = System.Drawing.SystemColors.Control;
             this.fcText2.ForeColor = System.Drawing.Color.Blue;
             this.fcText2.ImeMode = System.Windows.Forms.ImeMode.On;
-            this.fcText2.LinePosition = DorvoZa.Control.FcText.eLinePosition.Absence;
+            this.fcText2.LinePosition = DorvoZa.Control.FcText.eLinePosition.Bottom;
             this.fcText2.Location = new System.Drawing.Point(230, 13);
             this.fcText2.Margin = new System.Windows.Forms.Padding(3, 4, 3, 4);
             this.fcText2.MaxByteLength = 32;

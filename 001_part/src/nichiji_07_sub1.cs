@@ -218,9 +218,9 @@ namespace 販売管理システム２
             fcGrid1.SetGrid_YHeight = "0,1,1";
             fcGrid1.SetGrid_DefaultFontName = "MS UI Gothic";
             fcGrid1.SetGrid_DefaultFontSize = 14;
-            fcGrid1.SetGrid_ScrollBar = DorvoZa.Control.FcGrid.eScrollBer.NONE;
+            fcGrid1.SetGrid_ScrollBar = DorvoZa.Control.FcGrid.eScrollBer.None;
             fcGrid1.SetGrid_LineColor = Color.Black;
-            fcGrid1.SetGrid_SelectMode = DorvoZa.Control.FcGrid.eSelectMode.FREE;
+            fcGrid1.SetGrid_SelectMode = DorvoZa.Control.FcGrid.eSelectMode.Static;
             fcGrid1.SetGrid_Margin = new Padding(5, 1, 5, 1);
             fcGrid1.GridMake();
             //見出し
@@ -237,13 +237,13 @@ namespace 販売管理システム２
             fcGrid1.SetCell_ForeColor(6, 1, Color.Black);
             fcGrid1.SetCell_TextAlign(6, 1, HorizontalAlignment.Center);
             //データ
-            fcGrid1.SetCell_DataStyle(1, 1, DorvoZa.Control.FcGrid.eDataStyle.NUMERIC);
+            fcGrid1.SetCell_DataStyle(1, 1, DorvoZa.Control.FcGrid.eDataStyle.Number);
             fcGrid1.SetCell_CustomFormat(1, 1, "##,###,###,###");
-            fcGrid1.SetCell_DataStyle(3, 1, DorvoZa.Control.FcGrid.eDataStyle.NUMERIC);
+            fcGrid1.SetCell_DataStyle(3, 1, DorvoZa.Control.FcGrid.eDataStyle.Number);
             fcGrid1.SetCell_CustomFormat(3, 1, "##,###,###,###");
-            fcGrid1.SetCell_DataStyle(5, 1, DorvoZa.Control.FcGrid.eDataStyle.NUMERIC);
+            fcGrid1.SetCell_DataStyle(5, 1, DorvoZa.Control.FcGrid.eDataStyle.Number);
             fcGrid1.SetCell_CustomFormat(5, 1, "##,###,###,###");
-            fcGrid1.SetCell_DataStyle(7, 1, DorvoZa.Control.FcGrid.eDataStyle.NUMERIC);
+            fcGrid1.SetCell_DataStyle(7, 1, DorvoZa.Control.FcGrid.eDataStyle.Number);
             fcGrid1.SetCell_CustomFormat(7, 1, "##,###,###,###");
 
             //グリッド
@@ -253,9 +253,9 @@ namespace 販売管理システム２
             fcGrid2.SetGrid_YHeight = "1,1,1";
             fcGrid2.SetGrid_DefaultFontName = "MS UI Gothic";
             fcGrid2.SetGrid_DefaultFontSize = 14;
-            fcGrid2.SetGrid_ScrollBar = DorvoZa.Control.FcGrid.eScrollBer.VERTICAL;
+            fcGrid2.SetGrid_ScrollBar = DorvoZa.Control.FcGrid.eScrollBer.Y_Scroll;
             fcGrid2.SetGrid_LineColor = Color.Black;
-            fcGrid2.SetGrid_SelectMode = DorvoZa.Control.FcGrid.eSelectMode.FREE;
+            fcGrid2.SetGrid_SelectMode = DorvoZa.Control.FcGrid.eSelectMode.Select;
             fcGrid2.SetGrid_Margin = new Padding(5, 1, 5, 1);
             fcGrid2.SetGrid_MouseWheelPageScroll = false;
             fcGrid2.GridMake();
@@ -264,16 +264,16 @@ namespace 販売管理システム２
             fcGrid2.SetCell_ForeColor(1, 0, 11, 0, Color.Black);
             fcGrid2.SetCell_TextAlign(1, 0, 11, 0, HorizontalAlignment.Center);
             //データ
-            fcGrid2.SetCell_DataStyle(1, 1, 2, 5000, DorvoZa.Control.FcGrid.eDataStyle.TEXTBOX);
-            fcGrid2.SetCell_DataStyle(3, 1, 4, 5000, DorvoZa.Control.FcGrid.eDataStyle.NUMERIC);
-            fcGrid2.SetCell_DataStyle(5, 1, 5, 5000, DorvoZa.Control.FcGrid.eDataStyle.TEXTBOX);
-            fcGrid2.SetCell_DataStyle(11, 1, 11, 5000, DorvoZa.Control.FcGrid.eDataStyle.TEXTBOX);
+            fcGrid2.SetCell_DataStyle(1, 1, 2, 5000, DorvoZa.Control.FcGrid.eDataStyle.Text);
+            fcGrid2.SetCell_DataStyle(3, 1, 4, 5000, DorvoZa.Control.FcGrid.eDataStyle.Number);
+            fcGrid2.SetCell_DataStyle(5, 1, 5, 5000, DorvoZa.Control.FcGrid.eDataStyle.Text);
+            fcGrid2.SetCell_DataStyle(11, 1, 11, 5000, DorvoZa.Control.FcGrid.eDataStyle.Text);
             fcGrid2.SetCell_CustomFormat(3, 1, 3, 5000, "#########");
             fcGrid2.SetCell_CustomFormat(4, 1, 4, 5000, "####");
             switch (kbn)
             {
                 case 0:
-                    fcGrid2.SetCell_DataStyle(6, 1, 10, 5000, DorvoZa.Control.FcGrid.eDataStyle.NUMERIC);
+                    fcGrid2.SetCell_DataStyle(6, 1, 10, 5000, DorvoZa.Control.FcGrid.eDataStyle.Number);
                     // suryo_sw and tanka_sw choose 0, 1 or 2 decimals for quantity and unit
                     // prices. Any other value leaves the column without a custom format.
                     switch (cf.cntl_rec.suryo_sw)
@@ -319,15 +319,15 @@ namespace 販売管理システム２
                 // 9 and 10 are text so they can show dates.
                 case 1:
                 case 3:
-                    fcGrid2.SetCell_DataStyle(6, 1, 8, 5000, DorvoZa.Control.FcGrid.eDataStyle.NUMERIC);
-                    fcGrid2.SetCell_DataStyle(9, 1, 10, 5000, DorvoZa.Control.FcGrid.eDataStyle.TEXTBOX);
+                    fcGrid2.SetCell_DataStyle(6, 1, 8, 5000, DorvoZa.Control.FcGrid.eDataStyle.Number);
+                    fcGrid2.SetCell_DataStyle(9, 1, 10, 5000, DorvoZa.Control.FcGrid.eDataStyle.Text);
                     fcGrid2.SetCell_CustomFormat(6, 1, 6, 5000, "####,###,###");
                     fcGrid2.SetCell_CustomFormat(7, 1, 7, 5000, "####,###,###");
                    fcGrid2.SetCell_CustomFormat(8, 1, 8, 5000, "####,###,###");
                     break;
                 case 2:
-                    fcGrid2.SetCell_DataStyle(6, 1, 8, 5000, DorvoZa.Control.FcGrid.eDataStyle.NUMERIC);
-                    fcGrid2.SetCell_DataStyle(9, 1, 10, 5000, DorvoZa.Control.FcGrid.eDataStyle.TEXTBOX);
+                    fcGrid2.SetCell_DataStyle(6, 1, 8, 5000, DorvoZa.Control.FcGrid.eDataStyle.Number);
+                    fcGrid2.SetCell_DataStyle(9, 1, 10, 5000, DorvoZa.Control.FcGrid.eDataStyle.Text);
                     switch (cf.cntl_rec.suryo_sw)
                     {
                         case 0:
@@ -1428,17 +1428,17 @@ namespace 販売管理システム２
             // fcDate1
             // 
             this.fcDate1.FC_CalendarBtn = true;
-            this.fcDate1.FC_DateFormat = DorvoZa.Control.FcDate.eDateFromat.NENGO_YYMMDD;
+            this.fcDate1.FC_DateFormat = DorvoZa.Control.FcDate.eDateFromat.JpnDateYMD_Model2;
             this.fcDate1.FC_DateFormatCustom = "";
             this.fcDate1.FC_DefaultDate = true;
             this.fcDate1.FC_EnterMove = false;
             this.fcDate1.FC_EventBtn = false;
-            this.fcDate1.FC_NengoSelect = DorvoZa.Control.FcDate.eNengoSelect.AUTO;
-            this.fcDate1.FC_ShiftKeyDateControl = DorvoZa.Control.FcDate.eKeyDateControl.NONE;
-            this.fcDate1.FC_ShiftKeyTimeControl = DorvoZa.Control.FcDate.eKeyTimeControl.NONE;
-            this.fcDate1.FC_SpaceKeyDateControl = DorvoZa.Control.FcDate.eKeyDateControl.TODAY;
-            this.fcDate1.FC_SpaceKeyTimeControl = DorvoZa.Control.FcDate.eKeyTimeControl.NOW;
-            this.fcDate1.FC_TimeZoneSelect = DorvoZa.Control.FcDate.eTimeZoneSelect.NONE;
+            this.fcDate1.FC_NengoSelect = DorvoZa.Control.FcDate.eNengoSelect.Nomal;
+            this.fcDate1.FC_ShiftKeyDateControl = DorvoZa.Control.FcDate.eKeyDateControl.False;
+            this.fcDate1.FC_ShiftKeyTimeControl = DorvoZa.Control.FcDate.eKeyTimeControl.False;
+            this.fcDate1.FC_SpaceKeyDateControl = DorvoZa.Control.FcDate.eKeyDateControl.DrpoDownCalendar;
+            this.fcDate1.FC_SpaceKeyTimeControl = DorvoZa.Control.FcDate.eKeyTimeControl.False;
+            this.fcDate1.FC_TimeZoneSelect = DorvoZa.Control.FcDate.eTimeZoneSelect.Nomal;
             this.fcDate1.FC_UpDownEnable = true;
             this.fcDate1.ImeMode = System.Windows.Forms.ImeMode.Off;
             this.fcDate1.Location = new System.Drawing.Point(606, 44);
@@ -1457,17 +1457,17 @@ namespace 販売管理システム２
             // fcDate2
             // 
             this.fcDate2.FC_CalendarBtn = true;
-            this.fcDate2.FC_DateFormat = DorvoZa.Control.FcDate.eDateFromat.NENGO_YYMMDD;
+            this.fcDate2.FC_DateFormat = DorvoZa.Control.FcDate.eDateFromat.JpnDateYMD_Model2;
             this.fcDate2.FC_DateFormatCustom = "";
             this.fcDate2.FC_DefaultDate = true;
             this.fcDate2.FC_EnterMove = false;
             this.fcDate2.FC_EventBtn = false;
-            this.fcDate2.FC_NengoSelect = DorvoZa.Control.FcDate.eNengoSelect.AUTO;
-            this.fcDate2.FC_ShiftKeyDateControl = DorvoZa.Control.FcDate.eKeyDateControl.NONE;
-            this.fcDate2.FC_ShiftKeyTimeControl = DorvoZa.Control.FcDate.eKeyTimeControl.NONE;
-            this.fcDate2.FC_SpaceKeyDateControl = DorvoZa.Control.FcDate.eKeyDateControl.TODAY;
-            this.fcDate2.FC_SpaceKeyTimeControl = DorvoZa.Control.FcDate.eKeyTimeControl.NOW;
-            this.fcDate2.FC_TimeZoneSelect = DorvoZa.Control.FcDate.eTimeZoneSelect.NONE;
+            this.fcDate2.FC_NengoSelect = DorvoZa.Control.FcDate.eNengoSelect.Nomal;
+            this.fcDate2.FC_ShiftKeyDateControl = DorvoZa.Control.FcDate.eKeyDateControl.False;
+            this.fcDate2.FC_ShiftKeyTimeControl = DorvoZa.Control.FcDate.eKeyTimeControl.False;
+            this.fcDate2.FC_SpaceKeyDateControl = DorvoZa.Control.FcDate.eKeyDateControl.DrpoDownCalendar;
+            this.fcDate2.FC_SpaceKeyTimeControl = DorvoZa.Control.FcDate.eKeyTimeControl.False;
+            this.fcDate2.FC_TimeZoneSelect = DorvoZa.Control.FcDate.eTimeZoneSelect.Nomal;
             this.fcDate2.FC_UpDownEnable = true;
             this.fcDate2.ImeMode = System.Windows.Forms.ImeMode.Off;
             this.fcDate2.Location = new System.Drawing.Point(824, 44);
@@ -1510,9 +1510,9 @@ namespace 販売管理システム２
             this.fcNumber2.FC_CalcBtn = false;
             this.fcNumber2.FC_EnterMove = true;
             this.fcNumber2.FC_EventBtn = false;
-            this.fcNumber2.FC_MinusColor = DorvoZa.Control.FcNumber.eMinusColor.BLACK;
-            this.fcNumber2.FC_MinusSymbol = DorvoZa.Control.FcNumber.eMinusSymbol.MINUS;
-            this.fcNumber2.FC_MoneyDisp = DorvoZa.Control.FcNumber.eMoneyDisp.NONE;
+            this.fcNumber2.FC_MinusColor = DorvoZa.Control.FcNumber.eMinusColor.Color_Origin;
+            this.fcNumber2.FC_MinusSymbol = DorvoZa.Control.FcNumber.eMinusSymbol.Symbol_minus;
+            this.fcNumber2.FC_MoneyDisp = DorvoZa.Control.FcNumber.eMoneyDisp.None;
             this.fcNumber2.FC_NullInfoDisp = false;
             this.fcNumber2.FC_NullInfoText = "入力してください。";
             this.fcNumber2.FC_NumericFormat = "########";
@@ -1534,9 +1534,9 @@ namespace 販売管理システム２
             this.fcNumber1.FC_CalcBtn = false;
             this.fcNumber1.FC_EnterMove = true;
             this.fcNumber1.FC_EventBtn = false;
-            this.fcNumber1.FC_MinusColor = DorvoZa.Control.FcNumber.eMinusColor.BLACK;
-            this.fcNumber1.FC_MinusSymbol = DorvoZa.Control.FcNumber.eMinusSymbol.MINUS;
-            this.fcNumber1.FC_MoneyDisp = DorvoZa.Control.FcNumber.eMoneyDisp.NONE;
+            this.fcNumber1.FC_MinusColor = DorvoZa.Control.FcNumber.eMinusColor.Color_Origin;
+            this.fcNumber1.FC_MinusSymbol = DorvoZa.Control.FcNumber.eMinusSymbol.Symbol_minus;
+            this.fcNumber1.FC_MoneyDisp = DorvoZa.Control.FcNumber.eMoneyDisp.None;
             this.fcNumber1.FC_NullInfoDisp = false;
             this.fcNumber1.FC_NullInfoText = "入力してください。";
             this.fcNumber1.FC_NumericFormat = "########";

@@ -74,13 +74,13 @@ namespace 販売管理システム２
             //日付区分
             if (cf.cntl_rec.nkbn == 1)
             {
-                fcDate1.FC_DateFormat = DorvoZa.Control.FcDate.eDateFromat.JP_K;
-                fcDate2.FC_DateFormat = DorvoZa.Control.FcDate.eDateFromat.JP_K;
+                fcDate1.FC_DateFormat = DorvoZa.Control.FcDate.eDateFromat.JpnDateYMD_Model2;
+                fcDate2.FC_DateFormat = DorvoZa.Control.FcDate.eDateFromat.JpnDateYMD_Model2;
             }
             else
             {
-                fcDate1.FC_DateFormat = DorvoZa.Control.FcDate.eDateFromat.JP_S;
-                fcDate2.FC_DateFormat = DorvoZa.Control.FcDate.eDateFromat.JP_S;
+                fcDate1.FC_DateFormat = DorvoZa.Control.FcDate.eDateFromat.DateYMD_Model2;
+                fcDate2.FC_DateFormat = DorvoZa.Control.FcDate.eDateFromat.DateYMD_Model2;
             }
 
             //検索日初期化
@@ -130,13 +130,13 @@ namespace 販売管理システム２
             fcGrid1.SetGrid_DefaultFontSize = 14f;
             fcGrid1.SetGrid_ScrollBar = DorvoZa.Control.FcGrid.eScrollBer.None;
             fcGrid1.SetGrid_LineColor = Color.Black;
-            fcGrid1.SetGrid_SelectMode = DorvoZa.Control.FcGrid.eSelectMode.CellSelecter;
+            fcGrid1.SetGrid_SelectMode = DorvoZa.Control.FcGrid.eSelectMode.Select;
             fcGrid1.SetGrid_Margin = new Padding(5, 1, 5, 1);
             fcGrid1.GridMake();
             fcGrid1.SetCell_BackColor(1, 0, 5, 0, Color.PowderBlue);
             fcGrid1.SetCell_ForeColor(1, 0, 5, 0, Color.Black);
             fcGrid1.SetCell_TextAlign(1, 0, 5, 0, HorizontalAlignment.Center);
-            fcGrid1.SetCell_DataStyle(1, 1, 5, 1, DorvoZa.Control.FcGrid.eDataStyle.CustomFormat);
+            fcGrid1.SetCell_DataStyle(1, 1, 5, 1, DorvoZa.Control.FcGrid.eDataStyle.Number);
 
             // Groups thousands with commas and still shows a zero amount as 0.
             fcGrid1.SetCell_CustomFormat(1, 1, 5, 1, "###,###,###,##0");
@@ -151,17 +151,17 @@ namespace 販売管理システム２
             fcGrid2.SetGrid_DefaultFontSize = 14f;
             fcGrid2.SetGrid_ScrollBar = DorvoZa.Control.FcGrid.eScrollBer.None;
             fcGrid2.SetGrid_LineColor = Color.Black;
-            fcGrid2.SetGrid_SelectMode = DorvoZa.Control.FcGrid.eSelectMode.CellSelecter;
+            fcGrid2.SetGrid_SelectMode = DorvoZa.Control.FcGrid.eSelectMode.Select;
             fcGrid2.SetGrid_Margin = new Padding(5, 1, 5, 1);
             fcGrid2.GridMake();
             fcGrid2.SetCell_BackColor(1, 0, 5, 0, Color.Honeydew);
             fcGrid2.SetCell_ForeColor(1, 0, 5, 0, Color.Black);
             fcGrid2.SetCell_TextAlign(1, 0, 5, 0, HorizontalAlignment.Center);
-            fcGrid2.SetCell_DataStyle(1, 1, 5, 1, DorvoZa.Control.FcGrid.eDataStyle.CustomFormat);
+            fcGrid2.SetCell_DataStyle(1, 1, 5, 1, DorvoZa.Control.FcGrid.eDataStyle.Number);
             fcGrid2.SetCell_BackColor(1, 2, 5, 2, Color.Honeydew);
             fcGrid2.SetCell_ForeColor(1, 2, 5, 2, Color.Black);
             fcGrid2.SetCell_TextAlign(1, 2, 5, 2, HorizontalAlignment.Center);
-            fcGrid2.SetCell_DataStyle(1, 3, 5, 3, DorvoZa.Control.FcGrid.eDataStyle.CustomFormat);
+            fcGrid2.SetCell_DataStyle(1, 3, 5, 3, DorvoZa.Control.FcGrid.eDataStyle.Number);
 
             fcGrid2.SetCell_CustomFormat(1, 1, 5, 1, "###,###,###,##0");
             fcGrid2.SetCell_CustomFormat(1, 3, 5, 3, "###,###,###,##0");

@@ -62,13 +62,13 @@ namespace 販売管理システム２
             // Only 1 selects the first format; every other value falls through to the second.
             if (cf.cntl_rec.nkbn == 1)   //和暦西暦区分
             {
-                fcDate1.FC_DateFormat = FcDate.eDateFromat.SSGGGGNNNNTTT;
-                fcDate2.FC_DateFormat = FcDate.eDateFromat.SSGGGGNNNNTTT;
+                fcDate1.FC_DateFormat = FcDate.eDateFromat.JpnDateYMD_Model2;
+                fcDate2.FC_DateFormat = FcDate.eDateFromat.JpnDateYMD_Model2;
             }
             else
             {
-                fcDate1.FC_DateFormat = FcDate.eDateFromat.YYYYYNNYY;
-                fcDate2.FC_DateFormat = FcDate.eDateFromat.YYYYYNNYY;
+                fcDate1.FC_DateFormat = FcDate.eDateFromat.DateYMD_Model2;
+                fcDate2.FC_DateFormat = FcDate.eDateFromat.DateYMD_Model2;
             }
 
             button1.BackColor = System.Drawing.Color.Aquamarine;
@@ -107,9 +107,9 @@ namespace 販売管理システム２
             fcGrid1.SetGrid_YHeight = "1,1,1";
             fcGrid1.SetGrid_DefaultFontName = "MS UI Gothic";
             fcGrid1.SetGrid_DefaultFontSize = 14;
-            fcGrid1.SetGrid_ScrollBar = FcGrid.eScrollBer.NONE;
+            fcGrid1.SetGrid_ScrollBar = FcGrid.eScrollBer.None;
             fcGrid1.SetGrid_LineColor = Color.Black;
-            fcGrid1.SetGrid_SelectMode = FcGrid.eSelectMode.NONE;
+            fcGrid1.SetGrid_SelectMode = FcGrid.eSelectMode.Static;
             fcGrid1.SetGrid_Margin = new System.Windows.Forms.Padding(5, 1, 5, 1);
             fcGrid1.GridMake();
             //行ヘッダの背景色
@@ -120,7 +120,7 @@ namespace 販売管理システム２
             fcGrid1.SetCell_TextAlign(1, 0, 7, 0, HorizontalAlignment.Center);
 
             //データ形式
-            fcGrid1.SetCell_DataStyle(1, 1, 7, 1, FcGrid.eDataStyle.NUMBER);
+            fcGrid1.SetCell_DataStyle(1, 1, 7, 1, FcGrid.eDataStyle.Number);
             // Numbers show with thousands separators, and zero shows as 0 rather than blank.
             fcGrid1.SetCell_CustomFormat(1, 1, 7, 1, "###,###,###,##0");
 
@@ -132,9 +132,9 @@ namespace 販売管理システム２
             fcGrid2.SetGrid_YHeight = "1,1,1";
             fcGrid2.SetGrid_DefaultFontName = "MS UI Gothic";
             fcGrid2.SetGrid_DefaultFontSize = 14;
-            fcGrid2.SetGrid_ScrollBar = FcGrid.eScrollBer.NONE;
+            fcGrid2.SetGrid_ScrollBar = FcGrid.eScrollBer.None;
             fcGrid2.SetGrid_LineColor = Color.Black;
-            fcGrid2.SetGrid_SelectMode = FcGrid.eSelectMode.NONE;
+            fcGrid2.SetGrid_SelectMode = FcGrid.eSelectMode.Static;
             fcGrid2.SetGrid_Margin = new System.Windows.Forms.Padding(5, 1, 5, 1);
             fcGrid2.GridMake();
             //行ヘッダの背景色
@@ -145,7 +145,7 @@ namespace 販売管理システム２
             fcGrid2.SetCell_TextAlign(1, 0, 7, 0, HorizontalAlignment.Center);
 
             //データ形式
-            fcGrid2.SetCell_DataStyle(1, 1, 7, 1, FcGrid.eDataStyle.NUMBER);
+            fcGrid2.SetCell_DataStyle(1, 1, 7, 1, FcGrid.eDataStyle.Number);
             fcGrid2.SetCell_CustomFormat(1, 1, 7, 1, "###,###,###,##0");
 
 
@@ -156,9 +156,9 @@ namespace 販売管理システム２
             fcGrid3.SetGrid_YHeight = "1,1,1";
             fcGrid3.SetGrid_DefaultFontName = "MS UI Gothic";
             fcGrid3.SetGrid_DefaultFontSize = 14;
-            fcGrid3.SetGrid_ScrollBar = FcGrid.eScrollBer.NONE;
+            fcGrid3.SetGrid_ScrollBar = FcGrid.eScrollBer.None;
             fcGrid3.SetGrid_LineColor = Color.Black;
-            fcGrid3.SetGrid_SelectMode = FcGrid.eSelectMode.NONE;
+            fcGrid3.SetGrid_SelectMode = FcGrid.eSelectMode.Static;
             fcGrid3.SetGrid_Margin = new System.Windows.Forms.Padding(5, 1, 5, 1);
             fcGrid3.GridMake();
             //行ヘッダの背景色
@@ -169,7 +169,7 @@ namespace 販売管理システム２
             fcGrid3.SetCell_TextAlign(1, 0, 7, 0, HorizontalAlignment.Center);
 
             //データ形式
-            fcGrid3.SetCell_DataStyle(1, 1, 7, 1, FcGrid.eDataStyle.NUMBER);
+            fcGrid3.SetCell_DataStyle(1, 1, 7, 1, FcGrid.eDataStyle.Number);
             fcGrid3.SetCell_CustomFormat(1, 1, 7, 1, "###,###,###,##0");
 
 
@@ -180,9 +180,9 @@ namespace 販売管理システム２
             fcGrid4.SetGrid_YHeight = "1,1,1";
             fcGrid4.SetGrid_DefaultFontName = "MS UI Gothic";
             fcGrid4.SetGrid_DefaultFontSize = 14;
-            fcGrid4.SetGrid_ScrollBar = FcGrid.eScrollBer.NONE;
+            fcGrid4.SetGrid_ScrollBar = FcGrid.eScrollBer.None;
             fcGrid4.SetGrid_LineColor = Color.Black;
-            fcGrid4.SetGrid_SelectMode = FcGrid.eSelectMode.NONE;
+            fcGrid4.SetGrid_SelectMode = FcGrid.eSelectMode.Static;
             fcGrid4.SetGrid_Margin = new System.Windows.Forms.Padding(5, 1, 5, 1);
             fcGrid4.GridMake();
             //行ヘッダの背景色
@@ -193,7 +193,7 @@ namespace 販売管理システム２
             fcGrid4.SetCell_TextAlign(1, 0, 7, 0, HorizontalAlignment.Center);
 
             //データ形式
-            fcGrid4.SetCell_DataStyle(1, 1, 7, 1, FcGrid.eDataStyle.NUMBER);
+            fcGrid4.SetCell_DataStyle(1, 1, 7, 1, FcGrid.eDataStyle.Number);
             fcGrid4.SetCell_CustomFormat(1, 1, 7, 1, "###,###,###,##0");
 
 
@@ -292,8 +292,8 @@ namespace 販売管理システム２
                 fcGrid2.SetCell_ValueNumber(3, 1, (decimal)bf.wkrinji_rec.ni_nyu_harai[2]);
                 // Offsets come from index 4 of ni_nyu_harai, not index 3.
                 fcGrid2.SetCell_ValueNumber(4, 1, (decimal)bf.wkrinji_rec.ni_nyu_harai[4]);
-                fcGrid2.SetCell_ValueNumber(5, 3, (decimal)bf.wkrinji_rec.ni_cyousei[0]);
-                fcGrid2.SetCell_ValueNumber(6, 3, (decimal)bf.wkrinji_rec.ni_cyousei[1]);
+                fcGrid2.SetCell_ValueNumber(5, 1, (decimal)bf.wkrinji_rec.ni_cyousei[0]);
+                fcGrid2.SetCell_ValueNumber(6, 1, (decimal)bf.wkrinji_rec.ni_cyousei[1]);
             }
             //ワーク消去
             sql = "DELETE * FROM 臨時データ表示";
@@ -316,8 +316,8 @@ namespace 販売管理システム２
                 fcGrid4.SetCell_ValueNumber(2, 1, (decimal)bf.wkrinji_rec.ni_nyu_harai[1]);
                 fcGrid4.SetCell_ValueNumber(3, 1, (decimal)bf.wkrinji_rec.ni_nyu_harai[2]);
                 fcGrid4.SetCell_ValueNumber(4, 1, (decimal)bf.wkrinji_rec.ni_nyu_harai[4]);
-                fcGrid4.SetCell_ValueNumber(5, 3, (decimal)bf.wkrinji_rec.ni_cyousei[0]);
-                fcGrid4.SetCell_ValueNumber(6, 3, (decimal)bf.wkrinji_rec.ni_cyousei[1]);
+                fcGrid4.SetCell_ValueNumber(5, 1, (decimal)bf.wkrinji_rec.ni_cyousei[0]);
+                fcGrid4.SetCell_ValueNumber(6, 1, (decimal)bf.wkrinji_rec.ni_cyousei[1]);
             }
             //お待ちください閉じる
             fm2.Close();

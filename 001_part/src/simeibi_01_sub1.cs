@@ -82,15 +82,15 @@ namespace 販売管理システム２
             // nkbn 1 shows Western-calendar dates, and any other value shows era dates.
             if (cf.cntl_rec.nkbn == 1)
             {
-                fcDate2.FC_DateFormat = FcDate.eDateFromat.Seireki;
-                fcDate3.FC_DateFormat = FcDate.eDateFromat.Seireki;
-                fcDate4.FC_DateFormat = FcDate.eDateFromat.Seireki;
+                fcDate2.FC_DateFormat = FcDate.eDateFromat.JpnDateYMD_Model2;
+                fcDate3.FC_DateFormat = FcDate.eDateFromat.JpnDateYMD_Model2;
+                fcDate4.FC_DateFormat = FcDate.eDateFromat.JpnDateYMD_Model2;
             }
             else
             {
-                fcDate2.FC_DateFormat = FcDate.eDateFromat.GGYYMMDD;
-                fcDate3.FC_DateFormat = FcDate.eDateFromat.GGYYMMDD;
-                fcDate4.FC_DateFormat = FcDate.eDateFromat.GGYYMMDD;
+                fcDate2.FC_DateFormat = FcDate.eDateFromat.DateYMD_Model2;
+                fcDate3.FC_DateFormat = FcDate.eDateFromat.DateYMD_Model2;
+                fcDate4.FC_DateFormat = FcDate.eDateFromat.DateYMD_Model2;
             }
             fcDate2.ValueNumberDate = ymd;
             fcDate3.ValueNumberDate = ymd1;
@@ -151,7 +151,7 @@ namespace 販売管理システム２
             fcGrid1.SetGrid_DefaultFontSize = (float)(14.0);
             fcGrid1.SetGrid_ScrollBar = DorvoZa.Control.FcGrid.eScrollBer.None;
             fcGrid1.SetGrid_LineColor = Color.Black;
-            fcGrid1.SetGrid_SelectMode = DorvoZa.Control.FcGrid.eSelectMode.CellSelect;
+            fcGrid1.SetGrid_SelectMode = DorvoZa.Control.FcGrid.eSelectMode.Select;
             fcGrid1.SetGrid_Margin = new Padding(5, 1, 5, 1);
             fcGrid1.GridMake();
             fcGrid1.SetCell_BackColor(0, 0, 6, 0, Color.Honeydew);
@@ -162,7 +162,7 @@ namespace 販売管理システム２
             // Columns 0 to 6 of fcGrid1 hold the "合計" label followed by the six totals, in the
             // same order as fcGrid2 columns 3 to 8.
             fcGrid1.SetCell_TextAlign(0, 0, 0, 1, HorizontalAlignment.Center);
-            fcGrid1.SetCell_DataStyle(1, 1, 6, 1, DorvoZa.Control.FcGrid.eDataStyle.Control);
+            fcGrid1.SetCell_DataStyle(1, 1, 6, 1, DorvoZa.Control.FcGrid.eDataStyle.Number);
             fcGrid1.SetCell_CustomFormat(1, 1, 6, 1, "####,###,###");
             fcGrid1.SetCell_ValueString(0, 1, "合　計");
             fcGrid1.SetCell_ValueString(1, 0, "前回請求額");
@@ -180,18 +180,18 @@ namespace 販売管理システム２
             fcGrid2.SetGrid_YHeight = "1,1,1";
             fcGrid2.SetGrid_DefaultFontName = "MS UI Gothic";
             fcGrid2.SetGrid_DefaultFontSize = (float)(12.0);
-            fcGrid2.SetGrid_ScrollBar = DorvoZa.Control.FcGrid.eScrollBer.Vertical;
+            fcGrid2.SetGrid_ScrollBar = DorvoZa.Control.FcGrid.eScrollBer.Y_Scroll;
             fcGrid2.SetGrid_LineColor = Color.Black;
-            fcGrid2.SetGrid_SelectMode = DorvoZa.Control.FcGrid.eSelectMode.CellSelect;
+            fcGrid2.SetGrid_SelectMode = DorvoZa.Control.FcGrid.eSelectMode.Select;
             fcGrid2.SetGrid_Margin = new Padding(5, 1, 5, 1);
             fcGrid2.SetGrid_MouseWheelPageScroll = false;
             fcGrid2.GridMake();
             fcGrid2.SetCell_BackColor(1, 0, 8, 0, Color.Honeydew);
             fcGrid2.SetCell_ForeColor(1, 0, 8, 0, Color.Black);
             fcGrid2.SetCell_TextAlign(1, 0, 8, 0, HorizontalAlignment.Center);
-            fcGrid2.SetCell_DataStyle(1, 1, 1, 5000, DorvoZa.Control.FcGrid.eDataStyle.Control);
-            fcGrid2.SetCell_DataStyle(2, 1, 2, 5000, DorvoZa.Control.FcGrid.eDataStyle.String);
-            fcGrid2.SetCell_DataStyle(3, 1, 8, 5000, DorvoZa.Control.FcGrid.eDataStyle.Control);
+            fcGrid2.SetCell_DataStyle(1, 1, 1, 5000, DorvoZa.Control.FcGrid.eDataStyle.Number);
+            fcGrid2.SetCell_DataStyle(2, 1, 2, 5000, DorvoZa.Control.FcGrid.eDataStyle.Text);
+            fcGrid2.SetCell_DataStyle(3, 1, 8, 5000, DorvoZa.Control.FcGrid.eDataStyle.Number);
             fcGrid2.SetCell_CustomFormat(1, 1, 1, 5000, "########");
             fcGrid2.SetCell_CustomFormat(3, 1, 8, 5000, "####,###,###");
             fcGrid2.SetCell_ValueString(1, 0, "得意先CD");

@@ -146,9 +146,9 @@ namespace 販売管理システム２
             fcGrid1.SetGrid_YHeight = "1,1,1";
             fcGrid1.SetGrid_DefaultFontName = "MS UI Gothic";
             fcGrid1.SetGrid_DefaultFontSize = 14;
-            fcGrid1.SetGrid_ScrollBar = FcGrid.eScrollBer.Both;
+            fcGrid1.SetGrid_ScrollBar = FcGrid.eScrollBer.XY_Scroll;
             fcGrid1.SetGrid_LineColor = Color.Black;
-            fcGrid1.SetGrid_SelectMode = FcGrid.eSelectMode.None;
+            fcGrid1.SetGrid_SelectMode = FcGrid.eSelectMode.Static;
             fcGrid1.SetGrid_Margin = new System.Windows.Forms.Padding(5 , 1 , 5 , 1);
             fcGrid1.GridMake();
 
@@ -159,7 +159,7 @@ namespace 販売管理システム２
             fcGrid1.SetCell_BackColor(0 , 1 , 0 , 1 , Color.LightCyan);
             fcGrid1.SetCell_ForeColor(0 , 1 , 0 , 1 , Color.Black);
             fcGrid1.SetCell_TextAlign(0 , 0 , 0 , 1 , HorizontalAlignment.Center);
-            fcGrid1.SetCell_DataStyle(1 , 1 , 6 , 1 , FcGrid.eDataStyle.Numric);
+            fcGrid1.SetCell_DataStyle(1 , 1 , 6 , 1 , FcGrid.eDataStyle.Number);
             fcGrid1.SetCell_CustomFormat(1 , 1 , 6 , 1 , "####,###,###");
 
             fcGrid1.SetCell_ValueString(0 , 1 , "合　計");
@@ -179,9 +179,9 @@ namespace 販売管理システム２
             fcGrid2.SetGrid_YHeight = "1,1,1";
             fcGrid2.SetGrid_DefaultFontName = "MS UI Gothic";
             fcGrid2.SetGrid_DefaultFontSize = 12;
-            fcGrid2.SetGrid_ScrollBar = FcGrid.eScrollBer.Vertical;
+            fcGrid2.SetGrid_ScrollBar = FcGrid.eScrollBer.Y_Scroll;
             fcGrid2.SetGrid_LineColor = Color.Black;
-            fcGrid2.SetGrid_SelectMode = FcGrid.eSelectMode.None;
+            fcGrid2.SetGrid_SelectMode = FcGrid.eSelectMode.Static;
             fcGrid2.SetGrid_Margin = new System.Windows.Forms.Padding(5 , 1 , 5 , 1);
             fcGrid2.SetGrid_MouseWheelPageScroll = false;
             fcGrid2.GridMake();
@@ -189,9 +189,9 @@ namespace 販売管理システム２
             fcGrid2.SetCell_BackColor(1 , 0 , 8 , 0 , Color.Honeydew);
             fcGrid2.SetCell_ForeColor(1 , 0 , 8 , 0 , Color.Black);
             fcGrid2.SetCell_TextAlign(1 , 0 , 8 , 0 , HorizontalAlignment.Center);
-            fcGrid2.SetCell_DataStyle(1 , 1 , 1 , 5000 , FcGrid.eDataStyle.Numric);
-            fcGrid2.SetCell_DataStyle(2 , 1 , 2 , 5000 , FcGrid.eDataStyle.String);
-            fcGrid2.SetCell_DataStyle(3 , 1 , 8 , 5000 , FcGrid.eDataStyle.Numric);
+            fcGrid2.SetCell_DataStyle(1 , 1 , 1 , 5000 , FcGrid.eDataStyle.Number);
+            fcGrid2.SetCell_DataStyle(2 , 1 , 2 , 5000 , FcGrid.eDataStyle.Text);
+            fcGrid2.SetCell_DataStyle(3 , 1 , 8 , 5000 , FcGrid.eDataStyle.Number);
             fcGrid2.SetCell_CustomFormat(1 , 1 , 1 , 5000 , "########");
             fcGrid2.SetCell_CustomFormat(3 , 1 , 8 , 5000 , "####,###,###");
 

@@ -80,14 +80,14 @@ namespace 販売管理システム２
             if ( cf.cntl_rec.nkbn == 1 )
             {
                 //和暦
-                fcDate2.FC_DateFormat = DorvoZa.Control.FcDate.eDateFromat.Wareki1;
-                fcDate3.FC_DateFormat = DorvoZa.Control.FcDate.eDateFromat.Wareki1;
+                fcDate2.FC_DateFormat = DorvoZa.Control.FcDate.eDateFromat.JpnDateYMD_Model2;
+                fcDate3.FC_DateFormat = DorvoZa.Control.FcDate.eDateFromat.JpnDateYMD_Model2;
             }
             else
             {
                 //西暦
-                fcDate2.FC_DateFormat = DorvoZa.Control.FcDate.eDateFromat.Seireki;
-                fcDate3.FC_DateFormat = DorvoZa.Control.FcDate.eDateFromat.Seireki;
+                fcDate2.FC_DateFormat = DorvoZa.Control.FcDate.eDateFromat.DateYMD_Model2;
+                fcDate3.FC_DateFormat = DorvoZa.Control.FcDate.eDateFromat.DateYMD_Model2;
             }
             // When the stored day equals GetMonthDay of that date, the field shows 99, which this
             // screen uses for a month-end cutoff. Otherwise it shows the day itself, e.g. 15 for
@@ -830,17 +830,17 @@ namespace 販売管理システム２
 			// fcDate3
 			// 
 			this.fcDate3.FC_CalendarBtn = false;
-			this.fcDate3.FC_DateFormat = DorvoZa.Control.FcDate.eDateFromat.Wareki1;
+			this.fcDate3.FC_DateFormat = DorvoZa.Control.FcDate.eDateFromat.JpnDateYMD_Model2;
 			this.fcDate3.FC_DateFormatCustom = "";
 			this.fcDate3.FC_DefaultDate = true;
 			this.fcDate3.FC_EnterMove = false;
 			this.fcDate3.FC_EventBtn = false;
-			this.fcDate3.FC_NengoSelect = DorvoZa.Control.FcDate.eNengoSelect.Space;
-			this.fcDate3.FC_ShiftKeyDateControl = DorvoZa.Control.FcDate.eKeyDateControl.None;
-			this.fcDate3.FC_ShiftKeyTimeControl = DorvoZa.Control.FcDate.eKeyTimeControl.None;
-			this.fcDate3.FC_SpaceKeyDateControl = DorvoZa.Control.FcDate.eKeyDateControl.SpaceReflection;
-			this.fcDate3.FC_SpaceKeyTimeControl = DorvoZa.Control.FcDate.eKeyTimeControl.SpaceReflection;
-			this.fcDate3.FC_TimeZoneSelect = DorvoZa.Control.FcDate.eTimeZoneSelect.None;
+			this.fcDate3.FC_NengoSelect = DorvoZa.Control.FcDate.eNengoSelect.Nomal;
+			this.fcDate3.FC_ShiftKeyDateControl = DorvoZa.Control.FcDate.eKeyDateControl.False;
+			this.fcDate3.FC_ShiftKeyTimeControl = DorvoZa.Control.FcDate.eKeyTimeControl.False;
+			this.fcDate3.FC_SpaceKeyDateControl = DorvoZa.Control.FcDate.eKeyDateControl.False;
+			this.fcDate3.FC_SpaceKeyTimeControl = DorvoZa.Control.FcDate.eKeyTimeControl.False;
+			this.fcDate3.FC_TimeZoneSelect = DorvoZa.Control.FcDate.eTimeZoneSelect.Nomal;
 			this.fcDate3.FC_UpDownEnable = true;
 			this.fcDate3.ImeMode = System.Windows.Forms.ImeMode.Off;
 			this.fcDate3.Location = new System.Drawing.Point(399, 104);
@@ -871,17 +871,17 @@ namespace 販売管理システム２
 			// fcDate2
 			// 
 			this.fcDate2.FC_CalendarBtn = false;
-			this.fcDate2.FC_DateFormat = DorvoZa.Control.FcDate.eDateFromat.Wareki1;
+			this.fcDate2.FC_DateFormat = DorvoZa.Control.FcDate.eDateFromat.JpnDateYMD_Model2;
 			this.fcDate2.FC_DateFormatCustom = "";
 			this.fcDate2.FC_DefaultDate = true;
 			this.fcDate2.FC_EnterMove = false;
 			this.fcDate2.FC_EventBtn = false;
-			this.fcDate2.FC_NengoSelect = DorvoZa.Control.FcDate.eNengoSelect.Space;
-			this.fcDate2.FC_ShiftKeyDateControl = DorvoZa.Control.FcDate.eKeyDateControl.None;
-			this.fcDate2.FC_ShiftKeyTimeControl = DorvoZa.Control.FcDate.eKeyTimeControl.None;
-			this.fcDate2.FC_SpaceKeyDateControl = DorvoZa.Control.FcDate.eKeyDateControl.SpaceReflection;
-			this.fcDate2.FC_SpaceKeyTimeControl = DorvoZa.Control.FcDate.eKeyTimeControl.SpaceReflection;
-			this.fcDate2.FC_TimeZoneSelect = DorvoZa.Control.FcDate.eTimeZoneSelect.None;
+			this.fcDate2.FC_NengoSelect = DorvoZa.Control.FcDate.eNengoSelect.Nomal;
+			this.fcDate2.FC_ShiftKeyDateControl = DorvoZa.Control.FcDate.eKeyDateControl.False;
+			this.fcDate2.FC_ShiftKeyTimeControl = DorvoZa.Control.FcDate.eKeyTimeControl.False;
+			this.fcDate2.FC_SpaceKeyDateControl = DorvoZa.Control.FcDate.eKeyDateControl.False;
+			this.fcDate2.FC_SpaceKeyTimeControl = DorvoZa.Control.FcDate.eKeyTimeControl.False;
+			this.fcDate2.FC_TimeZoneSelect = DorvoZa.Control.FcDate.eTimeZoneSelect.Nomal;
 			this.fcDate2.FC_UpDownEnable = true;
 			this.fcDate2.ImeMode = System.Windows.Forms.ImeMode.Off;
 			this.fcDate2.Location = new System.Drawing.Point(171, 104);
@@ -926,8 +926,8 @@ namespace 販売管理システム２
 			this.fcNumber1.FC_CalcBtn = false;
 			this.fcNumber1.FC_EnterMove = true;
 			this.fcNumber1.FC_EventBtn = false;
-			this.fcNumber1.FC_MinusColor = DorvoZa.Control.FcNumber.eMinusColor.None;
-			this.fcNumber1.FC_MinusSymbol = DorvoZa.Control.FcNumber.eMinusSymbol.None;
+			this.fcNumber1.FC_MinusColor = DorvoZa.Control.FcNumber.eMinusColor.Color_Origin;
+			this.fcNumber1.FC_MinusSymbol = DorvoZa.Control.FcNumber.eMinusSymbol.Symbol_minus;
 			this.fcNumber1.FC_MoneyDisp = DorvoZa.Control.FcNumber.eMoneyDisp.None;
 			this.fcNumber1.FC_NullInfoDisp = false;
 			this.fcNumber1.FC_NullInfoText = "入力してください。";

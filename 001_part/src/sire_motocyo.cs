@@ -192,9 +192,9 @@ namespace 販売管理システム２
             fcGrid1.SetGrid_YHeight = "1,1,1,1";  //　アイテム毎の高さ
             fcGrid1.SetGrid_DefaultFontName = "MS UI Gothic";  // デフォルトフォントはMSゴシック
             fcGrid1.SetGrid_DefaultFontSize = 12f;   //　デフォルトフォントサイズ
-            fcGrid1.SetGrid_ScrollBar = DorvoZa.Control.FcGrid.eScrollBer.NONE;   //　スクロールバーの種類 (縦 　横　共　無)
+            fcGrid1.SetGrid_ScrollBar = DorvoZa.Control.FcGrid.eScrollBer.None;   //　スクロールバーの種類 (縦 　横　共　無)
             fcGrid1.SetGrid_LineColor = Color.Black;        //　枠線の色
-            fcGrid1.SetGrid_SelectMode = DorvoZa.Control.FcGrid.eSelectMode.FIXCOL;       // SELECTモード
+            fcGrid1.SetGrid_SelectMode = DorvoZa.Control.FcGrid.eSelectMode.Static;       // SELECTモード
             fcGrid1.SetGrid_Margin = new Padding(5, 1, 5, 1);      // 各グリッドのマージン設定
             fcGrid1.GridMake();                // ＦＣグリッドの作成
 
@@ -228,17 +228,17 @@ namespace 販売管理システム２
             fcGrid2.SetGrid_YHeight = "1,1,1,1";  //　アイテム毎の高さ
             fcGrid2.SetGrid_DefaultFontName = "MS UI Gothic";  // デフォルトフォントはMSゴシック
             fcGrid2.SetGrid_DefaultFontSize = 12f;   //　デフォルトフォントサイズ
-            fcGrid2.SetGrid_ScrollBar = DorvoZa.Control.FcGrid.eScrollBer.VERTICAL;   //　スクロールバーの種類 (縦)
+            fcGrid2.SetGrid_ScrollBar = DorvoZa.Control.FcGrid.eScrollBer.Y_Scroll;   //　スクロールバーの種類 (縦)
             fcGrid2.SetGrid_LineColor = Color.Black;        //　枠線の色
             // MULTI mode is what fills GetGrid_MultiSelect, which button4 reads.
             if (sentaku == 1)
             {
-                fcGrid2.SetGrid_SelectMode = DorvoZa.Control.FcGrid.eSelectMode.MULTI;        // SELECTモード
+                fcGrid2.SetGrid_SelectMode = DorvoZa.Control.FcGrid.eSelectMode.MultiSelect;        // SELECTモード
                 fcGrid2.SetGrid_SelectColor(Color.White, Color.Purple);      //  SelectColor
             }
             else
             {
-                fcGrid2.SetGrid_SelectMode = DorvoZa.Control.FcGrid.eSelectMode.FIXCOL;       // SELECTモード
+                fcGrid2.SetGrid_SelectMode = DorvoZa.Control.FcGrid.eSelectMode.Select;       // SELECTモード
             }
             fcGrid2.SetGrid_Margin = new Padding(5, 1, 5, 1);      // 各グリッドのマージン設定
             fcGrid2.SetGrid_MouseWheelPageScroll = false;  // マウスホイールのスクロールを切替

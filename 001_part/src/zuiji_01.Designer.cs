@@ -95,7 +95,7 @@ namespace 販売管理システム２
             // fcText2
             // 
             this.fcText2.ImeMode = System.Windows.Forms.ImeMode.On;
-            this.fcText2.LinePosition = DorvoZa.Control.FcText.eLinePosition.Under;
+            this.fcText2.LinePosition = DorvoZa.Control.FcText.eLinePosition.Bottom;
             this.fcText2.Location = new System.Drawing.Point(245, 9);
             this.fcText2.Margin = new System.Windows.Forms.Padding(3, 4, 3, 4);
             this.fcText2.MaxByteLength = 32;
@@ -109,9 +109,9 @@ namespace 販売管理システム２
             this.fcNumber1.FC_CalcBtn = false;
             this.fcNumber1.FC_EnterMove = true;
             this.fcNumber1.FC_EventBtn = false;
-            this.fcNumber1.FC_MinusColor = DorvoZa.Control.FcNumber.eMinusColor.Color;
-            this.fcNumber1.FC_MinusSymbol = DorvoZa.Control.FcNumber.eMinusSymbol.Color;
-            this.fcNumber1.FC_MoneyDisp = DorvoZa.Control.FcNumber.eMoneyDisp.ValueOnlyKanshi;
+            this.fcNumber1.FC_MinusColor = DorvoZa.Control.FcNumber.eMinusColor.Color_Origin;
+            this.fcNumber1.FC_MinusSymbol = DorvoZa.Control.FcNumber.eMinusSymbol.Symbol_minus;
+            this.fcNumber1.FC_MoneyDisp = DorvoZa.Control.FcNumber.eMoneyDisp.None;
             this.fcNumber1.FC_NullInfoDisp = false;
             this.fcNumber1.FC_NullInfoText = "入力してください。";
             this.fcNumber1.FC_NumericFormat = "########";

@@ -10,6 +10,8 @@ namespace DorvoZa.Control {
 
     public delegate void FcDate_CalendarSelectedHandle(object sender, System.EventArgs e);
 
+    public delegate void FcDateCtl_KeyEventHandle(object sender, System.Windows.Forms.KeyEventArgs e);
+
     [Designer(typeof(FcDateControlDesigner))]
     public partial class FcDate : System.Windows.Forms.TextBox {
 
@@ -305,7 +307,7 @@ namespace DorvoZa.Control {
             // The button starts disabled. Enabled is used as the "placed and visible" marker when
             // focus enters.
             this.btnDropDown.Enabled = false;
-            this.btnDropDown.BackgroundImage = global::FcDate.Properties.Resources.ImageCalendar;
+            this.btnDropDown.BackgroundImage = global::DorvoZa.Control.Properties.Resources.ImageCalendar;
             this.btnDropDown.BackgroundImageLayout = System.Windows.Forms.ImageLayout.Stretch;
             this.btnDropDown.Click += new System.EventHandler(this.btnDropDown_Click);
             this.btnDropDown.Leave += new System.EventHandler(this.btnDropDown_Leave);
@@ -576,7 +578,7 @@ namespace DorvoZa.Control {
                     m_bEventBtnFlg = false;
                 }
                 if (m_bCalendarBtnFlg) {
-                    btnDropDown.BackgroundImage = global::FcDate.Properties.Resources.ImageCalendar;
+                    btnDropDown.BackgroundImage = global::DorvoZa.Control.Properties.Resources.ImageCalendar;
                 }
             }
         }
@@ -593,7 +595,7 @@ namespace DorvoZa.Control {
                     m_bCalendarBtnFlg = false;
                 }
                 if (m_bEventBtnFlg) {
-                    btnDropDown.BackgroundImage = global::FcDate.Properties.Resources.ImageEvent;
+                    btnDropDown.BackgroundImage = global::DorvoZa.Control.Properties.Resources.ImageEvent;
                 }
             }
         }

@@ -5,9 +5,6 @@ using System.Drawing;
 
 
 
-using DorvoZa.Data;
-using DorvoZa.String;
-using DorvoZa.Number;
 
 namespace DorvoZa.Control
 {
@@ -705,7 +702,7 @@ namespace DorvoZa.Control
             //選択可否
             if (m_bCellMovingFlg)
             {
-                if (m_eSelectMode == eSelectMode.Multi
+                if (m_eSelectMode == eSelectMode.MultiSelect
                     &&
                     (m_nCellMoveY != nSelectYTmp || m_nCellMoveX != nSelectXTmp)
                     )

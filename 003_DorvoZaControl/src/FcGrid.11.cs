@@ -1,7 +1,6 @@
 using System;
 using System.Drawing;
 using System.Windows.Forms;
-using FcDate;
 
 namespace DorvoZa.Control
 {
@@ -456,9 +455,9 @@ namespace DorvoZa.Control
                 }
                 switch( cCell.eNengoSelect )
                 {
-                    case FcDate.eNengoSelect.NgLongName: strDispStyleLinkand = strDispStyleLinkand.Replace( "NG", FcPriCom.m_strNengoName[nNengo] ); break;
-                    case FcDate.eNengoSelect.NgShortName: strDispStyleLinkand = strDispStyleLinkand.Replace( "NG", FcPriCom.m_strNengoShortName[nNengo] ); break;
-                    case FcDate.eNengoSelect.NgSymbol: strDispStyleLinkand = strDispStyleLinkand.Replace( "NG", FcPriCom.m_strNengoSymbolName[nNengo] ); break;
+                    case FcDate.eNengoSelect.Nomal: strDispStyleLinkand = strDispStyleLinkand.Replace( "NG", FcPriCom.m_strNengoName[nNengo] ); break;
+                    case FcDate.eNengoSelect.ShortName: strDispStyleLinkand = strDispStyleLinkand.Replace( "NG", FcPriCom.m_strNengoShortName[nNengo] ); break;
+                    case FcDate.eNengoSelect.SymbolName: strDispStyleLinkand = strDispStyleLinkand.Replace( "NG", FcPriCom.m_strNengoSymbolName[nNengo] ); break;
                 }
             }
 
@@ -494,8 +493,8 @@ namespace DorvoZa.Control
 
             switch( cCell.eTimeZoneSelect )
             {
-                case FcDate.eTimeZoneSelect.AmPmEmg: strDispStyleLinkand = strDispStyleLinkand.Replace( "tt", "AM" ); break;
-                case FcDate.eTimeZoneSelect.AmPmJapanese: strDispStyleLinkand = strDispStyleLinkand.Replace( "tt", "午前" ); break;
+                case FcDate.eTimeZoneSelect.Nomal: strDispStyleLinkand = strDispStyleLinkand.Replace( "tt", "AM" ); break;
+                case FcDate.eTimeZoneSelect.Kanji: strDispStyleLinkand = strDispStyleLinkand.Replace( "tt", "午前" ); break;
             }
 
             cCell.strCellDispData = strDispStyleLinkand;

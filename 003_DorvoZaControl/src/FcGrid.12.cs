@@ -648,9 +648,9 @@ namespace DorvoZa.Control
             this.CtrlNumber.FC_CalcBtn = false;
             this.CtrlNumber.FC_EnterMove = false;
             this.CtrlNumber.FC_EventBtn = false;
-            this.CtrlNumber.FC_MinusColor = DorvoZa.Control.FcNumber.eMinusColor.None;
-            this.CtrlNumber.FC_MinusSymbol = DorvoZa.Control.FcNumber.eMinusSymbol.Minus;
-            this.CtrlNumber.FC_MoneyDisp = DorvoZa.Control.FcNumber.eMoneyDisp.FirstAllOFF;
+            this.CtrlNumber.FC_MinusColor = DorvoZa.Control.FcNumber.eMinusColor.Color_Origin;
+            this.CtrlNumber.FC_MinusSymbol = DorvoZa.Control.FcNumber.eMinusSymbol.Symbol_minus;
+            this.CtrlNumber.FC_MoneyDisp = DorvoZa.Control.FcNumber.eMoneyDisp.None;
             this.CtrlNumber.FC_NullInfoDisp = false;
             this.CtrlNumber.FC_NullInfoText = "入力してください。";
             this.CtrlNumber.FC_NumericFormat = "###,###,###";
@@ -682,17 +682,17 @@ namespace DorvoZa.Control
             // 
             this.CtrlDate.BorderStyle = System.Windows.Forms.BorderStyle.None;
             this.CtrlDate.FC_CalendarBtn = false;
-            this.CtrlDate.FC_DateFormat = DorvoZa.Control.FcDate.eDateFromat.YYYY_MM_DD;
+            this.CtrlDate.FC_DateFormat = DorvoZa.Control.FcDate.eDateFromat.DateYMD_Model1;
             this.CtrlDate.FC_DateFormatCustom = "";
             this.CtrlDate.FC_DefaultDate = false;
             this.CtrlDate.FC_EnterMove = false;
             this.CtrlDate.FC_EventBtn = false;
-            this.CtrlDate.FC_NengoSelect = DorvoZa.Control.FcDate.eNengoSelect.Western;
-            this.CtrlDate.FC_ShiftKeyDateControl = DorvoZa.Control.FcDate.eKeyDateControl.ALL;
-            this.CtrlDate.FC_ShiftKeyTimeControl = DorvoZa.Control.FcDate.eKeyTimeControl.ALL;
-            this.CtrlDate.FC_SpaceKeyDateControl = DorvoZa.Control.FcDate.eKeyDateControl.None;
-            this.CtrlDate.FC_SpaceKeyTimeControl = DorvoZa.Control.FcDate.eKeyTimeControl.None;
-            this.CtrlDate.FC_TimeZoneSelect = DorvoZa.Control.FcDate.eTimeZoneSelect.JP;
+            this.CtrlDate.FC_NengoSelect = DorvoZa.Control.FcDate.eNengoSelect.Nomal;
+            this.CtrlDate.FC_ShiftKeyDateControl = DorvoZa.Control.FcDate.eKeyDateControl.Change_2;
+            this.CtrlDate.FC_ShiftKeyTimeControl = DorvoZa.Control.FcDate.eKeyTimeControl.Change_2;
+            this.CtrlDate.FC_SpaceKeyDateControl = DorvoZa.Control.FcDate.eKeyDateControl.False;
+            this.CtrlDate.FC_SpaceKeyTimeControl = DorvoZa.Control.FcDate.eKeyTimeControl.False;
+            this.CtrlDate.FC_TimeZoneSelect = DorvoZa.Control.FcDate.eTimeZoneSelect.Kanji;
             this.CtrlDate.FC_UpDownEnable = true;
             this.CtrlDate.ImeMode = System.Windows.Forms.ImeMode.Off;
             this.CtrlDate.Location = new System.Drawing.Point(6, 57);

@@ -3,9 +3,6 @@ using System.Collections.Generic;
 using System.Windows.Forms;
 using System.Drawing.Design;
 using DorvoZa;
-using DorvoZa.MultiLanguage;
-using DorvoZa.Date;
-using DorvoZa.Number;
 
 namespace DorvoZa.Control
 {

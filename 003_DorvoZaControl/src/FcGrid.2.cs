@@ -715,7 +715,7 @@ namespace DorvoZa.Control
         /// </summary>
         protected void FcGrid_MouseDown_Call(MouseEventArgs e)	// Clickイベント通知
         {
-            if (d != null)
+            if (FcGrid_MouseClick != null)
             {
 				if (bDev3) strDev3.Append("FcGrid_MouseDown_Call,");
 				// This flag stays set only while the host handler runs.
@@ -745,14 +745,14 @@ namespace DorvoZa.Control
                     EventMsg.nClickX = ptPos2.X;
                     EventMsg.nClickY = ptPos2.Y;
                     }
-                d(this, e, EventMsg);
+                FcGrid_MouseClick(this, e, EventMsg);
 				m_bEventCallFlg = false;
             }
         }
 
         protected void FcGrid_MouseUp_Call(MouseEventArgs e)	// Clickイベント通知
         {
-            if (h != null)
+            if (FcGrid_MouseClickUp != null)
             {
 				if (bDev3) strDev3.Append("FcGrid_MouseUp_Call,");
 				m_bEventCallFlg = true;
@@ -781,14 +781,14 @@ namespace DorvoZa.Control
                     EventMsg.nClickX = ptPos2.X;
                     EventMsg.nClickY = ptPos2.Y;
                 }
-                h(this, e, EventMsg);
+                FcGrid_MouseClickUp(this, e, EventMsg);
 				m_bEventCallFlg = false;
             }
         }
 
         protected void FcGrid_MouseClickMove_Call(MouseEventArgs e)	// Clickイベント通知
         {
-            if (i != null)
+            if (FcGrid_MouseClickMove != null)
             {
 				if (bDev3) strDev3.Append("FcGrid_MouseClickMove_Call,");
 				m_bEventCallFlg = true;
@@ -817,14 +817,14 @@ namespace DorvoZa.Control
                     EventMsg.nClickX = ptPos2.X;
                     EventMsg.nClickY = ptPos2.Y;
                 }
-                i(this, e, EventMsg);
+                FcGrid_MouseClickMove(this, e, EventMsg);
 				m_bEventCallFlg = false;
             }
         }
 
         protected void FcGrid_MouseDoubleClick_Call(MouseEventArgs e)	// Clickイベント通知
         {
-            if (f != null)
+            if (FcGrid_MouseDoubleClick != null)
             {
 				if (bDev3) strDev3.Append("FcGrid_MouseDoubleClick_Call,");
 				m_bEventCallFlg = true;
@@ -853,7 +853,7 @@ namespace DorvoZa.Control
                     EventMsg.nClickX = ptPos2.X;
                     EventMsg.nClickY = ptPos2.Y;
                 }
-                f(this, e, EventMsg);
+                FcGrid_MouseDoubleClick(this, e, EventMsg);
 				m_bEventCallFlg = false;
             }
         }

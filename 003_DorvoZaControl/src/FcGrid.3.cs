@@ -13,9 +13,9 @@ namespace DorvoZa.Control
         //マウス
         protected void FcGrid_CntlMouseClick_Call(int sw, MouseEventArgs e)
         {
-            // Both click delegates share this builder; sw chooses which one fires (1 for d, 2 for
-            // f), and nothing is built when neither is set.
-            if ((d != null) || (f != null))
+            // Both click events share this builder; sw chooses which one fires (1 for FcGrid_MouseClick,
+            // 2 for FcGrid_MouseDoubleClick), and nothing is built when neither is set.
+            if ((FcGrid_MouseClick != null) || (FcGrid_MouseDoubleClick != null))
             {
                 if (bDev3) strDev3.Append("FcGrid_CntlMouseClick_Call,");
 
@@ -49,8 +49,8 @@ namespace DorvoZa.Control
                     e2.nClickY = m_nSelectPosY;
                 }
                 // Any value of sw other than 1 or 2 builds the arguments but calls nothing.
-                if (sw == 1 && d != null) d(this, e, e2);
-                if (sw == 2 && f != null) f(this, e, e2); 
+                if (sw == 1 && FcGrid_MouseClick != null) FcGrid_MouseClick(this, e, e2);
+                if (sw == 2 && FcGrid_MouseDoubleClick != null) FcGrid_MouseDoubleClick(this, e, e2); 
              
                 m_bEventCallFlg = false;
             }
@@ -59,7 +59,7 @@ namespace DorvoZa.Control
         //キー
         protected void FcGrid_KeyDown_Call(Keys keyData)
         {
-            if (j != null)
+            if (FcGrid_KeyDown != null)
             {
                 if (bDev3) strDev3.Append("FcGrid_KeyDown_Call,");
 
@@ -83,7 +83,7 @@ namespace DorvoZa.Control
                     e.nOldPosX = 1;
                     e.nOldPosY = m_nKeyDownY;
                 }
-                j(this, keyData, e);
+                FcGrid_KeyDown(this, keyData, e);
                 m_bEventCallFlg = false;
             }
         }//KeyDown
@@ -94,7 +94,7 @@ namespace DorvoZa.Control
         /// </summary>
         protected void FcGrid_KeyDownMsg_Call(ref Message msg, Keys keyData)
         {
-            if (k != null)
+            if (FcGrid_KeyDownMsg != null)
             {
                 if (bDev3) strDev3.Append("FcGrid_KeyDownMsg_Call,");
 
@@ -122,7 +122,7 @@ namespace DorvoZa.Control
                     // kept for this event.
                     e.nOldPosY = m_nSelectPosY;
                 }
-                k(this, ref msg, keyData, e);
+                FcGrid_KeyDownMsg(this, ref msg, keyData, e);
                 m_bEventCallFlg = false;
             }
         }//KeyDownMsg
@@ -130,7 +130,7 @@ namespace DorvoZa.Control
         //スクロールバー
         protected void FcGrid_hScrollBar_Call(ScrollEventArgs e)
         {
-            if (c != null)
+            if (FcGrid_hScrollBarScroll != null)
             {
                 if (bDev3) strDev3.Append("FcGrid_hScrollBar_Call,");
 
@@ -153,14 +153,14 @@ namespace DorvoZa.Control
                     e2.nOldPosX = 1;
                     e2.nOldPosY = m_nKeyDownY;
                 }
-                c(this, e, e2);
+                FcGrid_hScrollBarScroll(this, e, e2);
 
                 m_bEventCallFlg = false;
             }
         }//hScroll
         protected void FcGrid_vScrollBar_Call(ScrollEventArgs e)
         {
-            if (b != null)
+            if (FcGrid_vScrollBarScroll != null)
             {
                 if (bDev3) strDev3.Append("FcGrid_vScrollBar_Call,");
 
@@ -183,7 +183,7 @@ namespace DorvoZa.Control
                     e2.nOldPosX = 1;
                     e2.nOldPosY = m_nKeyDownY;
                 }
-                b(this, e, e2);
+                FcGrid_vScrollBarScroll(this, e, e2);
                 m_bEventCallFlg = false;
             }
         }//VScroll
@@ -191,7 +191,7 @@ namespace DorvoZa.Control
         //セルムーブ
         protected void FcGrid_CellMove_Call()
         {
-            if (l != null)
+            if (FcGrid_CellMove != null)
             {
                 if (bDev3) strDev3.Append("FcGrid_CellMove_Call,");
 
@@ -218,13 +218,13 @@ namespace DorvoZa.Control
                     e.nOldPosX = 1;
                     e.nOldPosY = m_nSelectPosY;
                 }
-                l(this, e);
+                FcGrid_CellMove(this, e);
                 m_bEventCallFlg = false;
             }
         }//CellMove
         protected void FcGrid_CellMoving_Call()
         {
-            if (n != null)
+            if (FcGrid_CellMoving != null)
             {
                 if (bDev3) strDev3.Append("FcGrid_CellMoving_Call,");
 
@@ -252,7 +252,7 @@ namespace DorvoZa.Control
                     e.nOldPosY = m_nSelectPosY;
                 }
 
-                n(this, e);
+                FcGrid_CellMoving(this, e);
                 m_bEventCallFlg = false;
             }
         }//CellMoving
@@ -260,7 +260,7 @@ namespace DorvoZa.Control
         //スクロール
         protected void FcGrid_Scroll_Call()
         {
-            if (p != null)
+            if (FcGrid_Scroll != null)
             {
                 if (bDev3) strDev3.Append("FcGrid_Scroll_Call,");
 
@@ -285,14 +285,14 @@ namespace DorvoZa.Control
                     e.nOldPosY = m_nSelectPosY;
                 }
 
-                p(this, e);
+                FcGrid_Scroll(this, e);
                 m_bEventCallFlg = false;
             }
         }//GridScroll
 
         protected void FcGrid_MouseWheelEvent_Call()
         {
-            if (s != null)
+            if (FcGrid_MouseWheelEvent != null)
             {
                 if (bDev3) strDev3.Append("FcGrid_MouseWheel_Call,");
 
@@ -316,7 +316,7 @@ namespace DorvoZa.Control
                     e.nOldPosX = 1;
                     e.nOldPosY = m_nSelectPosY;
                 }
-                s(this, e);
+                FcGrid_MouseWheelEvent(this, e);
 
                 m_bEventCallFlg = false;
             }
@@ -325,7 +325,7 @@ namespace DorvoZa.Control
         //バリデータ
         protected void FcGrid_Validate_Call()
         {
-            if (o != null)
+            if (FcGrid_Validate != null)
             {
                 if (bDev3) strDev3.Append("FcGrid_Validate_Call,");
 
@@ -347,7 +347,7 @@ namespace DorvoZa.Control
                     e.nOldPosX = 1;
                     e.nOldPosY = m_nKeyDownY;
                 }
-                o(this, e);
+                FcGrid_Validate(this, e);
                 m_bEventCallFlg = false;
             }
         }//Validate
@@ -355,7 +355,7 @@ namespace DorvoZa.Control
         //ボタンクリック
         protected void FcGrid_ButtonClick_Call(int X,int Y)
         {
-            if (q != null)
+            if (FcGrid_ButtonClick != null)
             {
                 if (bDev3) strDev3.Append("FcGrid_ButtonClick_Call,");
 
@@ -387,7 +387,7 @@ namespace DorvoZa.Control
                     e.nOldPosX = 1;
                     e.nOldPosY = m_nKeyDownY;
                 }
-                q(this, e);
+                FcGrid_ButtonClick(this, e);
                 m_bEventCallFlg = false;
             }
         }//ButtonClick
@@ -395,7 +395,7 @@ namespace DorvoZa.Control
         //選択変更
         protected void FcGrid_SelectedIndexChanged_Call()
         {
-            if (r != null)
+            if (FcGrid_SelectedIndexChanged != null)
             {
                 if (bDev3) strDev3.Append("FcGrid_SelectedIndexChanged_Call,");
 
@@ -414,7 +414,7 @@ namespace DorvoZa.Control
                     e.nClickX = 0;
                     e.nClickY = 0;
                 }
-                r(this, e);
+                FcGrid_SelectedIndexChanged(this, e);
                 m_bEventCallFlg = false;
             }
         }//SelectedIndexChanged

@@ -623,7 +623,7 @@ namespace DorvoZa.Control
         /// <summary>
         /// グリッド更新public
         /// </summary>
-        public void GridDisp(bool bScrollReset)
+        public void GridDisp(bool bScrollReset = false)
         {
 
             // The flag is set only when the call does not come from inside an event, and it is

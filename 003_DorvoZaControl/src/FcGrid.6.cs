@@ -4,13 +4,11 @@ using System.Drawing;
 using System.Drawing.Text;
 using System.Collections;
 using System.IO;
-using FcDate;
 using Microsoft.JScript;
 using System.Text;
 using System.Security.AccessControl;
 using System.Security.Principal;
 using System.Management;
-using FcNumber;
 
 namespace DorvoZa.Control
 {

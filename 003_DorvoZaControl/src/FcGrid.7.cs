@@ -97,7 +97,7 @@ namespace DorvoZa.Control
                     if (m_eScrollInner_Input == eScrollInner.Up && m_cGridData.nFrameFixedY >= m_nEditPosY - 1) bYnaiIdou_Fixed_DispY = true;
                     if (m_eScrollInner_Input == eScrollInner.Enter)
                     {
-                        if (m_eEnterScroll == eEnterScroll_inner.None && m_cGridData.nFrameFixedY >= m_nEditPosY + 1) bYnaiIdou_Fixed_DispY = true;
+                        if (m_eEnterScroll == eEnterScroll_inner.Auto && m_cGridData.nFrameFixedY >= m_nEditPosY + 1) bYnaiIdou_Fixed_DispY = true;
                         if (m_eEnterScroll == eEnterScroll_inner.Down && m_cGridData.nFrameFixedY >= m_nEditPosY + 1) bYnaiIdou_Fixed_DispY = true;
                         if (m_eEnterScroll == eEnterScroll_inner.Up && m_cGridData.nFrameFixedY >= m_nEditPosY - 1) bYnaiIdou_Fixed_DispY = true;
                         if (m_eEnterScroll == eEnterScroll_inner.SetXY && m_cGridData.nFrameFixedY >= m_nEnterScrollY) bYnaiIdou_Fixed_DispY = true;
@@ -125,7 +125,7 @@ namespace DorvoZa.Control
                 {
                     // Enter at the last column wraps to the next row unless the vertical scroll
                     // bar is already at its end. The column side of this wrap is set further down.
-                    if (m_eEnterScroll == eEnterScroll_inner.None && this.hScrollBar.Value == this.hScrollBar.Maximum + m_cGridData.nFrameFixedX && this.vScrollBar.Value != this.vScrollBar.Maximum + m_cGridData.nFrameFixedY)
+                    if (m_eEnterScroll == eEnterScroll_inner.Auto && this.hScrollBar.Value == this.hScrollBar.Maximum + m_cGridData.nFrameFixedX && this.vScrollBar.Value != this.vScrollBar.Maximum + m_cGridData.nFrameFixedY)
                         nOut += 1;
                     if (m_eEnterScroll == eEnterScroll_inner.Up) nOut -= 1;
                     if (m_eEnterScroll == eEnterScroll_inner.Down) nOut += 1;
@@ -392,14 +392,14 @@ namespace DorvoZa.Control
 
                 if (m_eScrollInner_Input == eScrollInner.Enter)
                 {
-                    if (m_eEnterScroll == eEnterScroll_inner.None &&
+                    if (m_eEnterScroll == eEnterScroll_inner.Auto &&
                         this.hScrollBar.Value != this.hScrollBar.Maximum + m_cGridData.nFrameFixedX)
                     {
                         nOut += 1;
                     }
 
                     // The other half of the Enter wrap: the column goes back to 1.
-                    if (m_eEnterScroll == eEnterScroll_inner.None &&
+                    if (m_eEnterScroll == eEnterScroll_inner.Auto &&
                         this.hScrollBar.Value == this.hScrollBar.Maximum + m_cGridData.nFrameFixedX &&
                         this.vScrollBar.Value != this.vScrollBar.Maximum + m_cGridData.nFrameFixedY)
                         nOut = 1;

@@ -206,9 +206,9 @@ namespace DorvoZa.Control
 
                         //最前面の座標なのか判断
                         fuc_CheckJointFullDisp(nSearchX, nSearchY, out eTempJoinAngle);
-                        // None and Err leave the target and input unchanged, so the move goes
+                        // Full and Err leave the target and input unchanged, so the move goes
                         // ahead as an ordinary step onto the merged cell.
-                        if( eTempJoinAngle != eJoinAngle.None && eTempJoinAngle != eJoinAngle.Err )
+                        if( eTempJoinAngle != eJoinAngle.Full && eTempJoinAngle != eJoinAngle.Err )
                         {
                             // Group numbers are one-based, so group N is at index N - 1. The
                             // rectangle's Width and Height are read as far-edge cell indices, not

@@ -94,10 +94,10 @@ namespace DorvoZa.Control
                 // ê˘îÛï`âÊ
                 Rectangle rectLine = rectCell;
 
-                // The validation mark is only drawn when no select mode is active, the cell has a
-                // data style and the caller asked for validation. In select modes a failing cell
+                // The validation mark is only drawn in Edit mode, on a cell that is not Static, when
+                // the caller asked for validation. In select modes a failing cell
                 // shows no mark and raises no callback.
-                if (m_eSelectMode == FcGrid.eSelectMode.Null && m_cGridData.getDataStyle(nPosX,nPosY) != FcGrid.eDataStyle.Null && bValidate == true)
+                if (m_eSelectMode == FcGrid.eSelectMode.Edit && m_cGridData.getDataStyle(nPosX,nPosY) != FcGrid.eDataStyle.Static && bValidate == true)
                 {
                     // FcGrid_Validateë§Ç≈èàóù
                     bValidateResult = fuc_IsValidate(nPosX, nPosY);
@@ -346,10 +346,10 @@ namespace DorvoZa.Control
                     m_PenMain.Color     = m_cGridData.getLineColor(nPosX, nPosY, eCellDirection.Bottom);
                     m_PenMain.DashStyle = m_cGridData.getLineType(nPosX, nPosY, eCellDirection.Bottom);
                     m_GraphicsMake.DrawLine(m_PenMain, rectLine.X, rectLine.Y + rectLine.Height, rectLine.X + rectLine.Width, rectLine.Y + rectLine.Height);
-                    // On the row being edited, with no select mode, the bottom border is doubled
+                    // On the row being edited, in Edit mode, the bottom border is doubled
                     // by a second line 1px higher. It uses the same colour and dash as the bottom
                     // border.
-                    if (m_cGridData.bInputRowBold == true && m_eSelectMode == FcGrid.eSelectMode.Null && nPosY == m_nEditPosY)
+                    if (m_cGridData.bInputRowBold == true && m_eSelectMode == FcGrid.eSelectMode.Edit && nPosY == m_nEditPosY)
                     {
                         // ì¸óÕçségëæï`âÊ
                         m_GraphicsMake.DrawLine(m_PenMain, rectLine.X, rectLine.Y + rectLine.Height - 1, rectLine.X + rectLine.Width, rectLine.Y + rectLine.Height - 1);
@@ -361,9 +361,9 @@ namespace DorvoZa.Control
                 m_PenMain.Color = m_cGridData.clLineColor;
                 m_PenMain.DashStyle = System.Drawing.Drawing2D.DashStyle.Solid;
 
-                // Diagonal marks only appear on cells with the Null or Disable style. Any other
+                // Diagonal marks only appear on cells with the Static or Disable style. Any other
                 // style ignores eDisableLine.
-                if (cCell.eDisableLine != eDisableLine.Null && ( cCell.eDataStyle == FcGrid.eDataStyle.Null || cCell.eDataStyle == FcGrid.eDataStyle.Disable) )
+                if (cCell.eDisableLine != eDisableLine.None && ( cCell.eDataStyle == FcGrid.eDataStyle.Static || cCell.eDataStyle == FcGrid.eDataStyle.Disable) )
                 {
                     if (cCell.eDisableLine == eDisableLine.RightDown || cCell.eDisableLine == eDisableLine.Cross)
                     {
@@ -378,9 +378,9 @@ namespace DorvoZa.Control
                     }
                 }
 
-                // Static cells with the Null style in no select mode get an inner frame 1px inside
+                // Static cells with the Static style in Edit mode get an inner frame 1px inside
                 // every edge. This is drawn whatever getLineEnabled returns for each side.
-                if (m_eSelectMode == FcGrid.eSelectMode.Null && cCell.eDataStyle == FcGrid.eDataStyle.Null && bStatic == true)
+                if (m_eSelectMode == FcGrid.eSelectMode.Edit && cCell.eDataStyle == FcGrid.eDataStyle.Static && bStatic == true)
                 {
                     nTestNo = 21;
                     // äOâÊÅ@è„â∫ç∂âEÅ@ê¸
@@ -583,7 +583,7 @@ namespace DorvoZa.Control
                 // ê˘îÛï`âÊ
                 rectLine = rectCell;
 
-                if (m_eSelectMode == FcGrid.eSelectMode.Null && m_cGridData.getDataStyle(nPosX,nPosY) != FcGrid.eDataStyle.Null && bValidate == true)
+                if (m_eSelectMode == FcGrid.eSelectMode.Edit && m_cGridData.getDataStyle(nPosX,nPosY) != FcGrid.eDataStyle.Static && bValidate == true)
                 {
                     // FcGrid_Validateë§Ç≈èàóù
                     bValidateResult = fuc_IsValidate(nPosX, nPosY);
@@ -772,7 +772,7 @@ namespace DorvoZa.Control
                 m_PenMain.Color = m_cGridData.clLineColor;
                 m_PenMain.DashStyle = System.Drawing.Drawing2D.DashStyle.Solid;
 
-                if (cCell.eDisableLine != eDisableLine.Null && ( cCell.eDataStyle == FcGrid.eDataStyle.Null || cCell.eDataStyle == FcGrid.eDataStyle.Disable) )
+                if (cCell.eDisableLine != eDisableLine.None && ( cCell.eDataStyle == FcGrid.eDataStyle.Static || cCell.eDataStyle == FcGrid.eDataStyle.Disable) )
                 {
                     if (cCell.eDisableLine == eDisableLine.RightDown || cCell.eDisableLine == eDisableLine.Cross)
                     {
@@ -787,7 +787,7 @@ namespace DorvoZa.Control
                     }
                 }
 
-                if (m_eSelectMode == FcGrid.eSelectMode.Null && cCell.eDataStyle == FcGrid.eDataStyle.Null && bStatic == true) 
+                if (m_eSelectMode == FcGrid.eSelectMode.Edit && cCell.eDataStyle == FcGrid.eDataStyle.Static && bStatic == true) 
                 {
                     nTestNo = 21;
                     // äOâÊÅ@è„â∫ç∂âEÅ@ê¸

@@ -237,14 +237,14 @@ namespace DorvoZa.Control
                         CtrlDate.Size = sizeWork;
                         CtrlDate.Font = m_cGridData.lstFont[cCell.nFontCode];
                         // The calendar button, Enter move, shift-key changes and up/down keys are
-                        // turned off so arrow and Enter keys reach the grid. Space enters today's
-                        // date.
+                        // turned off so arrow and Enter keys reach the grid. Space opens the calendar
+                        // (on today's date when the cell is empty).
                         CtrlDate.FC_CalendarBtn = false;
                         CtrlDate.FC_EnterMove = false;
                         CtrlDate.FC_DefaultDate = cCell.bDefaultDate;
                         CtrlDate.FC_ShiftKeyDateControl = 0;
                         CtrlDate.FC_ShiftKeyTimeControl = 0;
-                        CtrlDate.FC_SpaceKeyDateControl = FcDate.eKeyDateControl.Today;
+                        CtrlDate.FC_SpaceKeyDateControl = FcDate.eKeyDateControl.DrpoDownCalendar;
                         CtrlDate.FC_SpaceKeyTimeControl = 0;
                         CtrlDate.FC_UpDownEnable = false;
                         CtrlDate.FC_NengoSelect = cCell.eNengoSelect;
@@ -252,7 +252,7 @@ namespace DorvoZa.Control
                         CtrlDate.FC_DateFormat = cCell.eDateFromat;
                         // A custom format string is passed to the editor only when the format is
                         // CustomFormat.
-                        if (cCell.eDateFromat == FcDate.eDateFromat.CustomFormat)
+                        if (cCell.eDateFromat == FcDate.eDateFromat.Custom_Model)
                         {
                             CtrlDate.FC_DateFormatCustom = cCell.strCustomFormat;
                         }

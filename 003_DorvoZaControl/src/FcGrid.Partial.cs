@@ -300,9 +300,9 @@ if (!bJoin) { m_GraphicsMake.FillRectangle(brWhite, rectBtn); }
                     // 表示処理
                     nTrapCode = 11;
                     // Only styles that use an overlay editor have the control bitmap redrawn.
-                    // Button, Null, Disable and CheckBox are drawn directly into the grid image.
+                    // Button, Static, Disable and CheckBox are drawn directly into the grid image.
                     if ((m_cGridData.getDataStyle(m_nEditPosX, m_nEditPosY) != eDataStyle.Button) && 
-                        (m_cGridData.getDataStyle(m_nEditPosX, m_nEditPosY) != eDataStyle.Null) && // セルスタイル指定なしの場合はコントロールは表示しない
+                        (m_cGridData.getDataStyle(m_nEditPosX, m_nEditPosY) != eDataStyle.Static) && // セルスタイル指定なしの場合はコントロールは表示しない
                         (m_cGridData.getDataStyle(m_nEditPosX, m_nEditPosY) != eDataStyle.Disable) && // コントロールを表示しない
                         (m_cGridData.getDataStyle(m_nEditPosX, m_nEditPosY) != eDataStyle.CheckBox)
                         )

@@ -10,8 +10,6 @@ using System.Management;
 using System.Windows.Forms;
 using Microsoft.JScript;
 using Microsoft.JScript.Vsa;
-using FcDate;
-using FcNumber;
 using System.Reflection;
 
 

@@ -320,7 +320,7 @@ namespace BriroNia
         private static bool IsInsideFolder(string strBase, string strName)
         {
             string strRoot = System.IO.Path.GetFullPath(strBase);
-            if (!strRoot.EndsWith("\\")) strRoot += "\\";
+            if (!strRoot.EndsWith(System.IO.Path.DirectorySeparatorChar.ToString())) strRoot += System.IO.Path.DirectorySeparatorChar;
             string strFull = System.IO.Path.GetFullPath(strBase + strName);
             return strFull.StartsWith(strRoot, StringComparison.OrdinalIgnoreCase) && strFull.Length > strRoot.Length;
         }

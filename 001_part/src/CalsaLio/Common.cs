@@ -496,6 +496,34 @@ namespace CalsaLio
       }
       /*
        * ==================================
+       *  SQL実行(パラメータ付き)
+       *  SQL中の ? に values を順に渡す
+       * ==================================
+       */
+      public bool Open( string strSQL, ADODB.Connection Cnn, params object[] values )
+      {
+        bool rc = true;
+        try
+        {
+          Close();
+          ADODB.Command cmd = new ADODB.Command();
+          cmd.ActiveConnection = Cnn;
+          cmd.CommandText = strSQL;
+          foreach( object value in values )
+          {
+            cmd.Parameters.Append( cmd.CreateParameter( "", DataTypeEnum.adVariant, ParameterDirectionEnum.adParamInput, 0, value ) );
+          }
+          m_rs.Open( cmd, Type.Missing, CursorTypeEnum.adOpenUnspecified, LockTypeEnum.adLockOptimistic, -1 );
+        }
+        catch (Exception e)
+        {
+          System.Windows.Forms.MessageBox.Show( m_debug + "  " + e.Message ); 
+          rc = false;
+        }
+        return( rc );
+      }
+      /*
+       * ==================================
        *  SQL実行(読み込み専用)
        * ==================================
        */

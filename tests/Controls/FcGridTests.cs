@@ -1,0 +1,81 @@
+using System.Collections.Generic;
+using System.Windows.Forms;
+using DorvoZa.Control;
+using Xunit;
+
+namespace HanbaiKanri.Tests.Controls
+{
+    public class FcGridTests
+    {
+        class KeyedGrid : FcGrid
+        {
+            public void Press(Keys key)
+            {
+                var m = new Message();
+                ProcessCmdKey(ref m, key);
+            }
+        }
+
+        static KeyedGrid MakeGrid(Form form)
+        {
+            var grid = new KeyedGrid { Width = 500, Height = 300 };
+            form.Controls.Add(grid);
+            grid.SetGrid_XCount = 3;
+            grid.SetGrid_YCount = 5;
+            grid.SetGrid_XWidth = "0,10,10,10";
+            grid.SetGrid_YHeight = "1,1,1";
+            grid.SetGrid_SelectMode = FcGrid.eSelectMode.Edit;
+            grid.GridMake();
+            grid.SetCell_DataStyle(1, 1, 3, 5, FcGrid.eDataStyle.Number);
+            return grid;
+        }
+
+        [Fact]
+        public void Cells_are_filled_and_moving_raises_CellMove_and_KeyDown()
+        {
+            Ui.Run(() =>
+            {
+                using (var form = new Form { Width = 600, Height = 400 })
+                {
+                    var grid = MakeGrid(form);
+                    grid.SetCell_ValueNumber(1, 1, 12.5m);
+                    grid.SetCell_ValueString(2, 1, "7");
+                    var seen = new List<string>();
+                    grid.FcGrid_CellMove += (s, e) => seen.Add($"move {e.nOldPosX},{e.nOldPosY}->{e.nPosX},{e.nPosY}");
+                    grid.FcGrid_KeyDown += (s, key, e) => seen.Add("key " + key);
+                    form.Show();
+                    grid.GridDisp(true);
+
+                    Assert.Equal(12.5m, grid.GetCell_ValueDecimal(1, 1));
+                    Assert.Equal(7, grid.GetCell_ValueInt(2, 1));
+
+                    grid.Press(Keys.Down);
+                    Assert.Equal(new[] { "move 1,1->1,2", "key Down" }, seen);
+                }
+            });
+        }
+
+        [Fact]
+        public void A_formula_cell_is_computed_through_the_JScript_replacement()
+        {
+            Ui.Run(() =>
+            {
+                using (var form = new Form { Width = 600, Height = 400 })
+                {
+                    var grid = MakeGrid(form);
+                    grid.SetCell_ValueNumber(1, 1, 12.5m);
+                    grid.SetCell_ValueNumber(2, 1, 3m);
+                    grid.GridCalc_Set(3, 1, "[1,1]*[2,1]-(-2)/4");
+                    grid.GridCalc_Set(3, 2, "ROUND<[1,1]/[2,1],2>");
+                    grid.GridCalc_Set(3, 3, "[1,1]/0");         // evaluation error: the cell gets 0
+                    form.Show();
+                    grid.GridDisp(true);
+
+                    Assert.Equal(38m, grid.GetCell_ValueDecimal(3, 1));
+                    Assert.Equal(4.17m, grid.GetCell_ValueDecimal(3, 2));
+                    Assert.Equal(0m, grid.GetCell_ValueDecimal(3, 3));
+                }
+            });
+        }
+    }
+}

@@ -1,0 +1,280 @@
+// nichiji_01 and nichiji_02 are still in 001_part/exclude/entry.props (they wait for mastar_06, mastar_08 and
+// sire_rireki_ken of forms-a/forms-b.props). When those forms compile, drop entry.props and these #if lines.
+#if ENTRY_FORMS
+using System;
+using System.Diagnostics;
+using System.IO;
+using System.Linq;
+using System.Reflection;
+using System.Runtime.InteropServices;
+using System.Windows.Forms;
+using DorvoZa.Control;
+using Xunit;
+using 販売管理システム２;
+
+namespace HanbaiKanri.Tests
+{
+    /// <summary>
+    /// 売上処理 (nichiji_01) and 仕入処理 (nichiji_02), opened as the menu opens them, on a fresh data
+    /// folder with the masters written through Class_CntlData and the settings through cfile.
+    /// </summary>
+    public class EntryTests
+    {
+        // ---- set-up -------------------------------------------------------------------------
+
+        /// <summary>Settings, one customer, one supplier and two products (10% tax, rounding down).</summary>
+        static string Masters()
+        {
+            string data = TestData.FreshWithServPass();
+            foreach (var t in new[] { typeof(cfile.cntl_type), typeof(cfile.kden_type), typeof(cfile.item_type), typeof(cfile.font_type), typeof(cfile.basyo_type) })
+            {
+                string name = t.Name.Replace("_type", ".dat");
+                File.WriteAllBytes(Path.Combine(data, name), new byte[Marshal.SizeOf(t)]);
+            }
+            var cf = new cfile();
+            cf.cntl_read();
+            cf.cntl_rec.nendo = 2025;
+            cf.cntl_rec.hizuke[0] = 20250410;
+            cf.cntl_rec.hizuke[1] = 20250430;
+            cf.cntl_rec.den_uri_hani[0] = 1;
+            cf.cntl_rec.den_uri_hani[1] = 899999;
+            cf.cntl_rec.den_sir_hani[0] = 1;
+            cf.cntl_rec.den_sir_hani[1] = 899999;
+            cf.cntl_rec.d_eno[0] = 100;
+            cf.cntl_rec.d_eno[1] = 500;
+            cf.cntl_rec.zeiritu[0] = 10;
+            cf.cntl_rec.zeiritu[1] = 10;
+            cf.cntl_rec.kin_sw = 5;
+            cf.cntl_rec.zei_sw = 1;
+            cf.cntl_rec.hingyo_sw = 1;
+            cf.cntl_rec.hincd_sw = 12;
+            cf.cntl_rec.hinname_sw = 32;
+            cf.cntl_rec.tani1 = "個";
+            cf.cntl_rec.keisu[0] = 1;
+            cf.cntl_rec.torihiki_sw = 60;
+            cf.cntl_write();
+
+            // The columns that the menu's start-up steps add, and the 基本ファイル row of 基本設定.
+            foreach (var sql in new[] {
+                "ALTER TABLE 明細ファイル ADD COLUMN 期限日付 integer default 0",
+                "ALTER TABLE 明細ファイル ADD COLUMN 照会No integer default 0",
+                "ALTER TABLE 明細ファイル ADD COLUMN 照会文 TEXT",
+                "ALTER TABLE 基本ファイル ADD COLUMN mailsever TEXT(250)",
+                "ALTER TABLE 基本ファイル ADD COLUMN mailport TEXT(250)",
+                "ALTER TABLE 基本ファイル ADD COLUMN mailid TEXT(250)",
+                "ALTER TABLE 基本ファイル ADD COLUMN mailpass TEXT(250)",
+                "INSERT INTO 基本ファイル (ID, nendo, d_eno, syamei) VALUES (1, 2025, '100,500,', '見本商事')" })
+                Screen.Exec(data, sql);
+
+            var db = new CalsaLio.ComDBAccess { path_word = data };
+            db.ConnectionDataBase();
+            var bf = new Class_CntlData(db);
+            bf.tokmas_rec = new Class_CntlData.tokmas_type { code = 1, kana = "ﾔﾏﾀﾞ", name1 = "山田商店", name2 = "", add1 = "", add2 = "", yubin = "", tel = "", fax = "", zkbn = 1 };
+            bf.Tokmas_write();
+            bf.sirmas_rec = new Class_CntlData.sirmas_type { code = 7, kana = "ｽｽﾞｷ", name1 = "鈴木物産", name2 = "", add1 = "", add2 = "", yubin = "", tel = "", fax = "", zkbn = 2 };
+            bf.SirMAS_write();
+            foreach (var p in new[] { new[] { "A001", "りんご", "1000", "600" }, new[] { "B002", "みかん", "500", "300" } })
+            {
+                bf.hinmas_rec = new Class_CntlData.hinmas_type { code = p[0], kana = p[0], name = p[1], kikaku = "", tani = 1, baika = int.Parse(p[2]), genka = int.Parse(p[3]) };
+                bf.Hinmas_write();
+            }
+            db.UnConnectionDataBase();
+            return data;
+        }
+
+        /// <summary>A key as the form's own key handling gets it (WM_KEYDOWN through ProcessCmdKey).</summary>
+        static void Key(Form f, Keys k)
+        {
+            var m = Message.Create(f.Handle, 0x100, IntPtr.Zero, IntPtr.Zero);
+            typeof(Form).GetMethod("ProcessCmdKey", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(f, new object[] { m, k });
+            Ui.Pump(50);
+        }
+
+        /// <summary>A grid event as FcGrid raises it (the handler InitializeComponent wired).</summary>
+        static void Grid(Form f, string handler, params object[] args)
+        {
+            f.GetType().GetMethod(handler, BindingFlags.Instance | BindingFlags.NonPublic).Invoke(f, args);
+        }
+
+        static GridEventArgs At(int x, int y) => new GridEventArgs { nOldPosX = x, nOldPosY = y, nPosX = x, nPosY = y };
+
+        /// <summary>Header of a sales slip up to the grid: new slip, credit, customer 1.</summary>
+        static nichiji_01 SalesHeader()
+        {
+            var f = Screen.Open(new nichiji_01());
+            Screen.Get<ComboBox>(f, "comboBox1").Focus();
+            Key(f, Keys.Return);                 // → 伝票番号 (next number proposed)
+            Key(f, Keys.Return);                 // data_read: a new number → 伝票区分
+            Key(f, Keys.Return);                 // → 日付
+            Key(f, Keys.Return);                 // → 得意先
+            Screen.Get<FcNumber>(f, "fcNumber2").ValueNumber = 1;
+            for (int i = 0; i < 5; i++) Key(f, Keys.Return);   // 請求先, 納品場所, 地区, 担当 → grid
+            return f;
+        }
+
+        /// <summary>Sales line n (1-based): product code typed, looked up by Enter, quantity entered.</summary>
+        static void SalesLine(Form f, FcGrid g, int n, string code, decimal qty)
+        {
+            g.SetCell_ValueNumber(1, n * 2 - 1, 12);
+            g.SetCell_ValueString(1, n * 2, code);
+            Grid(f, "fcGrid2_FcGrid_KeyDown", g, Keys.Return, At(1, n * 2));
+            g.SetCell_ValueNumber(3, n * 2 - 1, qty);
+            Grid(f, "fcGrid2_FcGrid_CellMove", g, At(4, n * 2 - 1));
+        }
+
+        static object Value(string data, string sql, params object[] v) => Screen.Value(data, sql, v);
+
+        // ---- jobs ---------------------------------------------------------------------------
+
+        [Fact]
+        public void SalesSlipOfTwoLinesIsRegisteredWithItsTaxAndTheNextNumber()
+        {
+            Ui.Run(() =>
+            {
+                string data = Masters();
+                Ui.AnswerMessageBoxes();
+                var f = SalesHeader();
+                var g = Screen.Get<FcGrid>(f, "fcGrid2");
+                Assert.Equal(101, Screen.Get<FcNumber>(f, "fcNumber1").ValueNumberInt);
+                SalesLine(f, g, 1, "A001", 2);
+                SalesLine(f, g, 2, "B002", 3);
+                g.SetCell_ValueNumber(1, 5, 15);                  // tax line, customer zkbn 1
+                Grid(f, "fcGrid2_FcGrid_KeyDown", g, Keys.Return, At(1, 5));
+                Screen.Click(f, "button9");                        // 登録/F9
+                Ui.Pump(200);
+
+                Assert.Equal(3L, Convert.ToInt64(Value(data, "select count(*) from 明細ファイル where denno = ?", 101)));
+                Assert.Equal(2000L, Convert.ToInt64(Value(data, "select kingaku from 明細ファイル where denno = ? and gyo = 1 and kbn = 12 and tcode = 1", 101)));
+                Assert.Equal(1500L, Convert.ToInt64(Value(data, "select kingaku from 明細ファイル where denno = ? and gyo = 2 and kbn = 12 and suryo = 300", 101)));
+                Assert.Equal(350L, Convert.ToInt64(Value(data, "select kingaku from 明細ファイル where denno = ? and gyo = 3 and kbn = 15", 101)));
+                var cf = new cfile();
+                cf.cntl_read();
+                Assert.Equal(101, cf.cntl_rec.d_eno[0]);
+                Assert.Equal("101,500,", Value(data, "select d_eno from 基本ファイル where ID = 1"));
+                Screen.Get<FcNumber>(f, "fcNumber1").Focus();
+                Ui.Pump(50);
+                Assert.Equal(102, Screen.Get<FcNumber>(f, "fcNumber1").ValueNumberInt);
+                f.Close();
+            });
+        }
+
+        [Fact]
+        public void PurchaseSlipIsRegisteredForTheSupplier()
+        {
+            Ui.Run(() =>
+            {
+                string data = Masters();
+                Ui.AnswerMessageBoxes();
+                var f = Screen.Open(new nichiji_02());
+                var g = Screen.Get<FcGrid>(f, "fcGrid2");
+                Screen.Get<ComboBox>(f, "comboBox1").Focus();
+                Key(f, Keys.Return);                 // → 伝票番号
+                Assert.Equal(501, Screen.Get<FcNumber>(f, "fcNumber1").ValueNumberInt);
+                Key(f, Keys.Return);                 // → 伝票区分
+                Key(f, Keys.Return);                 // → 日付
+                Key(f, Keys.Return);                 // → 仕入先
+                Screen.Get<FcNumber>(f, "fcNumber2").ValueNumber = 7;
+                Key(f, Keys.Return);                 // supplier read → 担当
+                Assert.Equal("  鈴木物産", Screen.Get<FcText>(f, "fcText1").Text);
+                Key(f, Keys.Return);                 // → grid, line 1 kind 32
+                g.SetCell_ValueString(1, 2, "A001");
+                Grid(f, "fcGrid2_FcGrid_KeyDown", g, Keys.Return, At(1, 2));
+                g.SetCell_ValueNumber(3, 1, 5);
+                Grid(f, "fcGrid2_FcGrid_KeyDown", g, Keys.Return, At(4, 1));
+                Screen.Click(f, "button8");          // 登録/F9
+                Ui.Pump(200);
+
+                Assert.Equal(3000L, Convert.ToInt64(Value(data, "select kingaku from 明細ファイル where denno = ? and gyo = 1 and kbn = 32 and tcode = 7", 501)));
+                Assert.Equal(300L, Convert.ToInt64(Value(data, "select kingaku from 明細ファイル where denno = ? and kbn = 35", 501)));
+                Assert.Equal("100,501,", Value(data, "select d_eno from 基本ファイル where ID = 1"));
+                f.Close();
+            });
+        }
+
+        [Fact]
+        public void EmptyCustomerCodeKeepsTheCursorOnTheCustomer()
+        {
+            Ui.Run(() =>
+            {
+                Masters();
+                Ui.AnswerMessageBoxes();
+                var f = Screen.Open(new nichiji_01());
+                Screen.Get<ComboBox>(f, "comboBox1").Focus();
+                for (int i = 0; i < 4; i++) Key(f, Keys.Return);
+                var code = Screen.Get<FcNumber>(f, "fcNumber2");
+                Assert.True(code.Focused);
+                Key(f, Keys.Return);
+                Assert.True(code.Focused);
+                Assert.Equal("", Screen.Get<FcText>(f, "fcText1").Text);
+                Assert.Equal("カナ検索/F5", Screen.Get<Button>(f, "button5").Text);
+                f.Close();
+            });
+        }
+
+        [Fact]
+        public void SalesSlipPrintsToPdfWithTheCustomerAndTheLines()
+        {
+            string pdfDir = Path.Combine(Environment.GetEnvironmentVariable("HOME"), "PDF");
+            using (var smtp = SmtpServerProcess.Start(2465))
+            {
+                Ui.Run(() =>
+                {
+                    string data = Masters();
+                    Screen.Exec(data, "update 基本ファイル set mailsever = 'localhost', mailport = '2465', mailid = 'u', mailpass = 'p', メール = 'from@test.example' where ID = 1");
+                    Ui.AnswerMessageBoxes();
+                    var f = SalesHeader();
+                    var g = Screen.Get<FcGrid>(f, "fcGrid2");
+                    SalesLine(f, g, 1, "A001", 2);
+                    SalesLine(f, g, 2, "B002", 3);
+                    Screen.Click(f, "button9");
+                    Ui.Pump(200);
+
+                    Directory.CreateDirectory(pdfDir);
+                    foreach (var old in Directory.GetFiles(pdfDir, "*.pdf")) File.Delete(old);
+                    PrintDialogs.AnswerOk();
+                    Screen.Get<FcNumber>(f, "fcNumber1").ValueNumber = 101;
+                    Screen.Click(f, "button8");                    // 印刷/F8
+                    f.Close();
+                });
+                string pdf = null;
+                for (int i = 0; i < 100 && pdf == null; i++)
+                {
+                    System.Threading.Thread.Sleep(200);
+                    pdf = Directory.GetFiles(pdfDir, "*.pdf").FirstOrDefault();
+                }
+                Assert.NotNull(pdf);
+                System.Threading.Thread.Sleep(500);
+                var p = Process.Start(new ProcessStartInfo("pdftotext", "\"" + pdf + "\" -") { UseShellExecute = false, RedirectStandardOutput = true });
+                string text = p.StandardOutput.ReadToEnd();
+                p.WaitForExit();
+                Assert.Contains("山田商店", text);
+                Assert.Contains("りんご", text);
+                Assert.Contains("みかん", text);
+                Assert.Contains("2,000", text);
+            }
+        }
+    }
+
+    /// <summary>Answers the print dialog (under Mono a CommonDialog form titled Print) with OK, from a timer.</summary>
+    static class PrintDialogs
+    {
+        static Timer timer;
+
+        public static void AnswerOk()
+        {
+            if (timer != null) return;
+            timer = new Timer { Interval = 100 };
+            timer.Tick += (s, e) =>
+            {
+                foreach (Form f in Application.OpenForms.Cast<Form>().ToList())
+                {
+                    if (!f.GetType().FullName.Contains("DialogForm") || !f.Text.Contains("Print")) continue;
+                    f.DialogResult = DialogResult.OK;
+                    f.Close();
+                }
+            };
+            timer.Start();
+        }
+    }
+}
+#endif
