@@ -16,6 +16,7 @@ namespace HanbaiKanri.Tests
         /// <summary>Makes the folder and returns the data folder (what serv_pass and path_word hold).</summary>
         public static string Fresh()
         {
+            Ui.Messages.Clear();
             string dir = Path.Combine(Path.GetTempPath(), "hanbai-test-" + Guid.NewGuid().ToString("N"));
             string data = Path.Combine(dir, "data");
             Directory.CreateDirectory(data);
