@@ -164,6 +164,7 @@ namespace 販売管理システム２
                     strSql = strSql + ",mei = " + 0;
 
                     strSql = strSql + " where code = " + sircd + " and nendo = " + nNendo;
+                    m_work.Open("insert into 仕れ先データファイル ( code, nendo ) VALUES ( ?, ? )", db.GetConnection, sircd, nNendo);
                     m_work.Open(strSql, db.GetConnection);
                 }
                 // The row is re-read through bf so that bf.sirdata_rec holds this year's arrays

@@ -419,7 +419,7 @@ namespace 販売管理システム２
                         n += ",ara";
                         n += ",uri";
                         n += " ) VALUES ( ";
-                        n += " '" + sq+" '";
+                        n += " '" + sq + "'";
                         n += "," + nendo;
                         n += "," + com.ConvToInt(0);
                         n += "," + com.ConvToInt(0);

@@ -32,8 +32,8 @@ namespace 販売管理システム２
                     gokin[1, j, i] = 0;
                 }
             }
-            // Slip number range used to filter denno. Values outside 1000 to 9000 fall back to the
-            // full range.
+            // Customer code range used to filter tcode. Values outside 1000 to 9000 fall back to
+            // the full range.
             if (st_code <= 1000 || st_code > 9000)
             {
                 st_code = 1000;
@@ -67,7 +67,7 @@ namespace 販売管理システム２
                                 // 20240315 gives 3 - 1 = 2. Slots 0 to 11 hold calendar months.
                                 ii = (com.ConvToInt(m_work.OReader("ymd")) % 10000) / 100 - 1;
                             }
-                            if (com.ConvToInt(m_work.OReader("denno")) >= st_code && com.ConvToInt(m_work.OReader("denno")) <= ed_code && com.ConvToInt(m_work.OReader("tcode")) < 9999)
+                            if (com.ConvToInt(m_work.OReader("tcode")) >= st_code && com.ConvToInt(m_work.OReader("tcode")) <= ed_code && com.ConvToInt(m_work.OReader("tcode")) < 9999)
                             {
                                 // jj holds the slip number now being counted. It is only rechecked
                                 // when denno changes, which depends on the query ordering rows by
@@ -316,9 +316,8 @@ namespace 販売管理システム２
             string SQL = "SELECT 明細ファイル.bun FROM 明細ファイル where (bun between " + st_code + " and " + ed_code + " ) and (ymd between " + cf.cntl_rec.hizuke[0] + " and " + st_nen + ") order by bun";
             if (m_bun1.Open(SQL, db.GetConnection))
             {
-                if (!m_bun1.EOF())
+                while (!m_bun1.EOF())
                 {
-                    m_bun1.MoveFirst();
                     SQL = "select * from 分類マスタファイル where nendo = " + cf.cntl_rec.nendo + " and code = " + com.ConvToInt(m_bun1.OReader("bun"));
                     if (m_bun.Open(SQL, db.GetConnection))
                     {
@@ -480,8 +479,7 @@ namespace 販売管理システム２
                 zen = zen + com.ConvToString(bf.bunrui_rec.ara[i]) + ",";
             }
             parm = parm + ",ara = '" + zen + "'";
-            // The row's nendo is the calendar year of ymd (m), not cntl_rec.nendo.
-            parm = parm + " where code = " + buncd + " and nendo = " + m;
+            parm = parm + " where code = " + buncd + " and nendo = " + cf.cntl_rec.nendo;
             m_work.Open(parm, db.GetConnection);
         }
         void bunrui_up()

@@ -57,11 +57,11 @@ namespace 販売管理システム２
 			public short nendo = 0;							//年度
 			public short nkbn = 0;							//年度区分
 			[MarshalAs(UnmanagedType.ByValArray, SizeConst = 10, ArraySubType = UnmanagedType.U4)]
-			public int[] hizuke;				//締日	0から  10
+			public int[] hizuke = new int[10];				//締日	0から  10
 			[MarshalAs(UnmanagedType.ByValArray, SizeConst = 6, ArraySubType = UnmanagedType.U2)]
-			public short[] sei_sime;			//請求締日
+			public short[] sei_sime = new short[6];			//請求締日
 			[MarshalAs(UnmanagedType.ByValArray, SizeConst = 6, ArraySubType = UnmanagedType.U2)]
-			public short[] sir_sime;			//仕入締日
+			public short[] sir_sime = new short[6];			//仕入締日
 	 		[MarshalAs(UnmanagedType.ByValTStr,SizeConst = 5)] public string tani1;			//単位
 			[MarshalAs(UnmanagedType.ByValTStr,SizeConst = 5)] public string tani2;			//単位
 			[MarshalAs(UnmanagedType.ByValTStr,SizeConst = 5)] public string tani3;			//単位
@@ -93,7 +93,7 @@ namespace 販売管理システム２
 			[MarshalAs(UnmanagedType.ByValTStr,SizeConst = 5)] public string tani29;			//単位
 			[MarshalAs(UnmanagedType.ByValTStr,SizeConst = 5)] public string tani30;			//単位
 			[MarshalAs(UnmanagedType.ByValArray, SizeConst = 30, ArraySubType = UnmanagedType.U8)]
-			public double[] keisu;	  		//係数
+			public double[] keisu = new double[30];	  		//係数
 			[MarshalAs(UnmanagedType.ByValTStr,SizeConst = 5)] public string keisyo1;			//係数詞
 			[MarshalAs(UnmanagedType.ByValTStr,SizeConst = 5)] public string keisyo2;			//係数詞
 			[MarshalAs(UnmanagedType.ByValTStr,SizeConst = 5)] public string keisyo3;			//係数詞
@@ -129,7 +129,7 @@ namespace 販売管理システム２
 			public short dam4 = 0;							//ＣＳＶ名称 0;見ない、1;見る
 
 			[MarshalAs(UnmanagedType.ByValArray, SizeConst = 3, ArraySubType = UnmanagedType.U8)]
-			public double[] zeiritu;				//消費消費税の税率（％）
+			public double[] zeiritu = new double[3];				//消費消費税の税率（％）
 			public short mo_drive = 0;						//外部記録装置 1;FDD、 2;MO、 3;FDD又はMO
 
 			[MarshalAs(UnmanagedType.ByValTStr,SizeConst = 11)] public string tiku1;			//摘要コード
@@ -233,15 +233,15 @@ namespace 販売管理システム２
 			[MarshalAs(UnmanagedType.ByValTStr,SizeConst = 9)] public string t_kbn49;			//手形区分
 			[MarshalAs(UnmanagedType.ByValTStr,SizeConst = 9)] public string t_kbn50;			//手形区分
 			[MarshalAs(UnmanagedType.ByValArray,SizeConst = 4,ArraySubType =UnmanagedType.U4)]
-			public int[] d_eno;		//伝票No
+			public int[] d_eno = new int[4];		//伝票No
 			public short s_eno = 0;							//伝票No
 			[MarshalAs(UnmanagedType.ByValTStr,SizeConst = 11)] public string password;			//登録No
 			[MarshalAs(UnmanagedType.ByValArray,SizeConst = 2,ArraySubType = UnmanagedType.U4)]
-			public int[] den_uri_hani;					//伝票番号の範囲
+			public int[] den_uri_hani = new int[2];					//伝票番号の範囲
 			[MarshalAs(UnmanagedType.ByValArray,SizeConst = 2,ArraySubType = UnmanagedType.U4)]
-			public int[] den_sir_hani;					//伝票番号の範囲
+			public int[] den_sir_hani = new int[2];					//伝票番号の範囲
 			[MarshalAs(UnmanagedType.ByValArray,SizeConst = 6,ArraySubType =UnmanagedType.U4)]
-			public int[] rireki;						//更新履歴
+			public int[] rireki = new int[6];						//更新履歴
 			public int zhenko = 0;							//抹消件数
 			[MarshalAs(UnmanagedType.ByValTStr,SizeConst = 9)] public string yubin;			//郵便番号
 	 		[MarshalAs(UnmanagedType.ByValTStr,SizeConst = 64)] public string bakup_path;		//バックアップ先
@@ -269,24 +269,24 @@ namespace 販売管理システム２
 			[MarshalAs(UnmanagedType.ByValTStr,SizeConst = 33)] public string hagaki_daihyo;
 			public short hagaki_skbn = 0;					//請求締日後はがきコード区分 0;発行する １;発行しない
 			[MarshalAs(UnmanagedType.ByValArray,SizeConst = 70,ArraySubType = UnmanagedType.U4)]
-			public int[] hagaki_xichi;				//はがき印字の開始位置 Ｘ軸 
+			public int[] hagaki_xichi = new int[70];				//はがき印字の開始位置 Ｘ軸 
 			[MarshalAs(UnmanagedType.ByValArray,SizeConst = 70,ArraySubType = UnmanagedType.U4)]
-			public int[] hagaki_yichi;				//はがき印字の開始位置
+			public int[] hagaki_yichi = new int[70];				//はがき印字の開始位置
 			[MarshalAs(UnmanagedType.ByValArray,SizeConst = 70,ArraySubType = UnmanagedType.U4)]
-			public int[] hagaki_xmax_o;				//はがき印字の最大値 Self_printw 用 Ｘ軸
+			public int[] hagaki_xmax_o = new int[70];				//はがき印字の最大値 Self_printw 用 Ｘ軸
 			[MarshalAs(UnmanagedType.ByValArray,SizeConst = 70,ArraySubType = UnmanagedType.U4)]
-			public int[] hagaki_ymax_o;				//はがき印字の最大値 Self_printw 用
+			public int[] hagaki_ymax_o = new int[70];				//はがき印字の最大値 Self_printw 用
 			[MarshalAs(UnmanagedType.ByValTStr,SizeConst = 16)] public string tcode;					//Ｔコード
 			public short sei_print_sw = 0;					//明細摘要・明細付属 0;しない、 1;する
 			public short sei_print_sw1 = 0;					//明細明細添付 0;しない 1;する
 			[MarshalAs(UnmanagedType.ByValTStr,SizeConst = 70)] public string mele_add;	//メール送信元アドレス
 			[MarshalAs(UnmanagedType.ByValTStr,SizeConst = 70)] public string hp_add;					//ＨＰＵＲＬ
 			[MarshalAs(UnmanagedType.ByValArray,SizeConst =6,ArraySubType = UnmanagedType.U4)]
-			public int[] bumon_ymd;						//ＳＳ７を使用して部門別処理を全部門統合または部門別のいずれかに指定日よりする
+			public int[] bumon_ymd = new int[6];						//ＳＳ７を使用して部門別処理を全部門統合または部門別のいずれかに指定日よりする
 			[MarshalAs(UnmanagedType.ByValArray,SizeConst =6,ArraySubType = UnmanagedType.U4)]
-			public int[] bumon_zei;						//ＳＳ７を使用して部門別処理をする場合の自動計算の利用
+			public int[] bumon_zei = new int[6];						//ＳＳ７を使用して部門別処理をする場合の自動計算の利用
 			[MarshalAs(UnmanagedType.ByValArray,SizeConst =6,ArraySubType = UnmanagedType.U4)]
-			public int[] bumon_zei1;						//明細付属の印刷 0;しない １;する
+			public int[] bumon_zei1 = new int[6];						//明細付属の印刷 0;しない １;する
 			[MarshalAs(UnmanagedType.ByValTStr,SizeConst = 20)] public string sya_no;						//車No印刷 0;しない １;する
 			public int mitu_no = 0;
 

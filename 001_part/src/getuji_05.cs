@@ -516,9 +516,7 @@ namespace 販売管理システム２
                     {
                         i2 = 99;
                         select = "select * from 明細ファイル  where tcode = " + bf.sirmas_rec.code;
-                        // Lines run from the date ks.start_ymd_mot gives for the supplier's sime
-                        // up to en_ymd, not from st_ymd.
-                        select = select + " and ymd between " + ks.start_ymd_mot((short)bf.sirmas_rec.sime) + " and " + en_ymd + " order by denno,gyo";
+                        select = select + " and ymd between " + st_ymd + " and " + en_ymd + " order by denno,gyo";
                         if (m_MTRAN.Open(select, db.GetConnection) && !m_MTRAN.EOF())
                         {
                             //明細データを読み込む
@@ -597,7 +595,7 @@ namespace 販売管理システム２
             // pry 0 means this supplier has no page open yet; the first printable line opens one.
             pry = 0;
             string select = "select * from 明細ファイル  where tcode = " + bf.sirmas_rec.code;
-            select = select + " and ymd between " + ks.start_ymd_mot((short)bf.sirmas_rec.sime) + " and " + en_ymd + " order by denno,gyo";
+            select = select + " and ymd between " + st_ymd + " and " + en_ymd + " order by denno,gyo";
             if (m_MTRAN1.Open(select, db.GetConnection) && !m_MTRAN1.EOF())
             {
                 //明細データを読み込む

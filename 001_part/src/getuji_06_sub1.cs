@@ -483,7 +483,7 @@ namespace 販売管理システム２ {
             int j;
 
             // Grid row 0 is the header, so grid row j shows the customer in wk_code[j - 1].
-            for (j = 1; j < com.ConvToInt(fcNumberCtl1.ValueNumber); j++)
+            for (j = 1; j <= com.ConvToInt(fcNumberCtl1.ValueNumber); j++)
             {
                 if (wk_code[j - 1] > 0) {
                     bf.tokmas_sql = "select * from 得意先マスタファイル where code = " + com.ConvToInt(wk_code[j - 1]);

@@ -586,7 +586,6 @@ namespace 販売管理システム２
 
             m_prnCom.Mdisp(xxx + 32, yyy, s, 0);
             page++;
-            page++;
             s = "Page:";
             s = s + page.ToString("####").PadLeft(4);
             m_prnCom.Mdisp(xxx + 101, yyy - 2, s, 0);

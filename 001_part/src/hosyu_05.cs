@@ -69,14 +69,6 @@ namespace 販売管理システム２
             return c.SelectedIndex >= 0 ? (short)c.SelectedIndex : v;
         }
 
-        /// <summary>
-        /// A cntl.dat that was never written gives null ranges, shown as 0.
-        /// </summary>
-        private int hani(int[] a, int i)
-        {
-            return a == null ? 0 : a[i];
-        }
-
         private void disp()
         {
             combo_disp(comboBox1, cf.cntl_rec.zei_sw);
@@ -98,10 +90,10 @@ namespace 販売管理システム２
             fcNumber8.ValueNumber = cf.cntl_rec.kikaku_sw;
             fcNumber9.ValueNumber = cf.cntl_rec.suryo_sw;
             fcNumber10.ValueNumber = cf.cntl_rec.tanka_sw;
-            fcNumber11.ValueNumber = hani(cf.cntl_rec.den_uri_hani, 0);
-            fcNumber12.ValueNumber = hani(cf.cntl_rec.den_uri_hani, 1);
-            fcNumber13.ValueNumber = hani(cf.cntl_rec.den_sir_hani, 0);
-            fcNumber14.ValueNumber = hani(cf.cntl_rec.den_sir_hani, 1);
+            fcNumber11.ValueNumber = cf.cntl_rec.den_uri_hani[0];
+            fcNumber12.ValueNumber = cf.cntl_rec.den_uri_hani[1];
+            fcNumber13.ValueNumber = cf.cntl_rec.den_sir_hani[0];
+            fcNumber14.ValueNumber = cf.cntl_rec.den_sir_hani[1];
         }
 
         // 登録
@@ -130,8 +122,6 @@ namespace 販売管理システム２
             cf.cntl_rec.kikaku_sw = (short)com.ConvToInt(fcNumber8.ValueNumber);
             cf.cntl_rec.suryo_sw = (short)com.ConvToInt(fcNumber9.ValueNumber);
             cf.cntl_rec.tanka_sw = (short)com.ConvToInt(fcNumber10.ValueNumber);
-            if (cf.cntl_rec.den_uri_hani == null) cf.cntl_rec.den_uri_hani = new int[2];
-            if (cf.cntl_rec.den_sir_hani == null) cf.cntl_rec.den_sir_hani = new int[2];
             cf.cntl_rec.den_uri_hani[0] = com.ConvToInt(fcNumber11.ValueNumber);
             cf.cntl_rec.den_uri_hani[1] = com.ConvToInt(fcNumber12.ValueNumber);
             cf.cntl_rec.den_sir_hani[0] = com.ConvToInt(fcNumber13.ValueNumber);

@@ -145,6 +145,13 @@ namespace 販売管理システム２
         {
             // gokin[0, y, m] is sales and gokin[1, y, m] gross profit, m the calendar month - 1.
             int kbn = uri_sw - 1;
+            for (int row = 1; row < 14; row++)
+            {
+                for (int col = 1; col < 6; col++)
+                {
+                    fcGrid1.SetCell_ValueNumber(col, row, decimal.Zero);
+                }
+            }
             for (int col = 1; col <= 5; col++)
             {
                 int month = cf.cntl_rec.hizuke[0] % 10000 / 100;
@@ -160,7 +167,8 @@ namespace 販売管理システム２
                     {
                         fcGrid1.SetCell_ValueNumber(col, row, ks.gokin[kbn, col - 1, month - 1]);
                     }
-                    else
+                    // As on zuiji_01, a running total is shown only in months with a figure.
+                    if (rui_sw == 2 && ks.gokin[kbn, col - 1, month - 1] != 0)
                     {
                         fcGrid1.SetCell_ValueNumber(col, row, total);
                     }

@@ -151,6 +151,10 @@ namespace 販売管理システム２
                 return;
             }
             ks.tok_new_data_set(3, 0, 0, nendo);
+            // tok_new_data_set leaves its customer code range (1000 to 9000) in st_code and
+            // ed_code; 0 lets sir_new_data_set take every supplier code.
+            ks.st_code = 0;
+            ks.ed_code = 0;
             ks.sir_new_data_set(2, 0, 1, cf.cntl_rec.hizuke[1]);
             ks.sir_new_data_set(3, 0, 0, nendo);
             ks.hin_new_data_set(3, 1, cf.cntl_rec.hizuke[1]);

@@ -268,6 +268,11 @@ namespace 販売管理システム２
 			syu_ky=99;
 		}
 
+		private void button5_Click(object sender, System.EventArgs e)
+		{
+			Close();
+		}
+
 		private void radioButton4_Click(object sender, System.EventArgs e)
 		{
             
@@ -497,6 +502,7 @@ namespace 販売管理システム２
             this.button5.TabIndex = 322;
             this.button5.Text = "終了/F12";
             this.button5.UseVisualStyleBackColor = true;
+            this.button5.Click += new System.EventHandler(this.button5_Click);
             // 
             // label2
             // 

@@ -532,9 +532,7 @@ namespace 販売管理システム２
             m_prnCom.Mdisp(xxx + 92, yyy - 2, "Page:" + wk_page.ToString("###0").PadLeft(4, ' '), 5);
             // 「御請求書」: its offset is set in mm in hosyu_02_sub2 (one column is 1.765 mm, one row
             // 3.53 mm).
-            m_prnCom.Sfont(2, 20, 100, 0, 0, 1, 0);
-            m_prnCom.Mdisp(xxx + 40 + (int)(cf.kden_rec.seikyu_title_xset / 1.765), yyy + (int)(cf.kden_rec.seikyu_title_yset / 3.53), "御　請　求　書", 0);
-            m_prnCom.Sfont(2, 10, 100, 0, 0, 0, 0);
+            Mdisp_po(xxx + 40 + (int)(cf.kden_rec.seikyu_title_xset / 1.765), yyy + (int)(cf.kden_rec.seikyu_title_yset / 3.53), "御　請　求　書", 20, 1);
             // 宛先
             if (bf.tokmas_rec.yubin.Trim() != "")
             {
@@ -551,9 +549,7 @@ namespace 販売管理システム２
                 case 4: keisyo = cf.cntl_rec.keisyo4; break;
                 case 5: keisyo = cf.cntl_rec.keisyo5; break;
             }
-            m_prnCom.Sfont(2, 14, 100, 0, 0, 1, 0);
-            m_prnCom.Mdisp(xxx, yyy + 11, bf.tokmas_rec.name1.TrimEnd() + "　" + (keisyo ?? "").Trim(), 0);
-            m_prnCom.Sfont(2, 10, 100, 0, 0, 0, 0);
+            Mdisp_po(xxx, yyy + 11, bf.tokmas_rec.name1.TrimEnd() + "　" + (keisyo ?? "").Trim(), 14, 1);
             m_prnCom.Mdisp(xxx, yyy + 14, "得意先コード【 " + bf.tokmas_rec.code.ToString("######").PadLeft(6, ' ') + " 】", 0);
             // 日付
             if (cf.cntl_rec.nkbn == 0)
@@ -586,26 +582,32 @@ namespace 販売管理システム２
                         continue;
                     }
                     // Point sizes below 7 are unset; 10 is used then.
-                    m_prnCom.Sfont(2, cf.kden_rec.seikyu_point[i] >= 7 ? cf.kden_rec.seikyu_point[i] : 10, 100, 0, 0, 0, 0);
-                    m_prnCom.Mdisp(xxx + 62, y, word[i].Trim(), 0);
+                    Mdisp_po(xxx + 62, y, word[i].Trim(), cf.kden_rec.seikyu_point[i] >= 7 ? cf.kden_rec.seikyu_point[i] : 10, 0);
                     y = y + 2;
                 }
                 if (cf.kden_rec.seikyu_word9 != null && cf.kden_rec.seikyu_word9.Trim() != "")
                 {
-                    m_prnCom.Sfont(2, 10, 100, 0, 0, 0, 0);
                     m_prnCom.Mdisp(xxx + 62, y, cf.kden_rec.seikyu_word9.Trim(), 0);
                 }
-                m_prnCom.Sfont(2, 10, 100, 0, 0, 0, 0);
             }
             else
             {
-                m_prnCom.Sfont(2, 12, 100, 0, 0, 1, 0);
-                m_prnCom.Mdisp(xxx + 62, yyy + 7, cf.cntl_rec.syamei, 0);
-                m_prnCom.Sfont(2, 10, 100, 0, 0, 0, 0);
+                Mdisp_po(xxx + 62, yyy + 7, cf.cntl_rec.syamei, 12, 1);
                 m_prnCom.Mdisp(xxx + 62, yyy + 10, cf.cntl_rec.add1, 0);
                 m_prnCom.Mdisp(xxx + 62, yyy + 12, cf.cntl_rec.add2, 0);
                 m_prnCom.Mdisp(xxx + 62, yyy + 14, "TEL " + cf.cntl_rec.tel, 0);
             }
+        }
+
+        /// <summary>
+        /// Prints at row y of the 10-point grid in a font of po points (Mdisp's rows grow with the
+        /// point size), then sets the 10-point font back.
+        /// </summary>
+        private void Mdisp_po(int x, int y, string moji, double po, int sen)
+        {
+            m_prnCom.Sfont(2, po, 100, 0, 0, sen, 0);
+            m_prnCom.Mdisp(x, (int)Math.Round(y * 10 / po), moji, 0);
+            m_prnCom.Sfont(2, 10, 100, 0, 0, 0, 0);
         }
 
         /// <summary>

@@ -20,7 +20,7 @@ namespace HanbaiKanri.Tests.Daily
 
         public static string Open()
         {
-            string data = TestData.FreshWithServPass();
+            string data = TestData.Started();
             var cf = new cfile();
             cf.local_read();
             // A zeroed record of the right size gives every array its length; cntl_read then fills them.
@@ -38,10 +38,6 @@ namespace HanbaiKanri.Tests.Daily
             Db.path_word = data;
             Db.ConnectionDataBase();
             Bf = new Class_CntlData(Db);
-            // The columns that mein_menu's start-up (komoku_tuika1) adds to 明細ファイル.
-            Query("ALTER TABLE 明細ファイル ADD COLUMN 期限日付 integer default 0");
-            Query("ALTER TABLE 明細ファイル ADD COLUMN 照会No integer default 0");
-            Query("alter table 明細ファイル ADD 照会文 MEMO");
             return data;
         }
 
@@ -158,7 +154,7 @@ namespace HanbaiKanri.Tests.Daily
                 foreach (Form f in System.Linq.Enumerable.ToList(System.Linq.Enumerable.Cast<Form>(Application.OpenForms)))
                 {
                     // Not while the form is still loading (its Load may pump messages).
-                    if (!(f is T sub) || !sub.Visible || new System.Diagnostics.StackTrace().ToString().Contains("OnLoad")) continue;
+                    if (!(f is T sub) || !sub.Visible || new System.Diagnostics.StackTrace().ToString().Contains(typeof(T).Name + "_Load")) continue;
                     t.Stop();
                     pending = null;
                     try { check(sub); } catch (Exception x) { pending = x; } finally { sub.Close(); }

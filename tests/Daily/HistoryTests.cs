@@ -91,5 +91,43 @@ namespace HanbaiKanri.Tests.Daily
             Assert.Equal(new[] { 1, 0, 1, 0 }, new[] { f.wk_flg[0], f.wk_flg[1], f.wk_flg[2], f.wk_flg[3] });
             Assert.Equal(new[] { 501, 1, 502, 1 }, new[] { f.wk_denno[0], f.wk_gyo[0], f.wk_denno[2], f.wk_gyo[2] });
         }
+
+        [Fact]
+        public void Marked_supplier_lines_come_back_into_the_purchase_slip()
+        {
+            Ui.Run(() =>
+            {
+                Slips();
+                var cf = new cfile();                       // purchase slip numbers 1–899999 (hosyu_05's setting)
+                cf.local_read();
+                cf.cntl_read();
+                cf.cntl_rec.den_sir_hani[0] = 1;
+                cf.cntl_rec.den_sir_hani[1] = 899999;
+                cf.cntl_write();
+                Ui.AnswerMessageBoxes();
+                var f = Screen.Open(new nichiji_02());
+                Books.Key(f, "comboBox1", Keys.Return);     // → 伝票番号 (next number)
+                Books.Key(f, "fcNumber1", Keys.Return);     // → 伝票区分
+                Books.Key(f, "comboBox2", Keys.Return);     // → 日付
+                Books.Key(f, "fcDate1", Keys.Return);       // → 仕入先
+                Books.Get<FcNumber>(f, "fcNumber2").ValueNumber = 1;
+                Books.Key(f, "fcNumber2", Keys.Return);     // → 担当
+                Books.Key(f, "fcNumber3", Keys.Return);     // → grid
+                Screen.WhenOpen<sire_rireki_ken>(s =>
+                {
+                    Books.Click(s, "button7");
+                    Books.Get<FcGrid>(s, "fcGrid2").SetGrid_MultiSelect = "2,1";
+                    Books.Click(s, "button9");              // 転送
+                });
+                Books.Click(f, "button6");                  // 履歴/F6
+                var g = Books.Get<FcGrid>(f, "fcGrid2");
+                Assert.Equal(new object[] { 32, "A01", "品A01", 10m, 30000m }, new object[] { Cell(g, 1, 1), g.GetCell_ValueString(1, 2).Trim(), g.GetCell_ValueString(2, 1), g.GetCell_ValueDecimal(3, 1), g.GetCell_ValueDecimal(4, 2) });
+                Assert.Equal(new object[] { 32, "B01", "品B01", 5m, 10000m }, new object[] { Cell(g, 1, 3), g.GetCell_ValueString(1, 4).Trim(), g.GetCell_ValueString(2, 3), g.GetCell_ValueDecimal(3, 3), g.GetCell_ValueDecimal(4, 4) });
+                Assert.Equal(0, Cell(g, 1, 5));
+                f.Close();
+            });
+        }
+
+        static int Cell(FcGrid g, int x, int y) => g.GetCell_ValueInt(x, y);
     }
 }

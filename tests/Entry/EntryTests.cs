@@ -1,6 +1,3 @@
-// nichiji_01 and nichiji_02 are still in 001_part/exclude/entry.props (they wait for mastar_06, mastar_08 and
-// sire_rireki_ken of forms-a/forms-b.props). When those forms compile, drop entry.props and these #if lines.
-#if ENTRY_FORMS
 using System;
 using System.Diagnostics;
 using System.IO;
@@ -25,7 +22,7 @@ namespace HanbaiKanri.Tests
         /// <summary>Settings, one customer, one supplier and two products (10% tax, rounding down).</summary>
         static string Masters()
         {
-            string data = TestData.FreshWithServPass();
+            string data = TestData.Started();
             foreach (var t in new[] { typeof(cfile.cntl_type), typeof(cfile.kden_type), typeof(cfile.item_type), typeof(cfile.font_type), typeof(cfile.basyo_type) })
             {
                 string name = t.Name.Replace("_type", ".dat");
@@ -54,17 +51,8 @@ namespace HanbaiKanri.Tests
             cf.cntl_rec.torihiki_sw = 60;
             cf.cntl_write();
 
-            // The columns that the menu's start-up steps add, and the 基本ファイル row of 基本設定.
-            foreach (var sql in new[] {
-                "ALTER TABLE 明細ファイル ADD COLUMN 期限日付 integer default 0",
-                "ALTER TABLE 明細ファイル ADD COLUMN 照会No integer default 0",
-                "ALTER TABLE 明細ファイル ADD COLUMN 照会文 TEXT",
-                "ALTER TABLE 基本ファイル ADD COLUMN mailsever TEXT(250)",
-                "ALTER TABLE 基本ファイル ADD COLUMN mailport TEXT(250)",
-                "ALTER TABLE 基本ファイル ADD COLUMN mailid TEXT(250)",
-                "ALTER TABLE 基本ファイル ADD COLUMN mailpass TEXT(250)",
-                "INSERT INTO 基本ファイル (ID, nendo, d_eno, syamei) VALUES (1, 2025, '100,500,', '見本商事')" })
-                Screen.Exec(data, sql);
+            // The 基本ファイル row of 基本設定.
+            Screen.Exec(data, "INSERT INTO 基本ファイル (ID, nendo, d_eno, syamei) VALUES (1, 2025, '100,500,', '見本商事')");
 
             var db = new CalsaLio.ComDBAccess { path_word = data };
             db.ConnectionDataBase();
@@ -277,4 +265,3 @@ namespace HanbaiKanri.Tests
         }
     }
 }
-#endif

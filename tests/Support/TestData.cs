@@ -45,5 +45,23 @@ namespace HanbaiKanri.Tests
             File.WriteAllBytes(Path.Combine(Application.StartupPath, "local.dat"), local);
             return data;
         }
+
+        /// <summary>
+        /// As FreshWithServPass, after the program has once been started and closed on it: its start-up
+        /// steps have added their tables and columns (管理用, 製品登録, 明細ファイル.照会文, 売上管理表.tanto, the mail
+        /// columns of 基本ファイル ...) and the trial row. Call on the UI thread.
+        /// </summary>
+        public static string Started()
+        {
+            string data = FreshWithServPass();
+            Ui.AnswerMessageBoxes();
+            using (var menu = new 販売管理システム２.mein_menu())
+            {
+                menu.Show();
+                menu.Close();
+            }
+            Ui.Messages.Clear();
+            return data;
+        }
     }
 }

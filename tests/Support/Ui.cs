@@ -37,13 +37,44 @@ namespace HanbaiKanri.Tests
             {
                 queue.Add(() =>
                 {
+                    if (tracker == null) Application.AddMessageFilter(tracker = new FormTracker());
                     try { action(); }
                     catch (Exception e) { error = e; }
-                    finally { done.Set(); }
+                    finally { Forget(); done.Set(); }
                 });
-                if (!done.Wait(TimeSpan.FromMinutes(3))) throw new TimeoutException("UI action did not finish");
+                if (!done.Wait(TimeSpan.FromSeconds(60))) throw new TimeoutException("UI action did not finish");
             }
             if (error != null) ExceptionDispatchInfo.Capture(error).Throw();
+        }
+
+        /// <summary>
+        /// Every form that got a message on the UI thread. Mono's Form finalizer takes the form from its
+        /// owner, and throws (ending the process) once the owner is disposed: the forms a test leaves
+        /// behind (the program shows its dialogs without disposing them) are kept from finalization.
+        /// </summary>
+        sealed class FormTracker : IMessageFilter
+        {
+            public readonly HashSet<Form> Seen = new HashSet<Form>();
+            public bool PreFilterMessage(ref Message m)
+            {
+                Control c = Control.FromHandle(m.HWnd);
+                Form f = c as Form ?? c?.FindForm();
+                if (f != null) Seen.Add(f);
+                return false;
+            }
+        }
+        static FormTracker tracker;
+
+        /// <summary>After a test: its forms are closed, so the next test starts from an empty screen.</summary>
+        static void Forget()
+        {
+            foreach (Form f in Application.OpenForms.Cast<Form>().ToList())
+            {
+                tracker.Seen.Add(f);
+                try { f.Close(); } catch (Exception) { }
+            }
+            foreach (Form f in tracker.Seen) GC.SuppressFinalize(f);
+            tracker.Seen.Clear();
         }
 
         /// <summary>Texts of the message boxes answered so far (cleared by Messages.Clear()).</summary>

@@ -1,0 +1,77 @@
+using DorvoZa.Control;
+using Xunit;
+using 販売管理システム２;
+using static HanbaiKanri.Tests.Screen;
+
+namespace HanbaiKanri.Tests.Maintenance
+{
+    /// <summary>hosyu_02 印刷設定: the slip subs save through it without losing each other's settings.</summary>
+    public class PrintSettingsTests
+    {
+        static string Fresh()
+        {
+            string data = TestData.FreshWithServPass();
+            // The slip subs list the fonts of font1.dat (si_sw 2) and need one.
+            var cf = new cfile();
+            cf.font1_open();
+            cf.font1_rec = new cfile.font1_type { font_name1 = "IPAGothic", si_sw = 2 };
+            cf.font1_write(1);
+            Ui.AnswerMessageBoxes();
+            return data;
+        }
+
+        [Fact]
+        public void Delivery_note_then_invoice_settings_both_stay_in_kden_dat()
+        {
+            Ui.Run(() =>
+            {
+                Fresh();
+
+                var f = Open(new hosyu_02());
+                WhenOpen<hosyu_02_sub1>(s =>
+                {
+                    Get<FcText>(s, "fcText1").Text = "納品項目";
+                    Get<FcNumber>(s, "fcNumber2").ValueNumber = 1.5m;
+                    Click(s, "button2");   // 登録
+                    Click(s, "button1");   // 戻る
+                });
+                Click(f, "button1");
+                WhenOpen<hosyu_02_sub2>(s =>
+                {
+                    Get<FcText>(s, "fcText1").Text = "請求項目";
+                    Click(s, "button2");
+                    Click(s, "button1");
+                });
+                Click(f, "button2");
+                f.Close();
+
+                var cf = new cfile();
+                cf.kden_read();
+                cf.cntl_read();
+                Assert.Equal("納品項目", cf.kden_rec.nouhin_word1);
+                Assert.Equal("請求項目", cf.kden_rec.seikyu_word1);
+                Assert.Equal(15, cf.cntl_rec.n_zen_xset_sw);
+            });
+        }
+
+        [Fact]
+        public void Closing_a_slip_sub_without_saving_writes_nothing()
+        {
+            Ui.Run(() =>
+            {
+                string data = Fresh();
+                var f = Open(new hosyu_02());
+                WhenOpen<hosyu_02_sub1>(s =>
+                {
+                    Get<FcText>(s, "fcText1").Text = "納品項目";
+                    Click(s, "button1");   // 戻る
+                });
+                Click(f, "button1");
+                f.Close();
+
+                Assert.False(System.IO.File.Exists(System.IO.Path.Combine(data, "kden.dat")));
+                Assert.False(System.IO.File.Exists(System.IO.Path.Combine(data, "cntl.dat")));
+            });
+        }
+    }
+}

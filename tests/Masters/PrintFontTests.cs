@@ -1,0 +1,47 @@
+using Xunit;
+using 販売管理システム２;
+using static HanbaiKanri.Tests.Screen;
+
+namespace HanbaiKanri.Tests.Masters
+{
+    /// <summary>mastar_09 印刷用フォント取得処理: fonts picked in mastar_09_sub1 are appended to font1.dat.</summary>
+    public class PrintFontTests
+    {
+        static void Pick(mastar_09 f, params string[] names)
+        {
+            WhenOpen<mastar_09_sub1>(s =>
+            {
+                // As double-clicking rows marks them: slot = row - 1 holds the row's number and name.
+                for (int i = 0; i < names.Length; i++)
+                {
+                    s.f_no[i] = i + 1;
+                    s.f_name[i] = names[i];
+                }
+                Click(s, "button7");
+            });
+            Click(f, "button1");
+        }
+
+        [Fact]
+        public void Picked_fonts_are_appended_with_si_sw_2_and_kept_numbers()
+        {
+            Ui.Run(() =>
+            {
+                TestData.FreshWithServPass();
+                var f = Open(new mastar_09());
+                Pick(f, "IPAGothic");
+                Pick(f, "IPAMincho", "IPAGothic");
+                f.Close();
+
+                var cf = new cfile();
+                cf.font1_read(1);
+                Assert.Equal("IPAGothic", cf.font1_rec.font_name1);
+                Assert.Equal(2, cf.font1_rec.si_sw);
+                cf.font1_read(2);
+                Assert.Equal("IPAMincho", cf.font1_rec.font_name1);
+                cf.font1_read(3);
+                Assert.Equal("", cf.font1_rec.font_name1 ?? "");
+            });
+        }
+    }
+}

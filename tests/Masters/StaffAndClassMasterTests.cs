@@ -1,0 +1,74 @@
+using System.Reflection;
+using System.Windows.Forms;
+using DorvoZa.Control;
+using Xunit;
+using 販売管理システム２;
+using static HanbaiKanri.Tests.Screen;
+
+namespace HanbaiKanri.Tests.Masters
+{
+    /// <summary>mastar_03 担当者マスタ入力 and mastar_04 分類マスタ入力: grid screens that save and close.</summary>
+    public class StaffAndClassMasterTests
+    {
+        [Fact]
+        public void Staff_rows_are_saved()
+        {
+            Ui.Run(() =>
+            {
+                string data = TestData.FreshWithServPass();
+                var f = Open(new mastar_03());
+                var g = Get<FcGrid>(f, "fcGrid1");
+                g.SetCell_ValueNumber(1, 1, 5);
+                g.SetCell_ValueString(2, 1, "佐藤");
+                g.SetCell_ValueNumber(1, 2, 6);
+                g.SetCell_ValueString(2, 2, "高橋");
+                Click(f, "button4");
+
+                Assert.Equal("佐藤", Value(data, "select name1 from 担当者マスタファイル where code = ?", 5));
+                Assert.Equal("高橋", Value(data, "select name1 from 担当者マスタファイル where code = ?", 6));
+            });
+        }
+
+        [Fact]
+        public void A_staff_code_used_twice_is_pointed_out()
+        {
+            Ui.Run(() =>
+            {
+                TestData.FreshWithServPass();
+                Ui.Messages.Clear();
+                Ui.AnswerMessageBoxes();
+                var f = Open(new mastar_03());
+                var g = Get<FcGrid>(f, "fcGrid1");
+                g.SetCell_ValueNumber(1, 1, 5);
+                g.SetCell_ValueNumber(1, 2, 5);
+                // Enter on the code of row 2, as the grid reports it.
+                typeof(mastar_03).GetMethod("fcGrid1_FcGrid_KeyDown", BindingFlags.Instance | BindingFlags.NonPublic)
+                    .Invoke(f, new object[] { g, Keys.Return, new GridEventArgs { nOldPosX = 1, nOldPosY = 2 } });
+                f.Close();
+
+                Assert.Contains(Ui.Messages, m => m.Contains("すでに使用されています"));
+            });
+        }
+
+        [Fact]
+        public void Class_rows_are_saved()
+        {
+            Ui.Run(() =>
+            {
+                string data = TestData.FreshWithServPass();
+                new cfile().cntl_write();   // cntl.dat as 基本マスタ saves it first (the department names)
+                Ui.AnswerMessageBoxes(DialogResult.Yes);
+                var f = Open(new mastar_04());
+                var g = Get<FcGrid>(f, "fcGrid1");
+                g.SetCell_ValueNumber(1, 1, 1);
+                g.SetCell_ValueString(2, 1, "食品");
+                g.SetCell_ValueNumber(1, 2, 2);
+                g.SetCell_ValueString(2, 2, "雑貨");
+                Click(f, "button4");
+
+                Assert.Equal("食品", Value(data, "select name1 from 分類マスタファイル where code = ?", 1));
+                Assert.Equal("雑貨", Value(data, "select name1 from 分類マスタファイル where code = ?", 2));
+            });
+        }
+    }
+}

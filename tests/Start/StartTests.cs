@@ -1,0 +1,109 @@
+using System;
+using System.Windows.Forms;
+using DorvoZa.Control;
+using HanbaiKanri.Tests.Daily;
+using Xunit;
+using 販売管理システム２;
+
+namespace HanbaiKanri.Tests.Start
+{
+    /// <summary>The program's start (mein_menu_Load): start-up steps, password, product registration and trial.</summary>
+    public class StartTests
+    {
+        static mein_menu Start()
+        {
+            var menu = new mein_menu();
+            menu.Show();
+            Ui.Pump(300);
+            return menu;
+        }
+
+        static void Exec(string data, string sql)
+        {
+            var db = new CalsaLio.ComDBAccess { path_word = data };
+            db.ConnectionDataBase();
+            new CalsaLio.ComDBRecordset().Open(sql, db.GetConnection);
+            db.UnConnectionDataBase();
+        }
+
+        [Fact]
+        public void A_new_data_folder_runs_the_start_up_steps_and_a_30_day_trial_shown_in_the_title()
+        {
+            Ui.Run(() =>
+            {
+                string data = TestData.Fresh();
+                Ui.AnswerMessageBoxes();
+                var menu = Start();
+                Assert.Empty(Ui.Messages);      // every start-up statement ran without an error box
+                Assert.True(menu.Visible);       // no password stored: none asked
+                int expiry = int.Parse(DateTime.Today.AddDays(30).ToString("yyyyMMdd"));
+                var db = new CalsaLio.ComDBAccess { path_word = data };
+                db.ConnectionDataBase();
+                var rs = new CalsaLio.ComDBRecordset();
+                rs.Open("SELECT * FROM 製品登録", db.GetConnection);
+                Assert.Equal(1, rs.RecordCount());
+                Assert.Equal(9, Convert.ToInt32(rs.OReader("KBN")));
+                Assert.Equal(expiry + 98765432 - 123456789, Convert.ToInt32(rs.OReader("YMD")));
+                db.UnConnectionDataBase();
+                string gengo = ""; int yy = 0, mm = 0, dd = 0;
+                new CalsaLio.ComCommon().ConvertSeiToWa(expiry, ref gengo, ref yy, ref mm, ref dd);
+                Assert.Contains("【保守期限：" + gengo + yy.ToString().PadLeft(2) + "年" + mm.ToString().PadLeft(2) + "月" + dd.ToString().PadLeft(2) + "日】", menu.Text);
+                menu.Close();
+            });
+        }
+
+        [Fact]
+        public void A_password_set_with_PassWord_Set_is_asked_at_the_next_start_and_a_wrong_one_refused()
+        {
+            Ui.Run(() =>
+            {
+                TestData.Fresh();
+                Ui.AnswerMessageBoxes();
+                var menu = Start();
+                Books.WhenShown<PassWord_Set>(f =>
+                {
+                    Books.Get<FcText>(f, "fcText2").Text = "abc";
+                    Books.Get<FcText>(f, "fcText3").Text = "abc";
+                    Books.Click(f, "button1");
+                });
+                Books.Click(menu, "button67");
+                Books.Checked();
+                menu.Close();
+
+                string refused = null;
+                Books.WhenShown<PassWord>(f =>
+                {
+                    Books.Get<FcText>(f, "fcText1").Text = "xyz";
+                    Books.Click(f, "button1");
+                    refused = Books.Get<Label>(f, "label2").Text;
+                    Books.Get<FcText>(f, "fcText1").Text = "abc";
+                    Books.Click(f, "button1");
+                });
+                menu = Start();
+                Books.Checked();
+                Assert.Equal("パスワードが違います。", refused);
+                Assert.True(menu.Visible);
+                menu.Close();
+            });
+        }
+
+        [Theory]
+        [InlineData("UPDATE 製品登録 SET YMD = YMD - 10000", "お試し版の有効期限が切れています。製品登録を行いますか？")]
+        [InlineData("UPDATE 製品登録 SET PASS = PASS || 'X'", "お試し版の有効期限が確認できません。")]
+        public void A_trial_that_has_expired_or_was_altered_closes_the_program(string change, string message)
+        {
+            Ui.Run(() =>
+            {
+                string data = TestData.Fresh();
+                Ui.AnswerMessageBoxes();
+                Start().Close();
+                Exec(data, change);
+                Ui.Messages.Clear();
+                Ui.AnswerMessageBoxes(DialogResult.No);
+                var menu = Start();
+                Assert.Contains(Ui.Messages, m => m.Contains(message));
+                Assert.False(menu.Visible);
+            });
+        }
+    }
+}
