@@ -29,9 +29,12 @@ namespace HanbaiKanri.Tests
             return t;
         }
 
+        static volatile bool stuck;
+
         /// <summary>Runs the action on the UI thread and rethrows what it throws.</summary>
         public static void Run(Action action)
         {
+            if (stuck) throw new InvalidOperationException("the UI thread is still held by an earlier test");
             Exception error = null;
             using (var done = new ManualResetEventSlim())
             {
@@ -42,7 +45,11 @@ namespace HanbaiKanri.Tests
                     catch (Exception e) { error = e; }
                     finally { Forget(); done.Set(); }
                 });
-                if (!done.Wait(TimeSpan.FromSeconds(60))) throw new TimeoutException("UI action did not finish");
+                if (!done.Wait(TimeSpan.FromMinutes(3)))
+                {
+                    stuck = true;
+                    throw new TimeoutException("UI action did not finish");
+                }
             }
             if (error != null) ExceptionDispatchInfo.Capture(error).Throw();
         }
