@@ -82,6 +82,11 @@ namespace HanbaiKanri.Tests
             }
             foreach (Form f in tracker.Seen) GC.SuppressFinalize(f);
             tracker.Seen.Clear();
+            answers.Clear();
+            // The test's garbage (fonts, bitmaps) is finalized now, while nothing draws: libgdiplus does
+            // not bear being freed from the finalizer thread while the UI thread draws.
+            GC.Collect();
+            GC.WaitForPendingFinalizers();
         }
 
         /// <summary>Texts of the message boxes answered so far (cleared by Messages.Clear()).</summary>
