@@ -41,6 +41,7 @@ namespace HanbaiKanri.Tests
                 queue.Add(() =>
                 {
                     if (tracker == null) Application.AddMessageFilter(tracker = new FormTracker());
+                    AnswerMessageBoxes();
                     try { action(); }
                     catch (Exception e) { error = e; }
                     finally { Forget(); done.Set(); }
@@ -48,6 +49,8 @@ namespace HanbaiKanri.Tests
                 if (!done.Wait(TimeSpan.FromMinutes(3)))
                 {
                     stuck = true;
+                    // Mono prints every thread's stack on SIGQUIT: the log shows where the screen waits.
+                    System.Diagnostics.Process.Start("kill", "-QUIT " + System.Diagnostics.Process.GetCurrentProcess().Id).WaitForExit();
                     throw new TimeoutException("UI action did not finish");
                 }
             }
