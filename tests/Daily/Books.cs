@@ -133,12 +133,6 @@ namespace HanbaiKanri.Tests.Daily
 
         public static int Int(CalsaLio.ComDBRecordset rs, string field) => Convert.ToInt32(rs.OReader(field));
 
-        /// <summary>A control of a form, by its designer name.</summary>
-        public static T Get<T>(Form form, string name) =>
-            (T)form.GetType().GetField(name, BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public).GetValue(form);
-
-        public static void Click(Form form, string button) => Get<Button>(form, button).PerformClick();
-
         static Exception pending;
 
         /// <summary>
@@ -172,7 +166,7 @@ namespace HanbaiKanri.Tests.Daily
         /// <summary>Presses a key in a control of a shown form, as the form's key handling sees it.</summary>
         public static void Key(Form form, string control, Keys key)
         {
-            var c = Get<Control>(form, control);
+            var c = Screen.Get<Control>(form, control);
             form.Activate();
             c.Focus();
             Application.DoEvents();

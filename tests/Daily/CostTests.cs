@@ -20,9 +20,9 @@ namespace HanbaiKanri.Tests.Daily
                 Ui.AnswerMessageBoxes();
                 var f = new nichiji_05();
                 f.Show();
-                Books.Get<FcDate>(f, "fcDate1").ValueNumberDate = 20241101;
-                Books.Get<FcDate>(f, "fcDate2").ValueNumberDate = 20241130;
-                Books.Click(f, "button1");
+                Screen.Get<FcDate>(f, "fcDate1").ValueNumberDate = 20241101;
+                Screen.Get<FcDate>(f, "fcDate2").ValueNumberDate = 20241130;
+                Screen.Click(f, "button1");
                 f.Close();
             });
 

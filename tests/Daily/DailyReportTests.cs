@@ -23,9 +23,9 @@ namespace HanbaiKanri.Tests.Daily
                 Ui.AnswerMessageBoxes();
                 var f = new nichiji_07();
                 f.Show();
-                Books.Get<FcDate>(f, "fcDate2").ValueNumberDate = 20241115;
-                Books.Get<FcDate>(f, "fcDate3").ValueNumberDate = 20241115;
-                text = Books.Printed(() => Books.Click(f, "button2"));
+                Screen.Get<FcDate>(f, "fcDate2").ValueNumberDate = 20241115;
+                Screen.Get<FcDate>(f, "fcDate3").ValueNumberDate = 20241115;
+                text = Books.Printed(() => Screen.Click(f, "button2"));
                 f.Close();
             });
             Assert.Empty(Ui.Messages);

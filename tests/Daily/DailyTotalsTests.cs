@@ -37,8 +37,8 @@ namespace HanbaiKanri.Tests.Daily
 
         static void Range(Form f)
         {
-            Books.Get<FcDate>(f, "fcDate1").ValueNumberDate = 20241101;
-            Books.Get<FcDate>(f, "fcDate2").ValueNumberDate = 20241130;
+            Screen.Get<FcDate>(f, "fcDate1").ValueNumberDate = 20241101;
+            Screen.Get<FcDate>(f, "fcDate2").ValueNumberDate = 20241130;
         }
 
         [Fact]
@@ -51,9 +51,9 @@ namespace HanbaiKanri.Tests.Daily
                 var f = new nichiji_08 { kbn = 1 };
                 f.Show();
                 Range(f);
-                Books.Click(f, "button1");
-                Assert.Equal(new[] { 3000, 10000, -2000, 0 }, Row(Books.Get<FcGrid>(f, "fcGrid1"), 1, 4));
-                var g = Books.Get<FcGrid>(f, "fcGrid2");
+                Screen.Click(f, "button1");
+                Assert.Equal(new[] { 3000, 10000, -2000, 0 }, Row(Screen.Get<FcGrid>(f, "fcGrid1"), 1, 4));
+                var g = Screen.Get<FcGrid>(f, "fcGrid2");
                 Assert.Equal(new[] { 8000, 0, 7000, 0, 0 }, Row(g, 1, 5));
                 Assert.Equal(new[] { 300, 660 }, Row(g, 3, 2));
                 f.Close();
@@ -61,9 +61,9 @@ namespace HanbaiKanri.Tests.Daily
                 f = new nichiji_08 { kbn = 2 };
                 f.Show();
                 Range(f);
-                Books.Click(f, "button1");
-                Assert.Equal(new[] { 1500, 4000, 0, 0 }, Row(Books.Get<FcGrid>(f, "fcGrid1"), 1, 4));
-                g = Books.Get<FcGrid>(f, "fcGrid2");
+                Screen.Click(f, "button1");
+                Assert.Equal(new[] { 1500, 4000, 0, 0 }, Row(Screen.Get<FcGrid>(f, "fcGrid1"), 1, 4));
+                g = Screen.Get<FcGrid>(f, "fcGrid2");
                 Assert.Equal(new[] { 2500, 0, 2000, 0, 0 }, Row(g, 1, 5));
                 Assert.Equal(new[] { 0, 440 }, Row(g, 3, 2));
                 f.Close();
@@ -81,11 +81,11 @@ namespace HanbaiKanri.Tests.Daily
                 var f = new nichiji_08_1();
                 f.Show();
                 Range(f);
-                Books.Click(f, "button1");
-                Assert.Equal(new[] { 3000, 10000, -2000, 0 }, Row(Books.Get<FcGrid>(f, "fcGrid1"), 1, 4));
-                Assert.Equal(new[] { 8000, 0, 7000, 0, 300, 660 }, Row(Books.Get<FcGrid>(f, "fcGrid2"), 1, 6));
-                Assert.Equal(new[] { 1500, 4000, 0, 0 }, Row(Books.Get<FcGrid>(f, "fcGrid3"), 1, 4));
-                Assert.Equal(new[] { 2500, 0, 2000, 0, 0, 440 }, Row(Books.Get<FcGrid>(f, "fcGrid4"), 1, 6));
+                Screen.Click(f, "button1");
+                Assert.Equal(new[] { 3000, 10000, -2000, 0 }, Row(Screen.Get<FcGrid>(f, "fcGrid1"), 1, 4));
+                Assert.Equal(new[] { 8000, 0, 7000, 0, 300, 660 }, Row(Screen.Get<FcGrid>(f, "fcGrid2"), 1, 6));
+                Assert.Equal(new[] { 1500, 4000, 0, 0 }, Row(Screen.Get<FcGrid>(f, "fcGrid3"), 1, 4));
+                Assert.Equal(new[] { 2500, 0, 2000, 0, 0, 440 }, Row(Screen.Get<FcGrid>(f, "fcGrid4"), 1, 6));
                 f.Close();
             });
             Assert.Empty(Ui.Messages);

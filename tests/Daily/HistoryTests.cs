@@ -25,8 +25,8 @@ namespace HanbaiKanri.Tests.Daily
 
         static void Range(Form f)
         {
-            Books.Get<FcDate>(f, "fcDate1").ValueNumberDate = 20240401;
-            Books.Get<FcDate>(f, "fcDate2").ValueNumberDate = 20250331;
+            Screen.Get<FcDate>(f, "fcDate1").ValueNumberDate = 20240401;
+            Screen.Get<FcDate>(f, "fcDate2").ValueNumberDate = 20250331;
         }
 
         [Fact]
@@ -37,11 +37,11 @@ namespace HanbaiKanri.Tests.Daily
             {
                 var f = new nenji_05();
                 f.Show();
-                Books.Get<FcNumber>(f, "fcNumber2").ValueNumber = 5;
+                Screen.Get<FcNumber>(f, "fcNumber2").ValueNumber = 5;
                 Range(f);
-                Books.Click(f, "button7");
-                Assert.Equal("13,000", Books.Get<FcGrid>(f, "fcGrid1").GetCell_ValueString(2, 1).Trim());
-                var g = Books.Get<FcGrid>(f, "fcGrid2");
+                Screen.Click(f, "button7");
+                Assert.Equal("13,000", Screen.Get<FcGrid>(f, "fcGrid1").GetCell_ValueString(2, 1).Trim());
+                var g = Screen.Get<FcGrid>(f, "fcGrid2");
                 Assert.Equal(" A01", g.GetCell_ValueString(2, 1));
                 Assert.Equal(" B01", g.GetCell_ValueString(2, 2));
                 Assert.Equal("", g.GetCell_ValueString(2, 3));
@@ -58,9 +58,9 @@ namespace HanbaiKanri.Tests.Daily
                 var f = new nichiji_01_sub1 { code1 = 1001, kbn = 2 };
                 f.Show();
                 Range(f);
-                Books.Click(f, "button7");
-                Assert.Equal("10,000", Books.Get<FcGrid>(f, "fcGrid1").GetCell_ValueString(2, 1).Trim());
-                var g = Books.Get<FcGrid>(f, "fcGrid2");
+                Screen.Click(f, "button7");
+                Assert.Equal("10,000", Screen.Get<FcGrid>(f, "fcGrid1").GetCell_ValueString(2, 1).Trim());
+                var g = Screen.Get<FcGrid>(f, "fcGrid2");
                 Assert.Equal("2024/ 5/10", g.GetCell_ValueString(1, 1));
                 Assert.Equal("10,000", g.GetCell_ValueString(7, 1).Trim());
                 Assert.Equal("2024/11/10", g.GetCell_ValueString(1, 2));
@@ -80,12 +80,12 @@ namespace HanbaiKanri.Tests.Daily
                 f = new sire_rireki_ken { sentaku = 1, tcode = 1 };
                 f.Show();
                 Range(f);
-                Books.Click(f, "button7");
-                Assert.Equal("40,000", Books.Get<FcGrid>(f, "fcGrid1").GetCell_ValueString(2, 1).Trim());
-                Assert.Equal("40,000", Books.Get<FcGrid>(f, "fcGrid1").GetCell_ValueString(4, 1).Trim());
-                var g = Books.Get<FcGrid>(f, "fcGrid2");
+                Screen.Click(f, "button7");
+                Assert.Equal("40,000", Screen.Get<FcGrid>(f, "fcGrid1").GetCell_ValueString(2, 1).Trim());
+                Assert.Equal("40,000", Screen.Get<FcGrid>(f, "fcGrid1").GetCell_ValueString(4, 1).Trim());
+                var g = Screen.Get<FcGrid>(f, "fcGrid2");
                 g.SetGrid_MultiSelect = "1,3";
-                Books.Click(f, "button9");
+                Screen.Click(f, "button9");
             });
             Assert.Equal(1, f.tenso_ok);
             Assert.Equal(new[] { 1, 0, 1, 0 }, new[] { f.wk_flg[0], f.wk_flg[1], f.wk_flg[2], f.wk_flg[3] });
@@ -110,17 +110,17 @@ namespace HanbaiKanri.Tests.Daily
                 Books.Key(f, "fcNumber1", Keys.Return);     // → 伝票区分
                 Books.Key(f, "comboBox2", Keys.Return);     // → 日付
                 Books.Key(f, "fcDate1", Keys.Return);       // → 仕入先
-                Books.Get<FcNumber>(f, "fcNumber2").ValueNumber = 1;
+                Screen.Get<FcNumber>(f, "fcNumber2").ValueNumber = 1;
                 Books.Key(f, "fcNumber2", Keys.Return);     // → 担当
                 Books.Key(f, "fcNumber3", Keys.Return);     // → grid
                 Screen.WhenOpen<sire_rireki_ken>(s =>
                 {
-                    Books.Click(s, "button7");
-                    Books.Get<FcGrid>(s, "fcGrid2").SetGrid_MultiSelect = "2,1";
-                    Books.Click(s, "button9");              // 転送
+                    Screen.Click(s, "button7");
+                    Screen.Get<FcGrid>(s, "fcGrid2").SetGrid_MultiSelect = "2,1";
+                    Screen.Click(s, "button9");              // 転送
                 });
-                Books.Click(f, "button6");                  // 履歴/F6
-                var g = Books.Get<FcGrid>(f, "fcGrid2");
+                Screen.Click(f, "button6");                  // 履歴/F6
+                var g = Screen.Get<FcGrid>(f, "fcGrid2");
                 Assert.Equal(new object[] { 32, "A01", "品A01", 10m, 30000m }, new object[] { Cell(g, 1, 1), g.GetCell_ValueString(1, 2).Trim(), g.GetCell_ValueString(2, 1), g.GetCell_ValueDecimal(3, 1), g.GetCell_ValueDecimal(4, 2) });
                 Assert.Equal(new object[] { 32, "B01", "品B01", 5m, 10000m }, new object[] { Cell(g, 1, 3), g.GetCell_ValueString(1, 4).Trim(), g.GetCell_ValueString(2, 3), g.GetCell_ValueDecimal(3, 3), g.GetCell_ValueDecimal(4, 4) });
                 Assert.Equal(0, Cell(g, 1, 5));

@@ -19,17 +19,17 @@ namespace HanbaiKanri.Tests.Daily
                 Ui.AnswerMessageBoxes();
                 var f = new nichiji_04();
                 f.Show();
-                Books.Get<FcNumber>(f, "fcNumber1").ValueNumber = 1001;
+                Screen.Get<FcNumber>(f, "fcNumber1").ValueNumber = 1001;
                 Books.Key(f, "fcNumber1", Keys.Enter);
-                Books.Get<FcDate>(f, "fcDate1").ValueNumberDate = 20241101;
+                Screen.Get<FcDate>(f, "fcDate1").ValueNumberDate = 20241101;
                 Books.Key(f, "fcDate1", Keys.Enter);
-                var g = Books.Get<FcGrid>(f, "fcGrid1");
+                var g = Screen.Get<FcGrid>(f, "fcGrid1");
                 Assert.Equal(10000, g.GetCell_ValueInt(8, 1));
                 g.SetCell_ValueNumber(2, 1, 23);
                 g.SetCell_ValueNumber(3, 1, 20241120);
                 g.SetCell_ValueNumber(4, 1, 9800);
                 g.SetCell_ValueNumber(5, 1, 200);
-                Books.Click(f, "button5");
+                Screen.Click(f, "button5");
                 f.Close();
             });
 

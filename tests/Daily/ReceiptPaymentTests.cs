@@ -25,18 +25,18 @@ namespace HanbaiKanri.Tests.Daily
                 Ui.AnswerMessageBoxes();
                 var f = new nichiji_03();
                 f.Show();
-                Books.Get<FcNumber>(f, "fcNumber2").ValueNumber = 1001;
-                Books.Get<FcDate>(f, "fcDate1").ValueNumberDate = 20241115;
-                var g = Books.Get<FcGrid>(f, "fcGrid1");
+                Screen.Get<FcNumber>(f, "fcNumber2").ValueNumber = 1001;
+                Screen.Get<FcDate>(f, "fcDate1").ValueNumberDate = 20241115;
+                var g = Screen.Get<FcGrid>(f, "fcGrid1");
                 Line(g, 1, 21, "", 30000);
                 Line(g, 2, 23, "振込 11月分", 20000);
-                Books.Click(f, "button3");
+                Screen.Click(f, "button3");
 
-                Books.Get<RadioButton>(f, "radioButton2").PerformClick();
-                Books.Get<FcNumber>(f, "fcNumber2").ValueNumber = 1;
-                Books.Get<FcDate>(f, "fcDate1").ValueNumberDate = 20241120;
+                Screen.Get<RadioButton>(f, "radioButton2").PerformClick();
+                Screen.Get<FcNumber>(f, "fcNumber2").ValueNumber = 1;
+                Screen.Get<FcDate>(f, "fcDate1").ValueNumberDate = 20241120;
                 Line(g, 1, 43, "", 15000);
-                Books.Click(f, "button3");
+                Screen.Click(f, "button3");
                 f.Close();
             });
 

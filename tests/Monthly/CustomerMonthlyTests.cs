@@ -26,8 +26,8 @@ namespace HanbaiKanri.Tests.Monthly
 
         static void Month(Form f, int ymd)
         {
-            Books.Get<FcDate>(f, "fcDate1").ValueNumberDate = ymd;
-            Books.Get<FcDate>(f, "fcDate2").ValueNumberDate = ymd;
+            Screen.Get<FcDate>(f, "fcDate1").ValueNumberDate = ymd;
+            Screen.Get<FcDate>(f, "fcDate2").ValueNumberDate = ymd;
         }
 
         static int[] Row(FcGrid g, int y) => Enumerable.Range(3, 9).Select(x => g.GetCell_ValueInt(x, y)).ToArray();
@@ -49,19 +49,19 @@ namespace HanbaiKanri.Tests.Monthly
                 // November's carried balance.
                 Month(f, 20241031);
                 Books.WhenShown<getuji_01_sub1>(s => { });
-                Books.Click(f, "button4");
+                Screen.Click(f, "button4");
                 Month(f, 20241130);
                 Books.WhenShown<getuji_01_sub1>(s =>
                 {
-                    var g = Books.Get<FcGrid>(s, "fcGrid2");
+                    var g = Screen.Get<FcGrid>(s, "fcGrid2");
                     Assert.Equal(new[] { 1001, 1002, 0 }, new[] { g.GetCell_ValueInt(1, 1), g.GetCell_ValueInt(1, 2), g.GetCell_ValueInt(1, 3) });
                     Assert.Equal(yamada, Row(g, 1));
                     Assert.Equal(suzuki, Row(g, 2));
-                    Assert.Equal(yamada.Zip(suzuki, (a, b) => a + b).ToArray(), Row(Books.Get<FcGrid>(s, "fcGrid1"), 1));
+                    Assert.Equal(yamada.Zip(suzuki, (a, b) => a + b).ToArray(), Row(Screen.Get<FcGrid>(s, "fcGrid1"), 1));
                 });
-                Books.Click(f, "button4");
+                Screen.Click(f, "button4");
                 Books.Checked();
-                text = Books.Printed(() => Books.Click(f, "button5"));
+                text = Books.Printed(() => Screen.Click(f, "button5"));
                 f.Close();
             });
             Assert.Empty(Ui.Messages);

@@ -19,7 +19,7 @@ namespace HanbaiKanri.Tests.Monthly
 
         static void Dates(Form f, int ymd, params string[] names)
         {
-            foreach (var n in names) Books.Get<FcDate>(f, n).ValueNumberDate = ymd;
+            foreach (var n in names) Screen.Get<FcDate>(f, n).ValueNumberDate = ymd;
         }
 
         [Fact]
@@ -38,25 +38,25 @@ namespace HanbaiKanri.Tests.Monthly
                 Dates(f, 20241130, "fcDate2", "fcDate1");
                 Books.WhenShown<getuji_02_sub1>(s =>
                 {
-                    var g = Books.Get<FcGrid>(s, "fcGrid3");
+                    var g = Screen.Get<FcGrid>(s, "fcGrid3");
                     Assert.Equal(new[] { "1", "佐藤", "10,000", "8,000", "80.00", "120,000", "11,000", "9.17", "91.67" }, Row(g, 1, 1, 2, 3, 4, 5, 6, 7, 8, 9));
                     Assert.Equal(new[] { "2", "田中", "", "", "1,000", "8.33" }, Row(g, 2, 1, 2, 3, 4, 7, 9));
-                    Assert.Equal(new[] { "10,000", "8,000", "120,000", "12,000", "100.00" }, Row(Books.Get<FcGrid>(s, "fcGrid1"), 3, 1, 2, 4, 5, 7));
+                    Assert.Equal(new[] { "10,000", "8,000", "120,000", "12,000", "100.00" }, Row(Screen.Get<FcGrid>(s, "fcGrid1"), 3, 1, 2, 4, 5, 7));
                 });
-                Books.Click(f, "button4");
+                Screen.Click(f, "button4");
                 Books.Checked();
-                staff = Books.Printed(() => Books.Click(f, "button5"));
-                Books.Get<RadioButton>(f, "radioButton2").PerformClick();
+                staff = Books.Printed(() => Screen.Click(f, "button5"));
+                Screen.Get<RadioButton>(f, "radioButton2").PerformClick();
                 Books.WhenShown<getuji_02_sub1>(s =>
                 {
-                    var g = Books.Get<FcGrid>(s, "fcGrid3");
+                    var g = Screen.Get<FcGrid>(s, "fcGrid3");
                     Assert.Equal(new[] { "1", "食品", "3,000", "6,000", "50.00" }, Row(g, 1, 1, 2, 4, 7, 9));
                     Assert.Equal(new[] { "2", "雑貨", "5,000", "6,000", "50.00" }, Row(g, 2, 1, 2, 4, 7, 9));
-                    Assert.Equal(new[] { "8,000", "12,000", "100.00" }, Row(Books.Get<FcGrid>(s, "fcGrid1"), 3, 2, 5, 7));
+                    Assert.Equal(new[] { "8,000", "12,000", "100.00" }, Row(Screen.Get<FcGrid>(s, "fcGrid1"), 3, 2, 5, 7));
                 });
-                Books.Click(f, "button4");
+                Screen.Click(f, "button4");
                 Books.Checked();
-                classes = Books.Printed(() => Books.Click(f, "button5"));
+                classes = Books.Printed(() => Screen.Click(f, "button5"));
                 f.Close();
             });
             Assert.Empty(Ui.Messages);
@@ -87,15 +87,15 @@ namespace HanbaiKanri.Tests.Monthly
                 Dates(f, 20241130, "fcDate2", "fcDate1");
                 Books.WhenShown<getuji_03_sub1>(s =>
                 {
-                    Books.Click(s, "button5");
-                    var g = Books.Get<FcGrid>(s, "fcGrid2");
+                    Screen.Click(s, "button5");
+                    var g = Screen.Get<FcGrid>(s, "fcGrid2");
                     Assert.Equal(new[] { "A01", "品Ａ", "7", "0", "3", "4", "4200", "0", "3000", "2400" }, Row(g, 2, 1, 2, 3, 4, 5, 6, 7, 8, 9, 10));
                     Assert.Equal(new[] { "B01", "品Ｂ", "3", "20", "10", "13", "900", "6000", "5000", "3900" }, Row(g, 5, 1, 2, 3, 4, 5, 6, 7, 8, 9, 10));
-                    Assert.Equal(new[] { "10", "20", "13", "17", "5100", "6000", "8000", "6300" }, Row(Books.Get<FcGrid>(s, "fcGrid1"), 1, 1, 2, 3, 4, 5, 6, 7, 8));
+                    Assert.Equal(new[] { "10", "20", "13", "17", "5100", "6000", "8000", "6300" }, Row(Screen.Get<FcGrid>(s, "fcGrid1"), 1, 1, 2, 3, 4, 5, 6, 7, 8));
                 });
-                Books.Click(f, "button4");
+                Screen.Click(f, "button4");
                 Books.Checked();
-                text = Books.Printed(() => Books.Click(f, "button5"));
+                text = Books.Printed(() => Screen.Click(f, "button5"));
                 f.Close();
             });
             Assert.Empty(Ui.Messages);
@@ -116,9 +116,9 @@ namespace HanbaiKanri.Tests.Monthly
                 var f = new getuji_04();
                 f.Show();
                 Dates(f, 20241130, "fcDateCtl1", "fcDateCtl2", "fcDateCtl3");
-                Books.Get<FcNumberCtl>(f, "fcNumberCtl1").ValueNumber = 1001;
-                Books.Get<FcNumberCtl>(f, "fcNumberCtl2").ValueNumber = 1001;
-                text = Books.Printed(() => Books.Click(f, "button6"));
+                Screen.Get<FcNumberCtl>(f, "fcNumberCtl1").ValueNumber = 1001;
+                Screen.Get<FcNumberCtl>(f, "fcNumberCtl2").ValueNumber = 1001;
+                text = Books.Printed(() => Screen.Click(f, "button6"));
                 f.Close();
             });
             Assert.Empty(Ui.Messages);
@@ -138,7 +138,7 @@ namespace HanbaiKanri.Tests.Monthly
                 var f = new getuji_05();
                 f.Show();
                 Dates(f, 20241130, "fcDateCtl1", "fcDateCtl2", "fcDateCtl3");
-                text = Books.Printed(() => Books.Click(f, "button6"));
+                text = Books.Printed(() => Screen.Click(f, "button6"));
                 f.Close();
             });
             Assert.Empty(Ui.Messages);
@@ -157,18 +157,18 @@ namespace HanbaiKanri.Tests.Monthly
                 var f = new getuji_06();
                 f.Show();
                 Dates(f, 20241130, "fcDateCtl1", "fcDateCtl2");
-                Books.Get<FcNumberCtl>(f, "fcNumberCtl1").ValueNumber = 2;
+                Screen.Get<FcNumberCtl>(f, "fcNumberCtl1").ValueNumber = 2;
                 Books.WhenShown<getuji_06_sub1>(s =>
                 {
-                    var g = Books.Get<FcGrid>(s, "fcGrid2");
+                    var g = Screen.Get<FcGrid>(s, "fcGrid2");
                     Assert.Equal(new[] { "1002", "鈴木商会", "1,000", "", "5,000", "", "6,000" }, Row(g, 1, 1, 2, 3, 4, 5, 6, 8));
                     Assert.Equal(new[] { "1001", "山田商店", "3,000", "3,000", "4,000", "-1,000", "3,000" }, Row(g, 2, 1, 2, 3, 4, 5, 6, 8));
                     Assert.Equal("", Cell(g, 1, 3));
-                    Assert.Equal(new[] { "4,000", "3,000", "9,000", "-1,000", "9,000" }, Row(Books.Get<FcGrid>(s, "fcGrid1"), 1, 1, 2, 3, 4, 6));
+                    Assert.Equal(new[] { "4,000", "3,000", "9,000", "-1,000", "9,000" }, Row(Screen.Get<FcGrid>(s, "fcGrid1"), 1, 1, 2, 3, 4, 6));
                 });
-                Books.Click(f, "button5");
+                Screen.Click(f, "button5");
                 Books.Checked();
-                text = Books.Printed(() => Books.Click(f, "button6"));
+                text = Books.Printed(() => Screen.Click(f, "button6"));
                 f.Close();
             });
             Assert.Empty(Ui.Messages);
@@ -191,15 +191,15 @@ namespace HanbaiKanri.Tests.Monthly
                 Dates(f, 20241130, "fcDateCtl1", "fcDateCtl2");
                 Books.WhenShown<getuji_07_sub1>(s =>
                 {
-                    Books.Click(s, "button6");
-                    var g = Books.Get<FcGrid>(s, "fcGrid2");
+                    Screen.Click(s, "button6");
+                    var g = Screen.Get<FcGrid>(s, "fcGrid2");
                     Assert.Equal(new[] { "B01", "品Ｂ", "10", "5,000", "2,000", "62.50", "62.50" }, Row(g, 1, 1, 2, 3, 4, 5, 6, 7));
                     Assert.Equal(new[] { "A01", "品Ａ", "3", "3,000", "1,200", "37.50", "100.00" }, Row(g, 2, 1, 2, 3, 4, 5, 6, 7));
-                    Assert.Equal(new[] { "13", "8,000", "3,200" }, Row(Books.Get<FcGrid>(s, "fcGrid1"), 1, 1, 3, 5));
+                    Assert.Equal(new[] { "13", "8,000", "3,200" }, Row(Screen.Get<FcGrid>(s, "fcGrid1"), 1, 1, 3, 5));
                 });
-                Books.Click(f, "button5");
+                Screen.Click(f, "button5");
                 Books.Checked();
-                text = Books.Printed(() => Books.Click(f, "button6"));
+                text = Books.Printed(() => Screen.Click(f, "button6"));
                 f.Close();
             });
             Assert.Empty(Ui.Messages);
@@ -222,17 +222,17 @@ namespace HanbaiKanri.Tests.Monthly
                 Dates(f, 20241130, "fcDateCtl1", "fcDateCtl2");
                 Books.WhenShown<getuji_08_sub1>(s =>
                 {
-                    var g = Books.Get<FcGrid>(s, "fcGrid2");
+                    var g = Screen.Get<FcGrid>(s, "fcGrid2");
                     Assert.Equal(new[] { "103", "11.05", "山田商店", "品A01", "12", "4,000", "4,000", "佐藤" }, Row(g, 1, 1, 2, 3, 4, 5, 8, 11, 16));
                     Assert.Equal(new[] { "104", "品B01", "5,000", "5,000" }, Row(g, 2, 1, 4, 8, 12));
                     Assert.Equal(new[] { "105", "品A01", "13", "-1,000", "-1,000" }, Row(g, 3, 1, 4, 5, 8, 11));
-                    var t = Books.Get<FcGrid>(s, "fcGrid1");
+                    var t = Screen.Get<FcGrid>(s, "fcGrid1");
                     Assert.Equal(new[] { "8,000", "0", "4,800", "3,000", "5,000" }, Row(t, 1, 1, 2, 3, 4, 5));
                     Assert.Equal(new[] { "12,000", "0", "7,200", "6,000", "6,000" }, Row(t, 2, 1, 2, 3, 4, 5));
                 });
-                Books.Click(f, "button5");
+                Screen.Click(f, "button5");
                 Books.Checked();
-                text = Books.Printed(() => Books.Click(f, "button6"));
+                text = Books.Printed(() => Screen.Click(f, "button6"));
                 f.Close();
             });
             Assert.Empty(Ui.Messages);

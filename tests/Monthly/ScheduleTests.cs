@@ -17,15 +17,15 @@ namespace HanbaiKanri.Tests.Monthly
                 Ui.AnswerMessageBoxes();
                 var f = new getuji_09();
                 f.Show();
-                Books.Get<RadioButton>(f, "radioButton2").Checked = true;
-                Books.Get<FcNumber>(f, "fcNumber1").ValueNumber = 5;
-                Books.Get<FcNumber>(f, "fcNumber2").ValueNumber = 25;
+                Screen.Get<RadioButton>(f, "radioButton2").Checked = true;
+                Screen.Get<FcNumber>(f, "fcNumber1").ValueNumber = 5;
+                Screen.Get<FcNumber>(f, "fcNumber2").ValueNumber = 25;
                 Books.WhenShown<getuji_09_sub1>(s =>
                 {
                     Assert.Equal("【 支払予定一覧表問合せ 】", s.Text);
                     Assert.Equal(new[] { 2, 5, 25 }, new[] { s.sy_kbn, s.st_day, s.en_day });
                 });
-                Books.Click(f, "button1");
+                Screen.Click(f, "button1");
                 Books.Checked();
                 f.Close();
             });

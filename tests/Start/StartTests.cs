@@ -62,22 +62,22 @@ namespace HanbaiKanri.Tests.Start
                 var menu = Start();
                 Books.WhenShown<PassWord_Set>(f =>
                 {
-                    Books.Get<FcText>(f, "fcText2").Text = "abc";
-                    Books.Get<FcText>(f, "fcText3").Text = "abc";
-                    Books.Click(f, "button1");
+                    Screen.Get<FcText>(f, "fcText2").Text = "abc";
+                    Screen.Get<FcText>(f, "fcText3").Text = "abc";
+                    Screen.Click(f, "button1");
                 });
-                Books.Click(menu, "button67");
+                Screen.Click(menu, "button67");
                 Books.Checked();
                 menu.Close();
 
                 string refused = null;
                 Books.WhenShown<PassWord>(f =>
                 {
-                    Books.Get<FcText>(f, "fcText1").Text = "xyz";
-                    Books.Click(f, "button1");
-                    refused = Books.Get<Label>(f, "label2").Text;
-                    Books.Get<FcText>(f, "fcText1").Text = "abc";
-                    Books.Click(f, "button1");
+                    Screen.Get<FcText>(f, "fcText1").Text = "xyz";
+                    Screen.Click(f, "button1");
+                    refused = Screen.Get<Label>(f, "label2").Text;
+                    Screen.Get<FcText>(f, "fcText1").Text = "abc";
+                    Screen.Click(f, "button1");
                 });
                 menu = Start();
                 Books.Checked();
