@@ -93,23 +93,6 @@ namespace HanbaiKanri.Tests
         /// <summary>The amounts of row y of a grid, from column x1 to x2.</summary>
         static int[] Row(FcGrid g, int y, int x1, int x2) => Enumerable.Range(x1, x2 - x1 + 1).Select(x => (int)g.GetCell_ValueDecimal(x, y)).ToArray();
 
-        /// <summary>Answers the print dialog (under Mono a form titled Print) with OK.</summary>
-        static void AnswerPrintDialog()
-        {
-            var timer = new Timer { Interval = 100 };
-            timer.Tick += (s, e) =>
-            {
-                foreach (Form f in Application.OpenForms.Cast<Form>().ToList())
-                {
-                    if (!f.GetType().FullName.Contains("DialogForm") || !f.Text.Contains("Print")) continue;
-                    f.DialogResult = DialogResult.OK;
-                    f.Close();
-                    timer.Stop();
-                }
-            };
-            timer.Start();
-        }
-
         /// <summary>The text (blanks dropped) of the first PDF made after `since` in $HOME/PDF that holds `mark`.</summary>
         static string PdfText(DateTime since, string mark)
         {
@@ -174,7 +157,7 @@ namespace HanbaiKanri.Tests
                 Ui.AnswerMessageBoxes();
                 var f = Screen.Open(new simeibi_02());
                 Assert.Equal(20250520, Screen.Get<FcDate>(f, "fcDateCtl3").ValueNumberDate);
-                AnswerPrintDialog();
+                PrintDialogs.AnswerOk();
                 Screen.Click(f, "button6");                 // 印刷/F9
                 f.Close();
             });
@@ -295,7 +278,7 @@ namespace HanbaiKanri.Tests
                 Ui.AnswerMessageBoxes();
                 var f = Screen.Open(new simeibi_05());
                 Assert.Equal(20250421, Screen.Get<FcDate>(f, "fcDateCtl2").ValueNumberDate);
-                AnswerPrintDialog();
+                PrintDialogs.AnswerOk();
                 Screen.Click(f, "button6");                 // 印刷/F9
                 f.Close();
             });

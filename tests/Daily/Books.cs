@@ -95,18 +95,8 @@ namespace HanbaiKanri.Tests.Daily
             Directory.CreateDirectory(dir);
             var before = new System.Collections.Generic.HashSet<string>(Directory.GetFiles(dir, "*.pdf"));
             // The program asks for the printer first (ComPrnCommonM.StartDocument): take the default, the PDF queue.
-            var answer = new Timer { Interval = 100 };
-            answer.Tick += (s, e) =>
-            {
-                foreach (Form f in System.Linq.Enumerable.ToList(System.Linq.Enumerable.Cast<Form>(Application.OpenForms)))
-                {
-                    if (f.GetType().Name != "DialogForm" || f.Text != "Print") continue;
-                    if (f.AcceptButton is Button ok) ok.PerformClick();
-                    else { f.DialogResult = DialogResult.OK; f.Close(); }
-                }
-            };
-            answer.Start();
-            try { print(); } finally { answer.Stop(); }
+            PrintDialogs.AnswerOk();
+            print();
             for (int i = 0; i < 300; i++)
             {
                 foreach (string f in Directory.GetFiles(dir, "*.pdf"))

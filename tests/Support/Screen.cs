@@ -107,4 +107,26 @@ namespace HanbaiKanri.Tests
             db.UnConnectionDataBase();
         }
     }
+
+    /// <summary>Answers the print dialog (under Mono a CommonDialog form titled Print) with OK, from a timer.</summary>
+    static class PrintDialogs
+    {
+        static Timer timer;
+
+        public static void AnswerOk()
+        {
+            if (timer != null) return;
+            timer = new Timer { Interval = 100 };
+            timer.Tick += (s, e) =>
+            {
+                foreach (Form f in Application.OpenForms.Cast<Form>().ToList())
+                {
+                    if (!f.GetType().FullName.Contains("DialogForm") || !f.Text.Contains("Print")) continue;
+                    f.DialogResult = DialogResult.OK;
+                    f.Close();
+                }
+            };
+            timer.Start();
+        }
+    }
 }
