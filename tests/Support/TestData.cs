@@ -54,12 +54,14 @@ namespace HanbaiKanri.Tests
         public static string Started()
         {
             string data = FreshWithServPass();
-            Ui.AnswerMessageBoxes();
-            using (var menu = new 販売管理システム２.mein_menu())
+            Ui.Run(() =>
             {
-                menu.Show();
-                menu.Close();
-            }
+                using (var menu = new 販売管理システム２.mein_menu())
+                {
+                    menu.Show();
+                    menu.Close();
+                }
+            });
             Ui.Messages.Clear();
             return data;
         }

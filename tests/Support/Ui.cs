@@ -34,6 +34,8 @@ namespace HanbaiKanri.Tests
         /// <summary>Runs the action on the UI thread and rethrows what it throws.</summary>
         public static void Run(Action action)
         {
+            // Called from inside a test's Run (TestData.Started), the action runs in place.
+            if (Thread.CurrentThread == thread) { action(); return; }
             if (stuck) throw new InvalidOperationException("the UI thread is still held by an earlier test");
             Exception error = null;
             using (var done = new ManualResetEventSlim())
