@@ -1,7 +1,10 @@
 using System;
+using System.Globalization;
 using System.IO;
+using System.Linq;
 using System.Reflection;
 using System.Runtime.InteropServices;
+using System.Text.RegularExpressions;
 using System.Windows.Forms;
 using CalsaLio;
 using 販売管理システム２;
@@ -88,8 +91,8 @@ namespace HanbaiKanri.Tests.Daily
         }
 
         /// <summary>Runs a print and returns the text of the PDF that the CUPS PDF queue makes of it, in drawing order
-        /// without blanks (the program draws text a character at a time).</summary>
-        public static string Printed(Action print)
+        /// without blanks (the program draws text a character at a time); with bbox, pdftotext's words and their boxes.</summary>
+        public static string Printed(Action print, bool bbox = false)
         {
             string dir = Path.Combine(Environment.GetEnvironmentVariable("HOME"), "PDF");
             Directory.CreateDirectory(dir);
@@ -103,16 +106,22 @@ namespace HanbaiKanri.Tests.Daily
                 {
                     if (before.Contains(f)) continue;
                     System.Threading.Thread.Sleep(500);
-                    var p = System.Diagnostics.Process.Start(new System.Diagnostics.ProcessStartInfo("pdftotext", "-raw \"" + f + "\" -")
+                    var p = System.Diagnostics.Process.Start(new System.Diagnostics.ProcessStartInfo("pdftotext", (bbox ? "-bbox" : "-raw") + " \"" + f + "\" -")
                         { RedirectStandardOutput = true, UseShellExecute = false });
                     string text = p.StandardOutput.ReadToEnd();
                     p.WaitForExit();
-                    return System.Text.RegularExpressions.Regex.Replace(text, "\\s", "");
+                    return bbox ? text : System.Text.RegularExpressions.Regex.Replace(text, "\\s", "");
                 }
                 System.Threading.Thread.Sleep(100);
             }
             throw new TimeoutException("no PDF in " + dir);
         }
+
+        /// <summary>The boxes (left, top, right, bottom, in points from the page's top left) of the words equal to word
+        /// in Printed's bbox text.</summary>
+        public static double[][] Boxes(string bbox, string word) =>
+            Regex.Matches(bbox, "xMin=\"([^\"]+)\" yMin=\"([^\"]+)\" xMax=\"([^\"]+)\" yMax=\"([^\"]+)\">" + Regex.Escape(word) + "</word>").Cast<Match>()
+                .Select(m => Enumerable.Range(1, 4).Select(i => double.Parse(m.Groups[i].Value, CultureInfo.InvariantCulture)).ToArray()).ToArray();
 
         public static CalsaLio.ComDBRecordset Query(string sql, params object[] values)
         {

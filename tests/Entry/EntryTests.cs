@@ -241,5 +241,33 @@ namespace HanbaiKanri.Tests
                 Assert.Contains("2,000", text);
             }
         }
+
+        [Fact]
+        public void SalesSlipPrintsItsTextAcrossThePage()
+        {
+            using (SmtpServerProcess.Start(2465))
+            {
+                string words = null;
+                Ui.Run(() =>
+                {
+                    string data = Masters();
+                    Screen.Exec(data, "update 基本ファイル set mailsever = 'localhost', mailport = '2465', mailid = 'u', mailpass = 'p', メール = 'from@test.example' where ID = 1");
+                    Ui.AnswerMessageBoxes();
+                    var f = SalesHeader();
+                    SalesLine(f, Screen.Get<FcGrid>(f, "fcGrid2"), 1, "A001", 2);
+                    Screen.Click(f, "button9");
+                    Ui.Pump(200);
+                    Screen.Get<FcNumber>(f, "fcNumber1").ValueNumber = 101;
+                    words = Daily.Books.Printed(() => Screen.Click(f, "button8"), true);   // 印刷/F8
+                    f.Close();
+                });
+                // A4 is 595 points wide: the title stands in its middle third and the last heading (備考) in its right half;
+                // the customer's name, in a font of 3.883 mm (11 points), is four times 11 points wide.
+                Assert.InRange(Daily.Books.Boxes(words, "納品書")[0][0], 198, 397);
+                Assert.InRange(Daily.Books.Boxes(words, "備考")[0][0], 298, 595);
+                var name = Daily.Books.Boxes(words, "山田商店")[0];
+                Assert.InRange(name[2] - name[0], 42, 47);
+            }
+        }
     }
 }

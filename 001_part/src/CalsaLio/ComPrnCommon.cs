@@ -85,6 +85,11 @@ namespace CalsaLio
         /// 任意サイズの用紙はCustomで設定します
         /// </summary>
         private System.Drawing.Printing.PaperSize m_Custom;
+
+        /// <summary>
+        /// Mono（libgdiplus）で動作中
+        /// </summary>
+        private static readonly bool m_mono = Type.GetType("Mono.Runtime") != null;
         #endregion
 
         #region 初期設定
@@ -204,8 +209,38 @@ namespace CalsaLio
             {
                 return false;
             }
-            oGrf.PageUnit = oGraphicsUnit;
+            SetPageUnit(oGrf, oGraphicsUnit);
             return true;
+        }
+
+        /// <summary>
+        /// Under Mono, libgdiplus's DrawString does not convert its position from the page unit (a
+        /// printed page takes it as points), so millimetres are drawn as points scaled by 72/25.4.
+        /// The scale is set once per Graphics and the unit inside a container (which starts with
+        /// the unit Display), so that ResetTransform keeps the scale.
+        /// </summary>
+        internal static void SetPageUnit(Graphics oGrf, GraphicsUnit oGraphicsUnit)
+        {
+            if (oGraphicsUnit != GraphicsUnit.Millimeter || !m_mono)
+            {
+                oGrf.PageUnit = oGraphicsUnit;
+            }
+            else if (oGrf.PageUnit != GraphicsUnit.Point)
+            {
+                oGrf.ScaleTransform(72 / 25.4F, 72 / 25.4F);
+                oGrf.BeginContainer();
+                oGrf.PageUnit = GraphicsUnit.Point;
+            }
+        }
+
+        /// <summary>
+        /// The unit that print fonts are built in: the page unit, but pixels in SetPageUnit's points
+        /// under Mono, where libgdiplus turns a font size in points into pixels at 96 to the inch,
+        /// which a printed page draws as points (72 to the inch), a third too large.
+        /// </summary>
+        internal static GraphicsUnit FontUnit(Graphics oGrf)
+        {
+            return m_mono && oGrf.PageUnit == GraphicsUnit.Point ? GraphicsUnit.Pixel : oGrf.PageUnit;
         }
 
         /// <summary>
@@ -227,7 +262,7 @@ namespace CalsaLio
                 m_prnFont.Dispose();
             }
             //フォント生成
-            m_prnFont = new Font(strFontFaceName, fSize, oFontStyle, oGrf.PageUnit);
+            m_prnFont = new Font(strFontFaceName, fSize, oFontStyle, FontUnit(oGrf));
             return true;
         }
 

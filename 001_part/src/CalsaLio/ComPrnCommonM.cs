@@ -263,7 +263,7 @@ namespace CalsaLio
             {
                 return false;
             }
-            oGrf.PageUnit = oGraphicsUnit;
+            ComPrnCommon.SetPageUnit(oGrf, oGraphicsUnit);
             return true;
         }
 
@@ -321,7 +321,7 @@ namespace CalsaLio
             }
             // The size is read in the Graphics page unit, so PrnSetMapMode must be replayed before
             // the font for sizes in millimetres. Sfont records them in that order.
-            m_prnFont = new Font(strFontFaceName, fSize, oFontStyle, oGrf.PageUnit);
+            m_prnFont = new Font(strFontFaceName, fSize, oFontStyle, ComPrnCommon.FontUnit(oGrf));
             return true;
         }
 
@@ -1232,12 +1232,12 @@ namespace CalsaLio
             bool joutai;
             joutai = true;
             int endm = lstPool.Count;
-            // Each page gets a fresh Graphics, so from the second page on the page unit is set
+            // Each page gets a fresh Graphics, so from the second page on the map mode is set
             // again before drawing. m_eUnit holds the unit from the latest PrnSetMapMode call made
             // while recording, not the one last replayed.
             if (m_nIndex > 0)
             {
-                e.Graphics.PageUnit = m_eUnit;
+                PrnSetMapMode_m(e.Graphics, m_eUnit);
             }
             while (joutai == true  && m_nIndex < endm)
             {
