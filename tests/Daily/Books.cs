@@ -91,8 +91,8 @@ namespace HanbaiKanri.Tests.Daily
         }
 
         /// <summary>Runs a print and returns the text of the PDF that the CUPS PDF queue makes of it, in drawing order
-        /// without blanks (the program draws text a character at a time); with bbox, pdftotext's words and their boxes.</summary>
-        public static string Printed(Action print, bool bbox = false)
+        /// without blanks (the program draws text a character at a time).</summary>
+        public static string Printed(Action print)
         {
             string dir = Path.Combine(Environment.GetEnvironmentVariable("HOME"), "PDF");
             Directory.CreateDirectory(dir);
@@ -106,21 +106,29 @@ namespace HanbaiKanri.Tests.Daily
                 {
                     if (before.Contains(f)) continue;
                     System.Threading.Thread.Sleep(500);
-                    var p = System.Diagnostics.Process.Start(new System.Diagnostics.ProcessStartInfo("pdftotext", (bbox ? "-bbox" : "-raw") + " \"" + f + "\" -")
-                        { RedirectStandardOutput = true, UseShellExecute = false });
-                    string text = p.StandardOutput.ReadToEnd();
-                    p.WaitForExit();
-                    return bbox ? text : System.Text.RegularExpressions.Regex.Replace(text, "\\s", "");
+                    lastPdf = f;
+                    return Regex.Replace(PdfToText("-raw"), "\\s", "");
                 }
                 System.Threading.Thread.Sleep(100);
             }
             throw new TimeoutException("no PDF in " + dir);
         }
 
+        static string lastPdf;
+
+        static string PdfToText(string option)
+        {
+            var p = System.Diagnostics.Process.Start(new System.Diagnostics.ProcessStartInfo("pdftotext", option + " \"" + lastPdf + "\" -")
+                { RedirectStandardOutput = true, UseShellExecute = false });
+            string text = p.StandardOutput.ReadToEnd();
+            p.WaitForExit();
+            return text;
+        }
+
         /// <summary>The boxes (left, top, right, bottom, in points from the page's top left) of the words equal to word
-        /// in Printed's bbox text.</summary>
-        public static double[][] Boxes(string bbox, string word) =>
-            Regex.Matches(bbox, "xMin=\"([^\"]+)\" yMin=\"([^\"]+)\" xMax=\"([^\"]+)\" yMax=\"([^\"]+)\">" + Regex.Escape(word) + "</word>").Cast<Match>()
+        /// in the PDF that Printed read last.</summary>
+        public static double[][] Boxes(string word) =>
+            Regex.Matches(PdfToText("-bbox"), "xMin=\"([^\"]+)\" yMin=\"([^\"]+)\" xMax=\"([^\"]+)\" yMax=\"([^\"]+)\">" + Regex.Escape(word) + "</word>").Cast<Match>()
                 .Select(m => Enumerable.Range(1, 4).Select(i => double.Parse(m.Groups[i].Value, CultureInfo.InvariantCulture)).ToArray()).ToArray();
 
         public static CalsaLio.ComDBRecordset Query(string sql, params object[] values)

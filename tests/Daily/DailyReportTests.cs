@@ -34,30 +34,10 @@ namespace HanbaiKanri.Tests.Daily
             Assert.Contains("2024.11.15102-11002鈴木商会", text);
             Assert.Contains("【合計】粗利益（13,702）13,702", text);
             Assert.DoesNotContain("103-1", text);
-        }
-
-        [Fact]
-        public void The_daily_report_prints_its_text_across_the_page()
-        {
-            Books.Open();
-            Books.Customer(1001, "山田商店");
-            Books.Line(12, 20241115, 101, 1, 1001, "A01", 2, 5000, 10000);
-            Books.SlipNumbers(101, 0);
-            string words = null;
-            Ui.Run(() =>
-            {
-                Ui.AnswerMessageBoxes();
-                var f = new nichiji_07();
-                f.Show();
-                Screen.Get<FcDate>(f, "fcDate2").ValueNumberDate = 20241115;
-                Screen.Get<FcDate>(f, "fcDate3").ValueNumberDate = 20241115;
-                words = Books.Printed(() => Screen.Click(f, "button2"), true);
-                f.Close();
-            });
             // A4 across is 842 points wide: the title stands in its middle third and the last heading (消費税) in its
             // right half, not at a third of their places in the top-left corner.
-            Assert.InRange(Books.Boxes(words, "報").Single()[0], 280, 560);
-            Assert.InRange(Books.Boxes(words, "税").Single()[0], 421, 842);
+            Assert.InRange(Books.Boxes("報").Single()[0], 280, 560);
+            Assert.InRange(Books.Boxes("税").Single()[0], 421, 842);
         }
     }
 }

@@ -202,9 +202,9 @@ namespace HanbaiKanri.Tests
         [Fact]
         public void SalesSlipPrintsToPdfWithTheCustomerAndTheLines()
         {
-            string pdfDir = Path.Combine(Environment.GetEnvironmentVariable("HOME"), "PDF");
             using (var smtp = SmtpServerProcess.Start(2465))
             {
+                string text = null;
                 Ui.Run(() =>
                 {
                     string data = Masters();
@@ -217,55 +217,19 @@ namespace HanbaiKanri.Tests
                     Screen.Click(f, "button9");
                     Ui.Pump(200);
 
-                    Directory.CreateDirectory(pdfDir);
-                    foreach (var old in Directory.GetFiles(pdfDir, "*.pdf")) File.Delete(old);
-                    PrintDialogs.AnswerOk();
                     Screen.Get<FcNumber>(f, "fcNumber1").ValueNumber = 101;
-                    Screen.Click(f, "button8");                    // 印刷/F8
+                    text = Daily.Books.Printed(() => Screen.Click(f, "button8"));   // 印刷/F8
                     f.Close();
                 });
-                string pdf = null;
-                for (int i = 0; i < 100 && pdf == null; i++)
-                {
-                    System.Threading.Thread.Sleep(200);
-                    pdf = Directory.GetFiles(pdfDir, "*.pdf").FirstOrDefault();
-                }
-                Assert.NotNull(pdf);
-                System.Threading.Thread.Sleep(500);
-                var p = Process.Start(new ProcessStartInfo("pdftotext", "\"" + pdf + "\" -") { UseShellExecute = false, RedirectStandardOutput = true });
-                string text = p.StandardOutput.ReadToEnd();
-                p.WaitForExit();
                 Assert.Contains("山田商店", text);
                 Assert.Contains("りんご", text);
                 Assert.Contains("みかん", text);
                 Assert.Contains("2,000", text);
-            }
-        }
-
-        [Fact]
-        public void SalesSlipPrintsItsTextAcrossThePage()
-        {
-            using (SmtpServerProcess.Start(2465))
-            {
-                string words = null;
-                Ui.Run(() =>
-                {
-                    string data = Masters();
-                    Screen.Exec(data, "update 基本ファイル set mailsever = 'localhost', mailport = '2465', mailid = 'u', mailpass = 'p', メール = 'from@test.example' where ID = 1");
-                    Ui.AnswerMessageBoxes();
-                    var f = SalesHeader();
-                    SalesLine(f, Screen.Get<FcGrid>(f, "fcGrid2"), 1, "A001", 2);
-                    Screen.Click(f, "button9");
-                    Ui.Pump(200);
-                    Screen.Get<FcNumber>(f, "fcNumber1").ValueNumber = 101;
-                    words = Daily.Books.Printed(() => Screen.Click(f, "button8"), true);   // 印刷/F8
-                    f.Close();
-                });
                 // A4 is 595 points wide: the title stands in its middle third and the last heading (備考) in its right half;
                 // the customer's name, in a font of 3.883 mm (11 points), is four times 11 points wide.
-                Assert.InRange(Daily.Books.Boxes(words, "納品書")[0][0], 198, 397);
-                Assert.InRange(Daily.Books.Boxes(words, "備考")[0][0], 298, 595);
-                var name = Daily.Books.Boxes(words, "山田商店")[0];
+                Assert.InRange(Daily.Books.Boxes("納品書")[0][0], 198, 397);
+                Assert.InRange(Daily.Books.Boxes("備考")[0][0], 298, 595);
+                var name = Daily.Books.Boxes("山田商店")[0];
                 Assert.InRange(name[2] - name[0], 42, 47);
             }
         }
