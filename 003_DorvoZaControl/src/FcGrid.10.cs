@@ -935,6 +935,7 @@ namespace DorvoZa.Control
             m_cGridData.lstFont.Add(new Font(m_cGridData.strDefFontName, m_cGridData.nDefFontSize, m_cGridData.eDefFontStyle));
             m_cGridData.lstFont.Add(new Font(m_cGridData.strDefFontName2, m_cGridData.nDefFontSize2, m_cGridData.eDefFontStyle2));
             m_cGridData.lstFont.Add(new Font(m_cGridData.strDefFontName3, m_cGridData.nDefFontSize3, m_cGridData.eDefFontStyle3));
+            CtrlTextBox.Font = CtrlNumber.Font = CtrlDate.Font = (Font)m_cGridData.lstFont[0].Clone();
 
 
             CtrlComboBox.Font = new Font(m_cGridData.strDefFontName, m_cGridData.nDefFontSize, FontStyle.Regular);

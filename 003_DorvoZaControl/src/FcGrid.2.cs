@@ -572,11 +572,13 @@ namespace DorvoZa.Control
 			bool bRetEnd = false;
 			// KeyCode
 			switch(((object)keyData).ToString()) {
+				case "Enter":
 				case "Return":		bRetEnd = KeyDown_Sub(eScrollInner.Enter,true);		break;
 				case "Up":			bRetEnd = KeyDown_Sub(eScrollInner.Up,true);		break;
 				case "Down":		bRetEnd = KeyDown_Sub(eScrollInner.Down,true);		break;
 				case "Left":		bRetEnd = KeyDown_Sub(eScrollInner.Left,true);		break;
 				case "Right":		bRetEnd = KeyDown_Sub(eScrollInner.Right,true);		break;
+				case "Prior":
 				case "PageUp":		bRetEnd = KeyDown_Sub(eScrollInner.UpPage,true);	break;
 				case "Next":		bRetEnd = KeyDown_Sub(eScrollInner.DownPage,true);	break;
 			    case "Delete":

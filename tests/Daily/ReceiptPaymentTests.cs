@@ -57,5 +57,25 @@ namespace HanbaiKanri.Tests.Daily
             cf.cntl_read();
             Assert.Equal(new[] { 1, 1 }, new[] { cf.cntl_rec.d_eno[0], cf.cntl_rec.d_eno[1] });
         }
+
+        [Fact]
+        public void Two_receipts_are_typed_one_after_the_other()
+        {
+            Books.Open();
+            Books.Customer(1001, "山田商店");
+            Ui.Run(() =>
+            {
+                // Each slip: customer, Enter to the date and to the grid, kind, amount, 登録/F9.
+                Screen.WhenOpen<nichiji_03>(f => Screen.TypeKeys(f,
+                    "1 0 0 1 Return Return 2 1 Right Right 3 0 0 0 0 F9 " +
+                    "1 0 0 1 Return Return 2 3 Right Right 2 0 0 0 0 F9 F12"));
+                new nichiji_03().ShowDialog();
+            });
+
+            var rs = Books.Query("select * from 明細ファイル order by denno");
+            Assert.Equal(new[] { 1, 21, 30000 }, new[] { Books.Int(rs, "denno"), Books.Int(rs, "kbn"), Books.Int(rs, "kingaku") });
+            rs.MoveNext();
+            Assert.Equal(new[] { 2, 23, 20000 }, new[] { Books.Int(rs, "denno"), Books.Int(rs, "kbn"), Books.Int(rs, "kingaku") });
+        }
     }
 }

@@ -51,6 +51,21 @@ namespace HanbaiKanri.Tests.Masters
         }
 
         [Fact]
+        public void Enter_walks_a_staff_row_keeping_its_values()
+        {
+            Ui.Run(() =>
+            {
+                string data = TestData.FreshWithServPass();
+                Exec(data, "INSERT INTO 担当者マスタファイル (code, nendo, name1, mkin) VALUES (5, 0, '佐藤', '100,50,')");
+                // Enter on the code, the name and the sales target, then 登録/F9 (which closes the screen).
+                WhenOpen<mastar_03>(f => TypeKeys(f, "Return Return Return F9"));
+                new mastar_03().ShowDialog();
+
+                Assert.Equal("100,50,", Value(data, "select mkin from 担当者マスタファイル where code = ?", 5));
+            });
+        }
+
+        [Fact]
         public void Class_rows_are_saved()
         {
             Ui.Run(() =>

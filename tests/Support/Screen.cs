@@ -22,6 +22,18 @@ namespace HanbaiKanri.Tests
             Get<Button>(form, button).PerformClick();
         }
 
+        /// <summary>
+        /// Keys typed on the keyboard (xdotool key names, e.g. "1 Return F9") with the pointer over the
+        /// form, which then has the X input focus. They reach the screen once the action returns to its
+        /// modal loop (open it with ShowDialog, as the menu does): that loop, unlike Application.DoEvents,
+        /// passes them through ProcessCmdKey before the focused control gets them.
+        /// </summary>
+        public static void TypeKeys(Form form, string keys)
+        {
+            var p = form.PointToScreen(new System.Drawing.Point(form.ClientSize.Width / 2, form.ClientSize.Height / 2));
+            System.Diagnostics.Process.Start("xdotool", $"mousemove {p.X} {p.Y} key {keys}").WaitForExit();
+        }
+
         static readonly List<KeyValuePair<Type, Action<Form>>> waiting = new List<KeyValuePair<Type, Action<Form>>>();
         static readonly List<Form> dialogs = new List<Form>();
         static Timer timer;
