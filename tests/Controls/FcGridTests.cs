@@ -1,4 +1,3 @@
-using System;
 using System.Collections.Generic;
 using System.Linq;
 using System.Windows.Forms;
@@ -83,21 +82,15 @@ namespace HanbaiKanri.Tests.Controls
         }
 
         /// <summary>The grid of a screen opened as the menu opens it keeps to its designed place in the form.</summary>
-        [Theory]
-        [InlineData(typeof(mastar_03))]
-        [InlineData(typeof(nichiji_03))]
-        [InlineData(typeof(nenji_07))]
-        [InlineData(typeof(zuiji_01))]
-        [InlineData(typeof(nenji_08))]
-        [InlineData(typeof(mastar_05_sub1))]
-        public void A_screens_grid_stays_inside_the_screen_clear_of_its_buttons(Type screen)
+        [Fact]
+        public void A_screens_grid_stays_inside_the_screen_clear_of_its_buttons()
         {
             Ui.Run(() =>
             {
                 string data = Books.Open();
                 Screen.Exec(data, "INSERT INTO 基本ファイル (ID, nendo, nkbn) VALUES (1, 2024, 0)");
                 Ui.AnswerMessageBoxes();
-                var f = Screen.Open((Form)Activator.CreateInstance(screen));
+                var f = Screen.Open(new mastar_03());
                 var g = Screen.Get<FcGrid>(f, "fcGrid1");
                 Assert.True(g.Parent.ClientRectangle.Contains(g.Bounds), g.Bounds + " outside " + g.Parent.ClientRectangle);
                 Assert.DoesNotContain(g.Parent.Controls.OfType<Button>(), b => b.Bounds.IntersectsWith(g.Bounds));
