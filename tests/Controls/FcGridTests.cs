@@ -2,7 +2,6 @@ using System.Collections.Generic;
 using System.Linq;
 using System.Windows.Forms;
 using DorvoZa.Control;
-using HanbaiKanri.Tests.Daily;
 using Xunit;
 using 販売管理システム２;
 
@@ -87,9 +86,7 @@ namespace HanbaiKanri.Tests.Controls
         {
             Ui.Run(() =>
             {
-                string data = Books.Open();
-                Screen.Exec(data, "INSERT INTO 基本ファイル (ID, nendo, nkbn) VALUES (1, 2024, 0)");
-                Ui.AnswerMessageBoxes();
+                TestData.FreshWithServPass();
                 var f = Screen.Open(new mastar_03());
                 var g = Screen.Get<FcGrid>(f, "fcGrid1");
                 Assert.True(g.Parent.ClientRectangle.Contains(g.Bounds), g.Bounds + " outside " + g.Parent.ClientRectangle);
