@@ -131,7 +131,7 @@ namespace BriroNia
                 }
                 sr.Close();
                 lblTitle.Text = "『" + strSysNm + "』の更新";
-                m_strPath = senddir + strRun;
+                m_strPath = System.IO.Path.Combine(System.IO.Path.GetDirectoryName(Application.ExecutablePath), strRun);
 
                 //更新ログファイルを開く
                 if (System.IO.File.Exists(senddir + "renvolin_uplist.log"))

@@ -5,6 +5,7 @@ using System.IO;
 using System.Linq;
 using System.Text;
 using System.Threading;
+using System.Windows.Forms;
 using Ionic.Zip;
 using Xunit;
 
@@ -40,12 +41,15 @@ namespace HanbaiKanri.Tests.Updater
             app = Path.Combine(Path.GetTempPath(), "hanbai-updater-" + Guid.NewGuid().ToString("N"), "app");
             Directory.CreateDirectory(app);
             foreach (var f in Directory.GetFiles(UpdaterBuild)) File.Copy(f, Path.Combine(app, Path.GetFileName(f)));
-            File.WriteAllText(Path.Combine(app, "RenvoLinUpdate.ini"), "sys_name=テスト\r\ndl_url=" + dlUrl + "\r\nrun_name=run.sh\r\n", Sjis);
+            Ini("run.sh");
             File.WriteAllText(Path.Combine(app, "run.sh"), "#!/bin/sh\necho started >> \"$(dirname \"$0\")/started.txt\"\n");
             Process.Start("chmod", "+x \"" + Path.Combine(app, "run.sh") + "\"").WaitForExit(5000);
         }
 
         string ServerDir => Path.Combine(server.Root, "prg_update", dlUrl);
+
+        void Ini(string runName) =>
+            File.WriteAllText(Path.Combine(app, "RenvoLinUpdate.ini"), "sys_name=テスト\r\ndl_url=" + dlUrl + "\r\nrun_name=" + runName + "\r\n", Sjis);
 
         public void Dispose() => Directory.Delete(Path.GetDirectoryName(app), true);
 
@@ -153,6 +157,18 @@ namespace HanbaiKanri.Tests.Updater
             return File.Exists(Path.Combine(app, "started.txt"));
         }
 
+        /// <summary>Waits (30 s at most) for the menu of the main program restarted from the folder, then ends that program.</summary>
+        bool MenuCameBack()
+        {
+            bool shown = false;
+            for (int i = 0; i < 120 && !shown; i++, Thread.Sleep(250))
+                shown = Run("xdotool", "search --onlyvisible --name . getwindowname %@").Contains("システムメニュー");
+            foreach (var p in Process.GetProcesses())
+                try { if (File.ReadAllText("/proc/" + p.Id + "/cmdline").Contains(Path.Combine(app, "HanbaiKanri.exe"))) p.Kill(); }
+                catch (IOException) { }
+            return shown;
+        }
+
         void AssertUpdated(Result r, string file)
         {
             Assert.Equal(new[] { "完了" }, r.Boxes);
@@ -160,16 +176,21 @@ namespace HanbaiKanri.Tests.Updater
             Assert.False(File.Exists(Path.Combine(app, "skip.txt")));
             Assert.Equal("[ 更新テスト(" + file + ") ] の更新に成功しました。【済】", LogLines().Last(l => l != ""));
             Assert.False(Directory.Exists(Path.Combine(app, "fpucs2021")));
-            Assert.True(RunNameStarted());
             Assert.True(r.Exited);
         }
 
+        /// <summary>The main program beside the updater, as the menu leaves it, its data a fresh folder.</summary>
         [Fact]
-        public void A_zip_update_copies_the_listed_files_logs_success_and_starts_the_program()
+        public void A_zip_update_copies_the_listed_files_logs_success_and_restarts_the_main_program()
         {
+            TestData.FreshWithServPass();
+            foreach (var f in Directory.GetFiles(Application.StartupPath).Where(f => !File.Exists(Path.Combine(app, Path.GetFileName(f)))))
+                File.Copy(f, Path.Combine(app, Path.GetFileName(f)));
+            Ini("HanbaiKanri.exe");
             File.WriteAllText(Path.Combine(app, "a.txt"), "old A");
             Publish("upd.zip", Zip("a.txt", "new A", "skip.txt", "S"), "\"0\",\"a.txt\"", "\"1\",\"skip.txt\"");
             AssertUpdated(RunUpdater(), "upd.zip");
+            Assert.True(MenuCameBack());
         }
 
         [Fact]
@@ -177,6 +198,7 @@ namespace HanbaiKanri.Tests.Updater
         {
             Publish("upd.lzh", Lzh("a.txt", "new A", "skip.txt", "S"), "\"0\",\"a.txt\"", "\"1\",\"skip.txt\"");
             AssertUpdated(RunUpdater(), "upd.lzh");
+            Assert.True(RunNameStarted());
         }
 
         [Fact]
