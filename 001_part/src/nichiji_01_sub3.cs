@@ -224,12 +224,7 @@ namespace 販売管理システム２
                 mailAddress_from = com.ConvToString(m_MKIHON.OReader("メール")).Trim();
             }
 
-            // The SMTP session is opened and authenticated for every mode, before the mode is
-            // known, so a bad server setting or password throws out of Load, even when the job
-            // only prints.
             var smtp = new SmtpClient();
-            smtp.Connect(mailServer, mailPort, MailKit.Security.SecureSocketOptions.SslOnConnect);
-            smtp.Authenticate(mailId, mailPass);
 
             return_flag = 0;
 
@@ -338,10 +333,12 @@ namespace 販売管理システム２
 
                 //送信処理
                 bool sendMailFlg = false;
-                // A send failure is only written to the console and the flag set here is not read,
-                // so the quotation is still printed after a failed send.
+                // A connect, login or send failure is only written to the console and the flag set
+                // here is not read, so the quotation is still printed after a failed send.
                 try
                 {
+                    smtp.Connect(mailServer, mailPort, MailKit.Security.SecureSocketOptions.SslOnConnect);
+                    smtp.Authenticate(mailId, mailPass);
                     smtp.Send(message);
                 }
                 catch (Exception ex)

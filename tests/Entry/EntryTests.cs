@@ -202,36 +202,33 @@ namespace HanbaiKanri.Tests
         [Fact]
         public void SalesSlipPrintsToPdfWithTheCustomerAndTheLines()
         {
-            using (var smtp = SmtpServerProcess.Start(2465))
+            // No mail server is set (the normal case): printing a sales slip mails nothing.
+            string text = null;
+            Ui.Run(() =>
             {
-                string text = null;
-                Ui.Run(() =>
-                {
-                    string data = Masters();
-                    Screen.Exec(data, "update 基本ファイル set mailsever = 'localhost', mailport = '2465', mailid = 'u', mailpass = 'p', メール = 'from@test.example' where ID = 1");
-                    Ui.AnswerMessageBoxes();
-                    var f = SalesHeader();
-                    var g = Screen.Get<FcGrid>(f, "fcGrid2");
-                    SalesLine(f, g, 1, "A001", 2);
-                    SalesLine(f, g, 2, "B002", 3);
-                    Screen.Click(f, "button9");
-                    Ui.Pump(200);
+                Masters();
+                Ui.AnswerMessageBoxes();
+                var f = SalesHeader();
+                var g = Screen.Get<FcGrid>(f, "fcGrid2");
+                SalesLine(f, g, 1, "A001", 2);
+                SalesLine(f, g, 2, "B002", 3);
+                Screen.Click(f, "button9");
+                Ui.Pump(200);
 
-                    Screen.Get<FcNumber>(f, "fcNumber1").ValueNumber = 101;
-                    text = Daily.Books.Printed(() => Screen.Click(f, "button8"));   // 印刷/F8
-                    f.Close();
-                });
-                Assert.Contains("山田商店", text);
-                Assert.Contains("りんご", text);
-                Assert.Contains("みかん", text);
-                Assert.Contains("2,000", text);
-                // A4 is 595 points wide: the title stands in its middle third and the last heading (備考) in its right half;
-                // the customer's name, in a font of 3.883 mm (11 points), is four times 11 points wide.
-                Assert.InRange(Daily.Books.Boxes("納品書")[0][0], 198, 397);
-                Assert.InRange(Daily.Books.Boxes("備考")[0][0], 298, 595);
-                var name = Daily.Books.Boxes("山田商店")[0];
-                Assert.InRange(name[2] - name[0], 42, 47);
-            }
+                Screen.Get<FcNumber>(f, "fcNumber1").ValueNumber = 101;
+                text = Daily.Books.Printed(() => Screen.Click(f, "button8"));   // 印刷/F8
+                f.Close();
+            });
+            Assert.Contains("山田商店", text);
+            Assert.Contains("りんご", text);
+            Assert.Contains("みかん", text);
+            Assert.Contains("2,000", text);
+            // A4 is 595 points wide: the title stands in its middle third and the last heading (備考) in its right half;
+            // the customer's name, in a font of 3.883 mm (11 points), is four times 11 points wide.
+            Assert.InRange(Daily.Books.Boxes("納品書")[0][0], 198, 397);
+            Assert.InRange(Daily.Books.Boxes("備考")[0][0], 298, 595);
+            var name = Daily.Books.Boxes("山田商店")[0];
+            Assert.InRange(name[2] - name[0], 42, 47);
         }
     }
 }
