@@ -894,9 +894,8 @@ private int tanto_yomi()
 			for (j = 1; j <= 24; j += 2)
 			{
 				shin_kbn = com.ConvToInt(fcGrid2.GetCell_ValueInt(1, j));
-				// Types 12, 13, 14 and 52 are counted. Type 11 and type 53 are left out by this
-				// test.
-				if (shin_kbn == 52 || (shin_kbn > 11 && shin_kbn <= 14))
+				// Types 11 to 14 and 52 are counted. Type 53 is left out by this test.
+				if (shin_kbn == 52 || (shin_kbn >= 11 && shin_kbn <= 14))
 				{
 					kei = com.ConvToInt(kei + com.ConvToInt(fcGrid2.GetCell_ValueInt(4, j+1)));
 				}
@@ -925,11 +924,11 @@ private int tanto_yomi()
 			for (j = 1; j <= 24; j += 2)
 			{
 				shin_kbn = com.ConvToInt(fcGrid2.GetCell_ValueInt(1, j));
-				if (shin_kbn == 52 || (shin_kbn > 11 && shin_kbn <= 14))
+				if (shin_kbn == 52 || (shin_kbn >= 11 && shin_kbn <= 14))
 				{
 					w_kin = w_kin+com.ConvToInt(fcGrid2.GetCell_ValueInt(4, j+1));
-					w_genk = w_genk+com.ConvToInt(fcGrid2.GetCell_ValueInt(5, j));
-					w_arari = w_arari+com.ConvToInt(fcGrid2.GetCell_ValueInt(5, j+1));
+					w_genk = w_genk+com.ConvToInt(fcGrid2.GetCell_ValueInt(5, j+1));
+					w_arari = w_arari+com.ConvToInt(fcGrid2.GetCell_ValueInt(6, j+1));
 				}
 			}
 			fcNumber7.ValueNumber = w_kin;

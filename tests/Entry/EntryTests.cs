@@ -86,13 +86,14 @@ namespace HanbaiKanri.Tests
 
         static GridEventArgs At(int x, int y) => new GridEventArgs { nOldPosX = x, nOldPosY = y, nPosX = x, nPosY = y };
 
-        /// <summary>Header of a sales slip up to the grid: new slip, credit, customer 1.</summary>
-        static nichiji_01 SalesHeader()
+        /// <summary>Header of a sales slip up to the grid: new slip, credit (or 伝票区分 kind), customer 1.</summary>
+        static nichiji_01 SalesHeader(int kind = 0)
         {
             var f = Screen.Open(new nichiji_01());
             Screen.Get<ComboBox>(f, "comboBox1").Focus();
             Key(f, Keys.Return);                 // → 伝票番号 (next number proposed)
             Key(f, Keys.Return);                 // data_read: a new number → 伝票区分
+            Screen.Get<ComboBox>(f, "comboBox2").SelectedIndex = kind;
             Key(f, Keys.Return);                 // → 日付
             Key(f, Keys.Return);                 // → 得意先
             Screen.Get<FcNumber>(f, "fcNumber2").ValueNumber = 1;
@@ -101,9 +102,9 @@ namespace HanbaiKanri.Tests
         }
 
         /// <summary>Sales line n (1-based): product code typed, looked up by Enter, quantity entered.</summary>
-        static void SalesLine(Form f, FcGrid g, int n, string code, decimal qty)
+        static void SalesLine(Form f, FcGrid g, int n, string code, decimal qty, int kind = 12)
         {
-            g.SetCell_ValueNumber(1, n * 2 - 1, 12);
+            g.SetCell_ValueNumber(1, n * 2 - 1, kind);
             g.SetCell_ValueString(1, n * 2, code);
             Grid(f, "fcGrid2_FcGrid_KeyDown", g, Keys.Return, At(1, n * 2));
             g.SetCell_ValueNumber(3, n * 2 - 1, qty);
@@ -142,6 +143,29 @@ namespace HanbaiKanri.Tests
                 Screen.Get<FcNumber>(f, "fcNumber1").Focus();
                 Ui.Pump(50);
                 Assert.Equal(102, Screen.Get<FcNumber>(f, "fcNumber1").ValueNumberInt);
+                f.Close();
+            });
+        }
+
+        [Fact]
+        public void CashSaleIsTotalledWithItsTaxCostAndProfit()
+        {
+            Ui.Run(() =>
+            {
+                string data = Masters();
+                Ui.AnswerMessageBoxes();
+                var f = SalesHeader(1);                            // 現金売上
+                var g = Screen.Get<FcGrid>(f, "fcGrid2");
+                SalesLine(f, g, 1, "A001", 2, 11);
+                SalesLine(f, g, 2, "B002", 3, 11);
+                g.SetCell_ValueNumber(1, 5, 16);                  // tax line of a cash sale
+                Grid(f, "fcGrid2_FcGrid_KeyDown", g, Keys.Return, At(1, 5));
+                // 合計, 消費税, 伝票計, then 原価 (2×600 + 3×300) and 粗利 below the grid.
+                Assert.Equal(new[] { 3500, 350, 3850, 2100, 1400 }, new[] { "fcNumber7", "fcNumber8", "fcNumber11", "fcNumber9", "fcNumber10" }
+                    .Select(n => Screen.Get<FcNumber>(f, n).ValueNumberInt));
+                Screen.Click(f, "button9");                        // 登録/F9
+                Ui.Pump(200);
+                Assert.Equal(350L, Convert.ToInt64(Value(data, "select kingaku from 明細ファイル where denno = ? and gyo = 3 and kbn = 16", 101)));
                 f.Close();
             });
         }
