@@ -46,13 +46,6 @@ namespace 販売管理システム２
             // Wadax Mail 接続情報
             SmtpClient smtp = new SmtpClient();
 
-            // Port 465 expects TLS before any SMTP exchange, so SslOnConnect is needed here.
-            // Connect and Authenticate run outside the try below, so their exceptions are not
-            // caught there.
-            smtp.Connect(host, port, SecureSocketOptions.SslOnConnect);
-
-            smtp.Authenticate(login, password);
-
             MimeMessage message = new MimeMessage();
             // Parts go out in the order added: body first, then attachments.
             global::MimeKit.Multipart multipart = new Multipart("mixed");
@@ -114,6 +107,11 @@ namespace 販売管理システム２
 
             try
             {
+                // Port 465 expects TLS before any SMTP exchange, so SslOnConnect is needed here.
+                smtp.Connect(host, port, SecureSocketOptions.SslOnConnect);
+
+                smtp.Authenticate(login, password);
+
                 smtp.Send(message);
             }
             catch (Exception ex)

@@ -32,5 +32,19 @@ namespace HanbaiKanri.Tests.Mail
                 Assert.Empty(message.Attachments);   // c:\temp\test1.pdf and test2.pdf do not exist here
             }
         }
+
+        [Fact]
+        public void With_no_mail_server_answering_the_menu_stays()
+        {
+            Ui.Run(() =>
+            {
+                TestData.FreshWithServPass();
+                var menu = Screen.Open(new 販売管理システム２.mein_menu());
+                Screen.WhenOpen<販売管理システム２.Form1>(fm => fm.Close());
+                Screen.Click(menu, "button73");   // メールチェック, nothing listens on smtp.mail.example:465
+                Assert.True(menu.Visible);
+                menu.Close();
+            });
+        }
     }
 }
