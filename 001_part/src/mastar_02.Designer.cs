@@ -77,6 +77,7 @@ namespace 販売管理システム２
             this.fcGrid1.Name = "fcGrid1";
             this.fcGrid1.Size = new System.Drawing.Size(371, 54);
             this.fcGrid1.TabIndex = 85;
+            this.fcGrid1.FcGrid_KeyDown += new DorvoZa.Control.FcGrid_KeyEventHandle(this.fcGrid1_FcGrid_KeyDown);
             // 
             // label8
             // 

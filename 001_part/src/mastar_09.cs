@@ -201,5 +201,20 @@ namespace 販売管理システム２
             }
             return base.ProcessCmdKey(ref msg, keyData);
         }
+
+        // The grid takes the keys before ProcessCmdKey while it has the focus.
+        private void fcGrid1_FcGrid_KeyDown(object sender, Keys keyData, GridEventArgs g)
+        {
+            switch (keyData)
+            {
+                case Keys.F5:
+                    button1_Click(null, null);
+                    break;
+                case Keys.F12:
+                case Keys.Escape:
+                    button2_Click(null, null);
+                    break;
+            }
+        }
     }
 }

@@ -58,6 +58,7 @@ namespace 販売管理システム２
             this.fcGrid1.Name = "fcGrid1";
             this.fcGrid1.Size = new System.Drawing.Size(767, 354);
             this.fcGrid1.TabIndex = 1;
+            this.fcGrid1.FcGrid_KeyDown += new DorvoZa.Control.FcGrid_KeyEventHandle(this.fcGrid1_FcGrid_KeyDown);
             // 
             // groupBox2
             // 

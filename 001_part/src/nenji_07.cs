@@ -141,6 +141,15 @@ namespace 販売管理システム２
             return base.ProcessCmdKey(ref msg, keyData);
         }
 
+        // The grid takes the keys before ProcessCmdKey while it has the focus.
+        private void fcGrid1_FcGrid_KeyDown(object sender, Keys keyData, DorvoZa.Control.GridEventArgs g)
+        {
+            if (keyData == Keys.Escape)
+            {
+                button5_Click(null, null);
+            }
+        }
+
         private void data_read()
         {
             // gokin[0, y, m] is sales and gokin[1, y, m] gross profit, m the calendar month - 1.

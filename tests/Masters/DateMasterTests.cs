@@ -33,5 +33,20 @@ namespace HanbaiKanri.Tests.Masters
                 Assert.Equal(20250331, cf.cntl_rec.hizuke[1]);
             });
         }
+
+        [Fact]
+        public void F9_saves_from_the_closing_day_grid()
+        {
+            Ui.Run(() =>
+            {
+                string data = TestData.FreshWithServPass();
+                Exec(data, "insert into 基本ファイル (ID, nendo, hizuke) values (1, 2024, '20240401,20250331,20240430,20240331,,,20240401,20240430,,,')");
+                // Enter through the seven dates into the grid, a closing day, 更新/F9 (Yes, OK), 終了/F12.
+                WhenOpen<mastar_02>(f => TypeKeys(f, "Return Return Return Return Return Return Return 2 0 F9 Return Return F12"));
+                new mastar_02().ShowDialog();
+
+                Assert.Equal("20,0,0,0,0,0,", Value(data, "select sei_sime from 基本ファイル where ID = ?", 1));
+            });
+        }
     }
 }

@@ -43,5 +43,31 @@ namespace HanbaiKanri.Tests.Masters
                 Assert.Equal("", cf.font1_rec.font_name1 ?? "");
             });
         }
+
+        [Fact]
+        public void F5_and_F12_work_while_the_list_has_the_focus()
+        {
+            Ui.Run(() =>
+            {
+                TestData.FreshWithServPass();
+                // 取得/F5 on the list, 決定 in the font search, then 終了/F12 on the list.
+                WhenOpen<mastar_09>(f =>
+                {
+                    WhenOpen<mastar_09_sub1>(s =>
+                    {
+                        s.f_no[0] = 1;
+                        s.f_name[0] = "IPAGothic";
+                        Click(s, "button7");
+                        TypeKeys(f, "F12");
+                    });
+                    TypeKeys(f, "F5");
+                });
+                new mastar_09().ShowDialog();
+
+                var cf = new cfile();
+                cf.font1_read(1);
+                Assert.Equal("IPAGothic", cf.font1_rec.font_name1);
+            });
+        }
     }
 }

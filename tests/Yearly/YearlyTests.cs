@@ -218,11 +218,15 @@ namespace HanbaiKanri.Tests.Yearly
             {
                 Setup();
                 Ui.AnswerMessageBoxes();
-                var f = Screen.Open(new nenji_07());
-                var g = Screen.Get<FcGrid>(f, "fcGrid1");
-                year0 = new[] { 1, 2, 13 }.Select(y => Cell(g, 1, y)).ToArray();
-                year1 = new[] { 1, 2, 13 }.Select(y => Cell(g, 2, y)).ToArray();
-                f.Close();
+                // Opened as the menu opens it, and closed with 終了/ESC while the grid has the focus.
+                WhenDone<nenji_07>(f =>
+                {
+                    var g = Screen.Get<FcGrid>(f, "fcGrid1");
+                    year0 = new[] { 1, 2, 13 }.Select(y => Cell(g, 1, y)).ToArray();
+                    year1 = new[] { 1, 2, 13 }.Select(y => Cell(g, 2, y)).ToArray();
+                    Screen.TypeKeys(f, "Escape");
+                });
+                new nenji_07().ShowDialog();
             });
             Assert.Equal(new decimal[] { 10000, 10500, 20500 }, year0);
             Assert.Equal(new decimal[] { 8000, 0, 8000 }, year1);
