@@ -221,6 +221,7 @@ namespace 販売管理システム２
                     //F9
                     button7_Click(null, null);
                     break;
+                case Keys.F12:
                 case Keys.Escape:
                     button8_Click(null, null);
                     break;

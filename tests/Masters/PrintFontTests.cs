@@ -45,28 +45,26 @@ namespace HanbaiKanri.Tests.Masters
         }
 
         [Fact]
-        public void F5_and_F12_work_while_the_list_has_the_focus()
+        public void F5_and_F12_work_while_the_lists_have_the_focus()
         {
             Ui.Run(() =>
             {
-                TestData.FreshWithServPass();
-                // 取得/F5 on the list, 決定 in the font search, then 終了/F12 on the list.
+                string data = TestData.FreshWithServPass();
+                // 取得/F5 on the list, 終了/F12 in the font search (nothing picked), then 終了/F12 on the list.
                 WhenOpen<mastar_09>(f =>
                 {
                     WhenOpen<mastar_09_sub1>(s =>
                     {
                         s.f_no[0] = 1;
                         s.f_name[0] = "IPAGothic";
-                        Click(s, "button7");
-                        TypeKeys(f, "F12");
+                        TypeKeys(s, "F12");
+                        WhenOpen<mastar_09>(g => TypeKeys(g, "F12"));
                     });
                     TypeKeys(f, "F5");
                 });
                 new mastar_09().ShowDialog();
 
-                var cf = new cfile();
-                cf.font1_read(1);
-                Assert.Equal("IPAGothic", cf.font1_rec.font_name1);
+                Assert.Equal(0, new System.IO.FileInfo(System.IO.Path.Combine(data, "font1.dat")).Length);
             });
         }
     }
