@@ -637,7 +637,19 @@ namespace 販売管理システム２
             m_prnCom.Mdisp(xxx + 18, yyy + pry, bf.mtran_rec.hinmei, 5);
             if (bf.mtran_rec.suryo != 0)
             {
-                m_prnCom.Mdisp(xxx + 52, yyy + pry, bf.mtran_rec.suryo.ToString("###,###,##0").PadLeft(9, ' '), 5);
+                // Quantities are stored times 100: suryo_sw 0 prints them divided by 100, 1 by 10, 2 as stored.
+                switch (cf.cntl_rec.suryo_sw)
+                {
+                    case 0:
+                        m_prnCom.Mdisp(xxx + 52, yyy + pry, (bf.mtran_rec.suryo / 100).ToString("###,###,##0").PadLeft(9, ' '), 5);
+                        break;
+                    case 1:
+                        m_prnCom.Mdisp(xxx + 52, yyy + pry, (bf.mtran_rec.suryo / 10).ToString("###,###,##0").PadLeft(9, ' '), 5);
+                        break;
+                    case 2:
+                        m_prnCom.Mdisp(xxx + 52, yyy + pry, bf.mtran_rec.suryo.ToString("###,###,##0").PadLeft(9, ' '), 5);
+                        break;
+                }
             }
             if (bf.mtran_rec.tanka != 0)
             {

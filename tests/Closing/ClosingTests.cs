@@ -44,7 +44,7 @@ namespace HanbaiKanri.Tests
             cf.cntl_rec.zeiritu[0] = 10;
             cf.cntl_rec.zeiritu[1] = 10;
             cf.cntl_rec.zei_sw = 1;
-            cf.cntl_rec.suryo_sw = 2;
+            cf.cntl_rec.suryo_sw = 0;
             cf.cntl_rec.tani1 = "個";
             cf.cntl_write();
 
@@ -93,7 +93,7 @@ namespace HanbaiKanri.Tests
         /// <summary>The amounts of row y of a grid, from column x1 to x2.</summary>
         static int[] Row(FcGrid g, int y, int x1, int x2) => Enumerable.Range(x1, x2 - x1 + 1).Select(x => (int)g.GetCell_ValueDecimal(x, y)).ToArray();
 
-        /// <summary>The text (blanks dropped) of the first PDF made after `since` in $HOME/PDF that holds `mark`.</summary>
+        /// <summary>The text in drawing order (blanks dropped) of the first PDF made after `since` in $HOME/PDF that holds `mark`.</summary>
         static string PdfText(DateTime since, string mark)
         {
             string dir = Path.Combine(Environment.GetEnvironmentVariable("HOME"), "PDF");
@@ -103,7 +103,7 @@ namespace HanbaiKanri.Tests
                 if (!Directory.Exists(dir)) continue;
                 foreach (var pdf in Directory.GetFiles(dir, "*.pdf").Where(p => File.GetLastWriteTime(p) >= since))
                 {
-                    var p = Process.Start(new ProcessStartInfo("pdftotext", "\"" + pdf + "\" -") { UseShellExecute = false, RedirectStandardOutput = true });
+                    var p = Process.Start(new ProcessStartInfo("pdftotext", "-raw \"" + pdf + "\" -") { UseShellExecute = false, RedirectStandardOutput = true });
                     string text = string.Concat(p.StandardOutput.ReadToEnd().Where(ch => !char.IsWhiteSpace(ch)));
                     p.WaitForExit();
                     if (text.Contains(mark)) return text;
@@ -153,7 +153,8 @@ namespace HanbaiKanri.Tests
             var since = DateTime.Now.AddSeconds(-1);
             Ui.Run(() =>
             {
-                Data();
+                string data = Data();
+                Screen.Exec(data, "update 明細ファイル set suryo = 500 where denno = 101");   // 5 pieces, stored ×100
                 Ui.AnswerMessageBoxes();
                 var f = Screen.Open(new simeibi_02());
                 Assert.Equal(20250520, Screen.Get<FcDate>(f, "fcDateCtl3").ValueNumberDate);
@@ -165,7 +166,7 @@ namespace HanbaiKanri.Tests
             Assert.NotNull(text);
             Assert.Contains("山田商店", text);
             Assert.Contains("13,000", text);                // 5,000 - 3,000 + 10,000 + 1,000
-            Assert.Contains("りんご", text);
+            Assert.Contains("りんご510,000", text);          // 5 pieces, 10,000 yen
             Assert.Contains("鈴木商会", text);
             Assert.Contains("2,200", text);
             Assert.Contains("見本商事", text);
