@@ -860,15 +860,8 @@ namespace 販売管理システム２
                             fcNumber7.ValueNumber = tmp;
                             // 数量
                             tmp = com.ConvToDecimal(m_data2.OReader("kurisu"));
-                            switch (com.ConvToInt(m_data1.OReader("suryo_sw")))
-                            {
-                                case 1:
-                                    tmp = tmp / 10;
-                                    break;
-                                case 2:
-                                    tmp = tmp / 100;
-                                    break;
-                            }
+                            // Stored times 100, as the save writes it; suryo_sw only sets the format.
+                            tmp = tmp / 100;
                             fcNumber6.ValueNumber = tmp;
                         }
 
