@@ -246,16 +246,16 @@ namespace 販売管理システム２
 									wk_arari[i-1,j-1]=wk_arari[i-1,j-1]+com.ConvToInt(ara_data[d-1]);
 								}
 							}
-							// The grid shows whichever figure the radio buttons chose. Both arrays
-							// are filled, so switching later needs no new query.
-							if(uri_sw==1)
-							{
-								fcGrid1.SetCell_ValueNumber(i+2,j,com.ConvToDecimal(wk_uriage[i-1,j-1]));
-							}
-							else
-							{
-								fcGrid1.SetCell_ValueNumber(i+2,j,com.ConvToDecimal(wk_arari[i-1,j-1]));
-							}
+						}
+						// The grid shows whichever figure the radio buttons chose, 0 for a year
+						// without a row. Both arrays are filled, so switching later needs no new query.
+						if(uri_sw==1)
+						{
+							fcGrid1.SetCell_ValueNumber(i+2,j,com.ConvToDecimal(wk_uriage[i-1,j-1]));
+						}
+						else
+						{
+							fcGrid1.SetCell_ValueNumber(i+2,j,com.ConvToDecimal(wk_arari[i-1,j-1]));
 						}
 						l=l-1;
 					}

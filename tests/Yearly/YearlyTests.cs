@@ -254,7 +254,7 @@ namespace HanbaiKanri.Tests.Yearly
         [Fact]
         public void FiveYearListOfCustomersShowsEachYearsSales()
         {
-            decimal[] r1 = null, r2 = null;
+            decimal[] r1 = null, r2 = null, b1 = null, b2 = null;
             Ui.Run(() =>
             {
                 string data = Setup();
@@ -265,11 +265,16 @@ namespace HanbaiKanri.Tests.Yearly
                 var g = Screen.Get<FcGrid>(f, "fcGrid1");
                 r1 = Enumerable.Range(1, 7).Select(x => Cell(g, x, 1)).ToArray();
                 r2 = Enumerable.Range(1, 7).Select(x => Cell(g, x, 2)).ToArray();
+                Screen.Click(f, "button1");                           // ＜＜: one year back
+                b1 = Enumerable.Range(1, 7).Select(x => Cell(g, x, 1)).ToArray();
+                b2 = Enumerable.Range(1, 7).Select(x => Cell(g, x, 2)).ToArray();
                 Screen.Click(f, "button5");                           // 終了/F12
                 Assert.False(f.Visible);
             });
             Assert.Equal(new decimal[] { 1001, 0, 13000, 8000, 0, 0, 0 }, r1);
             Assert.Equal(new decimal[] { 1002, 0, 7500, 0, 0, 0, 0 }, r2);
+            Assert.Equal(new decimal[] { 1001, 0, 8000, 0, 0, 0, 0 }, b1);
+            Assert.Equal(new decimal[] { 1002, 0, 0, 0, 0, 0, 0 }, b2);
         }
 
         [Fact]
