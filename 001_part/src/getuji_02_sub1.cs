@@ -674,9 +674,9 @@ namespace 販売管理システム２
             // plus a trailing space.
             fcGrid1.SetCell_ValueString(1, 3, (com.ToHalfJust(kin[0] / 12, 0).ToString("#,###,###,##0") ?? "").PadLeft(13) + " ");
             fcGrid1.SetCell_ValueString(2, 3, (kin[1].ToString("#,###,###,##0") ?? "").PadLeft(13) + " ");
-            // The month rate divides by kin[0], the summed annual target. A result of 999.99 or
+            // The month rate divides by the month target of column 1. A result of 999.99 or
             // more shows the capped text, and a zero or negative result leaves the cell blank.
-            wk1 = com.ToHalfJust(kin[1] / kin[0] * 100, 2);
+            wk1 = com.ToHalfJust(kin[1] / com.ToHalfJust(kin[0] / 12, 0) * 100, 2);
             if (wk1 != 0)
             {
                 if (wk1 >= 999.99)

@@ -41,7 +41,7 @@ namespace HanbaiKanri.Tests.Monthly
                     var g = Screen.Get<FcGrid>(s, "fcGrid3");
                     Assert.Equal(new[] { "1", "佐藤", "10,000", "8,000", "80.00", "120,000", "11,000", "9.17", "91.67" }, Row(g, 1, 1, 2, 3, 4, 5, 6, 7, 8, 9));
                     Assert.Equal(new[] { "2", "田中", "", "", "1,000", "8.33" }, Row(g, 2, 1, 2, 3, 4, 7, 9));
-                    Assert.Equal(new[] { "10,000", "8,000", "120,000", "12,000", "100.00" }, Row(Screen.Get<FcGrid>(s, "fcGrid1"), 3, 1, 2, 4, 5, 7));
+                    Assert.Equal(new[] { "10,000", "8,000", "80.00", "120,000", "12,000", "100.00" }, Row(Screen.Get<FcGrid>(s, "fcGrid1"), 3, 1, 2, 3, 4, 5, 7));
                 });
                 Screen.Click(f, "button4");
                 Books.Checked();
