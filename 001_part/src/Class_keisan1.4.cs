@@ -513,6 +513,15 @@ namespace 販売管理システム２
 
 				r = bf.Sirdata_read();
 
+				// The first count in a year has no supplier data row, so one is written with every
+				// total at zero, as for the customers.
+				if (r != 0)
+				{
+					bf.sirdata_rec.code = sircd;
+					bf.sirdata_rec.nendo = cf.cntl_rec.nendo;
+					r = bf.Sirdata_write();
+				}
+
 				if (r == 0)
 				{
 					sdate = start_ymd_mot((short)bf.sirmas_rec.sime);
