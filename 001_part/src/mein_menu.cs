@@ -142,6 +142,8 @@ namespace 販売管理システム２
             Application.DoEvents();
 
             seihinRead(); //製品登録　　
+            // seihinRead closes the form when the trial has expired or was altered: start-up ends there.
+            if (IsDisposed) return;
             seihinDisp(); //製品登録　　
 
             String strGengou = "";
@@ -929,6 +931,8 @@ namespace 販売管理システム２
         /// </summary>
         private void seihinDisp()
         {
+            // Once seihinRead has closed the form, its connection is closed too.
+            if (IsDisposed) return;
             //画面の表示上書き
             string sQuery;
             string sMidasi;

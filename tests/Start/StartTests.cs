@@ -88,9 +88,9 @@ namespace HanbaiKanri.Tests.Start
         }
 
         [Theory]
-        [InlineData("UPDATE 製品登録 SET YMD = YMD - 10000", "お試し版の有効期限が切れています。製品登録を行いますか？")]
-        [InlineData("UPDATE 製品登録 SET PASS = PASS || 'X'", "お試し版の有効期限が確認できません。")]
-        public void A_trial_that_has_expired_or_was_altered_closes_the_program(string change, string message)
+        [InlineData("UPDATE 製品登録 SET YMD = YMD - 10000", "お試し版の有効期限が切れています。製品登録を行いますか？", 2)]
+        [InlineData("UPDATE 製品登録 SET PASS = PASS || 'X'", "お試し版の有効期限が確認できません。", 1)]
+        public void A_trial_that_has_expired_or_was_altered_closes_the_program(string change, string message, int boxes)
         {
             Ui.Run(() =>
             {
@@ -99,9 +99,16 @@ namespace HanbaiKanri.Tests.Start
                 Start().Close();
                 Exec(data, change);
                 Ui.Messages.Clear();
-                Ui.AnswerMessageBoxes(DialogResult.No);
+                if (boxes == 2)
+                {
+                    // 製品登録 left with 終了: the question comes again and is answered No.
+                    Ui.AnswerMessageBoxes(DialogResult.Yes, DialogResult.No);
+                    Screen.WhenOpen<junbi_seihin_touroku>(f => Screen.Click(f, "button2"));
+                }
                 var menu = Start();
-                Assert.Contains(Ui.Messages, m => m.Contains(message));
+                // The boxes of the check alone: no statement after it on the closed connection.
+                Assert.Equal(boxes, Ui.Messages.Count);
+                Assert.All(Ui.Messages, m => Assert.Contains(message, m));
                 Assert.False(menu.Visible);
             });
         }
