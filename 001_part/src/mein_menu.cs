@@ -124,8 +124,9 @@ namespace 販売管理システム２
             //DB切断
             db.UnConnectionDataBase();
             // The connection has just been dropped. It is opened again from a freshly read local
-            // record before the product check.
-            cf.local_read();
+            // record before the product check. A new cfile takes its data folder from that record,
+            // which may have been written above (a new data folder, or one chosen in hosyu_01).
+            cf = new cfile();
             fpath = cf.local_rec.serv_pass;
             fpath = fpath.TrimEnd();
             db.path_word = fpath; 

@@ -87,6 +87,28 @@ namespace HanbaiKanri.Tests.Start
             });
         }
 
+        [Fact]
+        public void In_the_first_session_on_a_new_data_folder_the_menu_reads_its_settings_from_that_folder()
+        {
+            Ui.Run(() =>
+            {
+                TestData.Fresh();
+                Ui.AnswerMessageBoxes();
+                var menu = Start();
+                Books.WhenShown<hosyu_05>(f =>
+                {
+                    Screen.Get<ComboBox>(f, "comboBox5").SelectedIndex = 1;   // 仕入 on
+                    Screen.Click(f, "button1");
+                });
+                Screen.Click(menu, "button5");
+                Books.Checked();
+                Books.WhenShown<getuji_05>(f => { });
+                Screen.Click(menu, "button38");                                // 仕入先月次元帳
+                Books.Checked();
+                menu.Close();
+            });
+        }
+
         [Theory]
         [InlineData("UPDATE 製品登録 SET YMD = YMD - 10000", "お試し版の有効期限が切れています。製品登録を行いますか？", 2)]
         [InlineData("UPDATE 製品登録 SET PASS = PASS || 'X'", "お試し版の有効期限が確認できません。", 1)]
