@@ -102,7 +102,11 @@ namespace 販売管理システム２
             button6.BackColor = Color.Aquamarine;
             form_set();
 
-            data_disp();
+            // With no ID 1 row yet the screen opens blank; 更新 then inserts the row.
+            if (!(m_data.EOF()))
+            {
+                data_disp();
+            }
 
             fcDate1.Focus();
         }

@@ -1,6 +1,5 @@
 using System.IO;
 using System.Linq;
-using System.Runtime.InteropServices;
 using System.Text;
 using System.Windows.Forms;
 using DorvoZa.Control;
@@ -32,8 +31,6 @@ namespace HanbaiKanri.Tests.Mail
                 {
                     string data = Daily.Books.Open();
                     Daily.Books.Product("A001", "りんご", 600);
-                    // The slip print settings (hosyu_02's kden.dat), the plainest: all zero.
-                    File.WriteAllBytes(Path.Combine(data, "kden.dat"), new byte[Marshal.SizeOf(typeof(cfile.kden_type))]);
                     Ui.AnswerMessageBoxes(DialogResult.Yes);
 
                     var m1 = Open(new mastar_01());                      // 基本マスタ

@@ -69,8 +69,9 @@ namespace HanbaiKanri.Tests.Maintenance
                 Click(f, "button1");
                 f.Close();
 
-                Assert.False(System.IO.File.Exists(System.IO.Path.Combine(data, "kden.dat")));
-                Assert.False(System.IO.File.Exists(System.IO.Path.Combine(data, "cntl.dat")));
+                // kden.dat and cntl.dat stay as a new data folder has them: blank.
+                Assert.DoesNotContain(System.IO.File.ReadAllBytes(System.IO.Path.Combine(data, "kden.dat")), b => b != 0);
+                Assert.DoesNotContain(System.IO.File.ReadAllBytes(System.IO.Path.Combine(data, "cntl.dat")), b => b != 0);
             });
         }
     }

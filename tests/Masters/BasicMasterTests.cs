@@ -7,7 +7,7 @@ using static HanbaiKanri.Tests.Screen;
 
 namespace HanbaiKanri.Tests.Masters
 {
-    /// <summary>mastar_01 基本マスタ入力 on a fresh data folder (no cntl.dat yet).</summary>
+    /// <summary>mastar_01 基本マスタ入力 on a fresh data folder (cntl.dat still blank).</summary>
     public class BasicMasterTests
     {
         static string Fresh() => TestData.Started();

@@ -71,7 +71,6 @@ namespace HanbaiKanri.Tests.Masters
             Ui.Run(() =>
             {
                 string data = TestData.FreshWithServPass();
-                new cfile().cntl_write();   // cntl.dat as 基本マスタ saves it first (the department names)
                 Ui.AnswerMessageBoxes(DialogResult.Yes);
                 var f = Open(new mastar_04());
                 var g = Get<FcGrid>(f, "fcGrid1");

@@ -109,6 +109,25 @@ namespace HanbaiKanri.Tests.Start
             });
         }
 
+        [Fact]
+        public void On_a_new_data_folder_the_class_and_date_masters_open_from_the_menu_in_the_first_session()
+        {
+            Ui.Run(() =>
+            {
+                TestData.Fresh();
+                Ui.AnswerMessageBoxes();
+                var menu = Start();
+                Books.WhenShown<mastar_04>(f => { });
+                Screen.Click(menu, "button11");                                // 分類マスタ入力: cntl.dat
+                Books.Checked();
+                Books.WhenShown<mastar_02>(f => { });
+                Screen.Click(menu, "button9");                                 // 日付マスタ入力: no 基本ファイル row
+                Books.Checked();
+                Assert.Empty(Ui.Messages);
+                menu.Close();
+            });
+        }
+
         [Theory]
         [InlineData("UPDATE 製品登録 SET YMD = YMD - 10000", "お試し版の有効期限が切れています。製品登録を行いますか？", 2)]
         [InlineData("UPDATE 製品登録 SET PASS = PASS || 'X'", "お試し版の有効期限が確認できません。", 1)]

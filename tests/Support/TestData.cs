@@ -8,8 +8,9 @@ namespace HanbaiKanri.Tests
 {
     /// <summary>
     /// A fresh data folder for a test: a new temp directory made the current directory, holding
-    /// data/hanbai_data.accdb (a SQLite database made from hanbai_schema.sql), and a zeroed local.dat
-    /// beside the program, so that start-up and the trial run as for a new user.
+    /// data/hanbai_data.accdb (a SQLite database made from hanbai_schema.sql) and the blank cntl.dat
+    /// and kden.dat, as start.sh makes it, and a zeroed local.dat beside the program, so that
+    /// start-up and the trial run as for a new user.
     /// </summary>
     public static class TestData
     {
@@ -21,7 +22,8 @@ namespace HanbaiKanri.Tests
             string data = Path.Combine(dir, "data");
             Directory.CreateDirectory(data);
             Environment.CurrentDirectory = dir;
-            string schema = File.ReadAllText(Path.Combine(Path.GetDirectoryName(typeof(TestData).Assembly.Location), "hanbai_schema.sql"));
+            string bin = Path.GetDirectoryName(typeof(TestData).Assembly.Location);
+            string schema = File.ReadAllText(Path.Combine(bin, "hanbai_schema.sql"));
             using (var cnn = new SqliteConnection("Data Source=" + Path.Combine(data, "hanbai_data.accdb") + ";Version=3"))
             {
                 cnn.Open();
@@ -31,6 +33,8 @@ namespace HanbaiKanri.Tests
                     cmd.ExecuteNonQuery();
                 }
             }
+            foreach (string dat in new[] { "cntl.dat", "kden.dat" })
+                File.Copy(Path.Combine(bin, dat), Path.Combine(data, dat));
             File.WriteAllBytes(Path.Combine(Application.StartupPath, "local.dat"), new byte[1000]);
             return data;
         }
