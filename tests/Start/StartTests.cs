@@ -87,10 +87,51 @@ namespace HanbaiKanri.Tests.Start
             });
         }
 
+        [Fact]
+        public void In_the_first_session_on_a_new_data_folder_the_menu_reads_its_settings_from_that_folder()
+        {
+            Ui.Run(() =>
+            {
+                TestData.Fresh();
+                Ui.AnswerMessageBoxes();
+                var menu = Start();
+                Books.WhenShown<hosyu_05>(f =>
+                {
+                    Screen.Get<ComboBox>(f, "comboBox5").SelectedIndex = 1;   // 仕入 on
+                    Screen.Click(f, "button1");
+                });
+                Screen.Click(menu, "button5");
+                Books.Checked();
+                Books.WhenShown<getuji_05>(f => { });
+                Screen.Click(menu, "button38");                                // 仕入先月次元帳
+                Books.Checked();
+                menu.Close();
+            });
+        }
+
+        [Fact]
+        public void On_a_new_data_folder_the_class_and_date_masters_open_from_the_menu_in_the_first_session()
+        {
+            Ui.Run(() =>
+            {
+                TestData.Fresh();
+                Ui.AnswerMessageBoxes();
+                var menu = Start();
+                Books.WhenShown<mastar_04>(f => { });
+                Screen.Click(menu, "button11");                                // 分類マスタ入力: cntl.dat
+                Books.Checked();
+                Books.WhenShown<mastar_02>(f => { });
+                Screen.Click(menu, "button9");                                 // 日付マスタ入力: no 基本ファイル row
+                Books.Checked();
+                Assert.Empty(Ui.Messages);
+                menu.Close();
+            });
+        }
+
         [Theory]
-        [InlineData("UPDATE 製品登録 SET YMD = YMD - 10000", "お試し版の有効期限が切れています。製品登録を行いますか？")]
-        [InlineData("UPDATE 製品登録 SET PASS = PASS || 'X'", "お試し版の有効期限が確認できません。")]
-        public void A_trial_that_has_expired_or_was_altered_closes_the_program(string change, string message)
+        [InlineData("UPDATE 製品登録 SET YMD = YMD - 10000", "お試し版の有効期限が切れています。製品登録を行いますか？", 2)]
+        [InlineData("UPDATE 製品登録 SET PASS = PASS || 'X'", "お試し版の有効期限が確認できません。", 1)]
+        public void A_trial_that_has_expired_or_was_altered_closes_the_program(string change, string message, int boxes)
         {
             Ui.Run(() =>
             {
@@ -99,9 +140,16 @@ namespace HanbaiKanri.Tests.Start
                 Start().Close();
                 Exec(data, change);
                 Ui.Messages.Clear();
-                Ui.AnswerMessageBoxes(DialogResult.No);
+                if (boxes == 2)
+                {
+                    // 製品登録 left with 終了: the question comes again and is answered No.
+                    Ui.AnswerMessageBoxes(DialogResult.Yes, DialogResult.No);
+                    Screen.WhenOpen<junbi_seihin_touroku>(f => Screen.Click(f, "button2"));
+                }
                 var menu = Start();
-                Assert.Contains(Ui.Messages, m => m.Contains(message));
+                // The boxes of the check alone: no statement after it on the closed connection.
+                Assert.Equal(boxes, Ui.Messages.Count);
+                Assert.All(Ui.Messages, m => Assert.Contains(message, m));
                 Assert.False(menu.Visible);
             });
         }
