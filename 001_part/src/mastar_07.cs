@@ -123,8 +123,8 @@ namespace 販売管理システム２
             fcGrid1.SetCell_DataStyle(5, 1, 5, 1000, FcGrid.eDataStyle.Number);
             fcGrid1.SetCell_DataStyle(6, 1, 6, 1000, FcGrid.eDataStyle.Date);
 
-            // 日付和暦西暦
-            if (com.ConvToInt(m_data.OReader("nkbn")) == 1)
+            // 日付和暦西暦 (with no ID 1 row yet, as data_read reads it, the defaults)
+            if (!(m_data.EOF()) && com.ConvToInt(m_data.OReader("nkbn")) == 1)
             {
                 fcGrid1.SetCell_DateFromat(4, 1, 4, 1000, FcDate.eDateFromat.JpnDateYMD_Model1);
                 fcGrid1.SetCell_DateFromat(6, 1, 6, 1000, FcDate.eDateFromat.JpnDateYMD_Model1);
@@ -142,7 +142,7 @@ namespace 販売管理システム２
             fcGrid1.SetCell_ZeroDispFlg(3, 1, 6, 1000, false);
 
             // フォーマット
-            switch (com.ConvToInt(m_data.OReader("tanka_sw")))
+            switch (m_data.EOF() ? 0 : com.ConvToInt(m_data.OReader("tanka_sw")))
             {
                 case 0:
                     fcGrid1.SetCell_CustomFormat(3, 1, 3, 1000, "###,###,###");

@@ -167,7 +167,8 @@ namespace 販売管理システム２
                 int total = 0;
                 for (int row = 1; row <= 12; month++, row++)
                 {
-                    if (month > 12)
+                    // Month 0 (no fiscal year saved in 日付マスタ yet) counts from January.
+                    if (month > 12 || month < 1)
                     {
                         month = 1;
                     }

@@ -110,20 +110,29 @@ namespace HanbaiKanri.Tests.Start
         }
 
         [Fact]
-        public void On_a_new_data_folder_the_class_and_date_masters_open_from_the_menu_in_the_first_session()
+        public void On_a_new_data_folder_the_masters_and_the_yearly_comparison_open_from_the_menu_in_the_first_session()
         {
             Ui.Run(() =>
             {
                 TestData.Fresh();
                 Ui.AnswerMessageBoxes();
                 var menu = Start();
-                Books.WhenShown<mastar_04>(f => { });
+                // The menu leaves the screens undisposed; Mono's finalizer would fail on their fonts.
+                var shown = new System.Collections.Generic.List<Form>();
+                Books.WhenShown<mastar_04>(shown.Add);
                 Screen.Click(menu, "button11");                                // 分類マスタ入力: cntl.dat
                 Books.Checked();
-                Books.WhenShown<mastar_02>(f => { });
+                Books.WhenShown<mastar_02>(shown.Add);
                 Screen.Click(menu, "button9");                                 // 日付マスタ入力: no 基本ファイル row
                 Books.Checked();
+                Books.WhenShown<mastar_07>(shown.Add);
+                Screen.Click(menu, "button14");                                // 得意先単価マスタ入力: no 基本ファイル row
+                Books.Checked();
+                Books.WhenShown<nenji_07>(shown.Add);
+                Screen.Click(menu, "button52");                                // ５ヶ年売上粗利比較表: no fiscal year
+                Books.Checked();
                 Assert.Empty(Ui.Messages);
+                shown.ForEach(f => f.Dispose());
                 menu.Close();
             });
         }
