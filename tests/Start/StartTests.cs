@@ -117,22 +117,19 @@ namespace HanbaiKanri.Tests.Start
                 TestData.Fresh();
                 Ui.AnswerMessageBoxes();
                 var menu = Start();
-                // The menu leaves the screens undisposed; Mono's finalizer would fail on their fonts.
-                var shown = new System.Collections.Generic.List<Form>();
-                Books.WhenShown<mastar_04>(shown.Add);
+                Books.WhenShown<mastar_04>(f => { });
                 Screen.Click(menu, "button11");                                // 分類マスタ入力: cntl.dat
                 Books.Checked();
-                Books.WhenShown<mastar_02>(shown.Add);
+                Books.WhenShown<mastar_02>(f => { });
                 Screen.Click(menu, "button9");                                 // 日付マスタ入力: no 基本ファイル row
                 Books.Checked();
-                Books.WhenShown<mastar_07>(shown.Add);
+                Books.WhenShown<mastar_07>(f => { });
                 Screen.Click(menu, "button14");                                // 得意先単価マスタ入力: no 基本ファイル row
                 Books.Checked();
-                Books.WhenShown<nenji_07>(shown.Add);
+                Books.WhenShown<nenji_07>(f => { });
                 Screen.Click(menu, "button52");                                // ５ヶ年売上粗利比較表: no fiscal year
                 Books.Checked();
                 Assert.Empty(Ui.Messages);
-                shown.ForEach(f => f.Dispose());
                 menu.Close();
             });
         }

@@ -85,7 +85,8 @@ namespace HanbaiKanri.Tests
                 tracker.Seen.Add(f);
                 try { f.Close(); } catch (Exception) { }
             }
-            foreach (Form f in tracker.Seen) GC.SuppressFinalize(f);
+            // With their owned forms, which may never have got a message (a dialog left unshown).
+            foreach (Form f in tracker.Seen.SelectMany(f => f.OwnedForms.Prepend(f)).ToList()) GC.SuppressFinalize(f);
             tracker.Seen.Clear();
             answers.Clear();
             // The test's garbage (fonts, bitmaps) is finalized now, while nothing draws: libgdiplus does
