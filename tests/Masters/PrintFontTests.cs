@@ -1,6 +1,3 @@
-using System;
-using System.Linq;
-using System.Windows.Forms;
 using Xunit;
 using 販売管理システム２;
 using static HanbaiKanri.Tests.Screen;
@@ -55,8 +52,6 @@ namespace HanbaiKanri.Tests.Masters
                 string data = TestData.FreshWithServPass();
                 // 取得/F5 on the list, 終了/F12 in the font search (nothing picked), then 終了/F12 on the list
                 // once the search has closed.
-                Action<mastar_09> close = null;
-                close = g => { if (Application.OpenForms.OfType<mastar_09_sub1>().Any()) WhenOpen(close); else TypeKeys(g, "F12"); };
                 WhenOpen<mastar_09>(f =>
                 {
                     WhenOpen<mastar_09_sub1>(s =>
@@ -64,7 +59,7 @@ namespace HanbaiKanri.Tests.Masters
                         s.f_no[0] = 1;
                         s.f_name[0] = "IPAGothic";
                         TypeKeys(s, "F12");
-                        WhenOpen(close);
+                        WhenOpen<mastar_09, mastar_09_sub1>(g => TypeKeys(g, "F12"));
                     });
                     TypeKeys(f, "F5");
                 });

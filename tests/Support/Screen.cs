@@ -62,6 +62,16 @@ namespace HanbaiKanri.Tests
             timer.Start();
         }
 
+        /// <summary>As WhenOpen, once no form of type TGone is open (a progress window, a sub that is closing).</summary>
+        public static void WhenOpen<T, TGone>(Action<T> action) where T : Form where TGone : Form
+        {
+            WhenOpen<T>(f =>
+            {
+                if (Application.OpenForms.OfType<TGone>().Any()) WhenOpen<T, TGone>(action);
+                else action(f);
+            });
+        }
+
         /// <summary>
         /// True once the form's Load has run and it is on screen. Under Mono a dialog is Visible
         /// before its Load (which comes with its first window message), so a timer tick can find

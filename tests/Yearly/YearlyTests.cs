@@ -104,16 +104,6 @@ namespace HanbaiKanri.Tests.Yearly
             SetYear(Nendo, H0, H1);
         }
 
-        /// <summary>As Screen.WhenOpen, once the dialog's Load has run (its progress window, shown with DoEvents, is closed).</summary>
-        static void WhenDone<T>(Action<T> act) where T : Form
-        {
-            Screen.WhenOpen<T>(f =>
-            {
-                if (Application.OpenForms.OfType<getuji_01_sub2>().Any()) WhenDone(act);
-                else act(f);
-            });
-        }
-
         /// <summary>The PDF's text in drawing order (pdftotext -raw), blanks dropped.</summary>
         static string PdfText(string file)
         {
@@ -193,7 +183,7 @@ namespace HanbaiKanri.Tests.Yearly
                 Setup();
                 Ui.AnswerMessageBoxes();
                 var f = Screen.Open(new nenji_06());
-                WhenDone<nenji_06_sub1>(sub =>
+                Screen.WhenOpen<nenji_06_sub1, getuji_01_sub2>(sub =>   // once its progress window is closed
                 {
                     var g = Screen.Get<FcGrid>(sub, "fcGrid1");
                     rows = new[] { 1, 2, 3, 13 }.Select(y => Enumerable.Range(1, 6).Select(x => Cell(g, x, y)).ToArray()).ToArray();
@@ -218,8 +208,8 @@ namespace HanbaiKanri.Tests.Yearly
             {
                 Setup();
                 Ui.AnswerMessageBoxes();
-                // Opened as the menu opens it, and closed with 終了/ESC while the grid has the focus.
-                WhenDone<nenji_07>(f =>
+                // Opened as the menu opens it (read once its progress window is closed), and closed with 終了/ESC while the grid has the focus.
+                Screen.WhenOpen<nenji_07, getuji_01_sub2>(f =>
                 {
                     var g = Screen.Get<FcGrid>(f, "fcGrid1");
                     year0 = new[] { 1, 2, 13 }.Select(y => Cell(g, 1, y)).ToArray();
