@@ -354,6 +354,29 @@ namespace HanbaiKanri.Tests.Yearly
         }
 
         [Fact]
+        public void ProductLedgerPrintsItsSecondPageLandscapeAndWhole()
+        {
+            // Two products a page: the third, C003, goes to page 2.
+            string text = null;
+            Ui.Run(() =>
+            {
+                string data = Setup();
+                Db(data, bf =>
+                {
+                    bf.hinmas_rec = new Class_CntlData.hinmas_type { code = "C003", kana = "C003", name = "ぶどう", kikaku = "", bun = 1, kkbn = 1, genka = 600 };
+                    bf.Hinmas_write();
+                });
+                Ui.AnswerMessageBoxes();
+                var f = Screen.Open(new nenji_02());
+                text = Daily.Books.Printed(() => Screen.Click(f, "button1"));   // 印刷/F9
+                f.Close();
+            });
+            // Page 2's right-hand side: its page number and the last column's heading above C003.
+            Assert.Contains("Page:2", text);
+            Assert.Contains("粗利金額C003ぶどう", text);
+        }
+
+        [Fact]
         public void YearRollOverCarriesTheBalancesAndANewSlipLandsInTheNewYear()
         {
             Ui.Run(() =>
