@@ -848,15 +848,6 @@ namespace 販売管理システム２
                         {
                             // 金額
                             tmp = com.ConvToDecimal(m_data2.OReader("kurikin"));
-                            switch (com.ConvToInt(m_data1.OReader("tanka_sw")))
-                            {
-                                case 1:
-                                    tmp = tmp / 10;
-                                    break;
-                                case 2:
-                                    tmp = tmp / 100;
-                                    break;
-                            }
                             fcNumber7.ValueNumber = tmp;
                             // 数量
                             tmp = com.ConvToDecimal(m_data2.OReader("kurisu"));
@@ -1277,7 +1268,7 @@ namespace 販売管理システム２
                 sql = sql + ", " + com.ConvToInt(fcNumber2.ValueNumber);
                 sql = sql + ", " + com.ConvToInt(comboBox2.SelectedIndex + 1);
                 sql = sql + ", " + 0;
-                sql = sql + ", " + com.ConvToInt(fcNumber3.ValueNumber);
+                sql = sql + ", " + com.ConvToInt(fcNumber3.ValueNumber * (cf.cntl_rec.tanka_sw == 2 ? 100 : cf.cntl_rec.tanka_sw == 1 ? 10 : 1));
                 wk_amount = fcNumber4.ValueNumber;
                 wk_value = fcNumber5.ValueNumber;
                 // baika and genka are turned back into stored integers by the tanka_sw factor.
@@ -1334,7 +1325,7 @@ namespace 販売管理システム２
                 sql = sql + ",gkbn = " + com.ConvToInt(comboBox2.SelectedIndex + 1);
                 // The tax rate is always written as 0 from this screen.
                 sql = sql + ",zeiritu = " + 0;
-                sql = sql + ",teika = " + com.ConvToInt(fcNumber3.ValueNumber);
+                sql = sql + ",teika = " + com.ConvToInt(fcNumber3.ValueNumber * (cf.cntl_rec.tanka_sw == 2 ? 100 : cf.cntl_rec.tanka_sw == 1 ? 10 : 1));
                 wk_amount = fcNumber4.ValueNumber;
                 wk_value = fcNumber5.ValueNumber;
                 switch (cf.cntl_rec.tanka_sw)
