@@ -9,6 +9,9 @@ namespace 販売管理システム２
 	/// </summary>
 	public class nenji_11 : System.Windows.Forms.Form
 	{
+		private const int WM_KEYDOWN = 0x0100;
+		private const int WM_SYSKEYDOWN = 0x0104;
+
 		private CalsaLio.ComCommon com = new CalsaLio.ComCommon();
 		private cfile cf = new cfile();	
         private CalsaLio.ComDBRecordset m_data = new CalsaLio.ComDBRecordset();
@@ -171,6 +174,37 @@ namespace 販売管理システム２
 				sn=sn-10000;
 			}
 			fcGrid1.GridDisp(true);
+		}
+
+		protected override bool ProcessCmdKey(ref Message msg, Keys keyData)
+		{
+			if (msg.Msg == WM_KEYDOWN || msg.Msg == WM_SYSKEYDOWN)
+			{
+				switch (keyData)
+				{
+					case Keys.F9:
+						button6_Click(null, null);
+						return false;
+					case Keys.F12:
+						button5_Click(null, null);
+						return false;
+				}
+			}
+			return base.ProcessCmdKey(ref msg, keyData);
+		}
+
+		// The grid takes the keys before ProcessCmdKey while it has the focus.
+		private void fcGrid1_FcGrid_KeyDown(object sender, Keys keyData, DorvoZa.Control.GridEventArgs g)
+		{
+			switch (keyData)
+			{
+				case Keys.F9:
+					button6_Click(null, null);
+					break;
+				case Keys.F12:
+					button5_Click(null, null);
+					break;
+			}
 		}
 			
 		private void button6_Click(object sender, System.EventArgs e)
@@ -447,6 +481,7 @@ namespace 販売管理システム２
             this.fcGrid1.Name = "fcGrid1";
             this.fcGrid1.Size = new System.Drawing.Size(1094, 428);
             this.fcGrid1.TabIndex = 311;
+            this.fcGrid1.FcGrid_KeyDown += new DorvoZa.Control.FcGrid_KeyEventHandle(this.fcGrid1_FcGrid_KeyDown);
             // 
             // button6
             // 

@@ -272,6 +272,30 @@ namespace HanbaiKanri.Tests.Yearly
         }
 
         [Fact]
+        public void FiveYearListOfCustomersTalliesOnF9AndClosesOnF12()
+        {
+            decimal[] r1 = null;
+            Ui.Run(() =>
+            {
+                Setup();
+                Ui.AnswerMessageBoxes();
+                // Opened as the menu opens it: 集計/F9 (through ProcessCmdKey, so the tally is done before the
+                // grid is read), then 終了/F12 typed on the list, focused again: the tally's progress window
+                // leaves no control with the keyboard focus under Mono.
+                Screen.WhenOpen<nenji_11>(f =>
+                {
+                    Key(f, Keys.F9);
+                    var g = Screen.Get<FcGrid>(f, "fcGrid1");
+                    r1 = Enumerable.Range(1, 7).Select(x => Cell(g, x, 1)).ToArray();
+                    g.Focus();
+                    Screen.TypeKeys(f, "F12");
+                });
+                new nenji_11().ShowDialog();
+            });
+            Assert.Equal(new decimal[] { 1001, 0, 13000, 0, 0, 0, 0 }, r1);
+        }
+
+        [Fact]
         public void ClassificationEnquiryListsEachProductsYear()
         {
             decimal[] a = null, b = null;
