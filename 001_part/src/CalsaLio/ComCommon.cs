@@ -341,9 +341,18 @@ namespace CalsaLio
         /// <returns>戻り値を整数値変換した値を返します。</returns>
         public long ConvToLong(object objData)
         {
-            // The value goes through ConvToInt, so results are limited to the int range. A larger
-            // value gives 0.
-            return ConvToInt(objData);
+            // The value goes through decimal, so results cover the long range. A value outside it
+            // gives 0.
+            long lVal = 0;
+            try
+            {
+                lVal = Convert.ToInt64(ConvToDecimal(objData));
+            }
+            catch (Exception ex)
+            {
+                //取得文字列に数値変換できない値がありました
+            }
+            return lVal;
         }
 
         /// <summary>
@@ -3090,7 +3099,7 @@ ref int nDay
         {
             bool G_flg = false;
             {
-                if (strFormat.IndexOf("#") > 0)
+                if (strFormat.IndexOf("#") >= 0)
                 {
                     G_flg = true;
                 }
