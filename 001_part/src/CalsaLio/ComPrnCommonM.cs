@@ -188,6 +188,8 @@ namespace CalsaLio
             pool.dParam02 = nPaperWidth;
             pool.dParam03 = nPaperHeight;
             lstPool.Add(pool);
+            m_futo = 2;
+            m_type = 0;
             // Applied at once as well as recorded, so m_pd already carries the paper and
             // orientation, and m_prnInit and the font exist for size queries while the layout is
             // being recorded.
@@ -1324,6 +1326,10 @@ namespace CalsaLio
                         PrnBox_m(e.Graphics, (float)lstPool[m_nIndex].dParam01, (float)lstPool[m_nIndex].dParam02, (float)lstPool[m_nIndex].dParam03, (float)lstPool[m_nIndex].dParam04);
                         break;
 
+                    case eJob.PrnBoxRound:
+                        PrnBoxRound_m(e.Graphics, (float)lstPool[m_nIndex].dParam01, (float)lstPool[m_nIndex].dParam02, (float)lstPool[m_nIndex].dParam03, (float)lstPool[m_nIndex].dParam04);
+                        break;
+
                     case eJob.PrnCircle:
                         PrnCircle_m(e.Graphics, (float)lstPool[m_nIndex].dParam01, (float)lstPool[m_nIndex].dParam02, (float)lstPool[m_nIndex].dParam03, (float)lstPool[m_nIndex].dParam04);
                         break;
@@ -1958,7 +1964,7 @@ namespace CalsaLio
             // Narrows the cell width by 8 for the marked text. Sfont stores the reduced value as
             // m_bk_haba, so adding 8 at the end restores the earlier width. Sfont must have been
             // called before, since its saved arguments are reused.
-            this.Sfont(m_bk_fn, m_bk_po, m_bk_haba - 8, m_bk_wid, m_bk_ita, m_bk_sen, m_bk_kesu, m_bk_md);
+            this.Sfont(m_bk_fn, m_bk_po, m_haba - 8, m_bk_wid, m_bk_ita, m_bk_sen, m_bk_kesu, m_bk_md);
             int status = 0;
             float itxm;
             float ityc;
