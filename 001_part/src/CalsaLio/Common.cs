@@ -69,7 +69,7 @@ namespace CalsaLio
         {
           ComCommon xCom = new ComCommon();
           m_currentFolder = path_word;
-          if (m_currentFolder == "")
+          if (string.IsNullOrEmpty(m_currentFolder))
           {
             m_currentFolder = xCom.GetPathText();
           }
@@ -148,7 +148,7 @@ namespace CalsaLio
                 // A non-empty path_word replaces the folder chosen in the constructor, and the
                 // database file is looked up under that folder.
                 string aPath = path_word;
-                if (aPath != "")
+                if (!string.IsNullOrEmpty(aPath))
                 {
                     m_currentFolder = aPath;
                 }
