@@ -320,7 +320,7 @@ namespace 販売管理システム２
 
                             sc = bf.Mtrn_read();
                             while (sc == 0 &&
-                                   bf.mtran_rec.scode == bf.tokmas_rec.code &&
+                                   bf.mtran_rec.tcode == bf.tokmas_rec.code &&
                                    bf.mtran_rec.ymd <= end_ymd)
                             {
                                 // In maintenance mode every line is treated as not yet processed,
