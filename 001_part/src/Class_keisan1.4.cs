@@ -190,10 +190,10 @@ namespace 販売管理システム２
 
 						r = bf.Mtrn_read();
 
-						// The loop stops at the first line whose scode differs from tokcd or whose
+						// The loop stops at the first line whose tcode differs from tokcd or whose
 						// date is after kt. It also stops when r is set to 99 at the end of the
 						// recordset.
-						while ((r == 0) && (bf.mtran_rec.scode == tokcd && bf.mtran_rec.ymd <= kt))
+						while ((r == 0) && (bf.mtran_rec.tcode == tokcd && bf.mtran_rec.ymd <= kt))
 						{
 							// In maintenance mode sflag is forced to 0, so lines already flagged
 							// are counted again.
