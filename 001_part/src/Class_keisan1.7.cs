@@ -282,7 +282,9 @@ namespace 販売管理システム２
                                     }
                                 }
                                 // 消費税
-                                bf.wkrinji_rec.ni_zeikin[0] += zei_keisan(zei_hasu);
+                                int zei = zei_keisan(zei_hasu);
+                                bf.wkrinji_rec.ki_zeikin += zei;
+                                bf.wkrinji_rec.ni_zeikin[0] += zei;
                             }
                         }
                         m_tokmas1.MoveNext();
