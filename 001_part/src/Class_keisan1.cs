@@ -181,7 +181,11 @@ namespace 販売管理システム２
             e_ymd = year * 10000 + month * 100 + day;
 
             // Months map to slots 0 to 11 by calendar month (January is 0), not by fiscal month.
-            month = (ymd % 10000) / 100 - 1;
+            // Dates past hizuke[1] map to slot 12, as in tanto_up.
+            if (ymd > cf.cntl_rec.hizuke[1])
+                month = 12;
+            else
+                month = (ymd % 10000) / 100 - 1;
 
             bf.tanto_rec.uri[month] = 0;
             bf.tanto_rec.ara[month] = 0;
