@@ -118,7 +118,7 @@ namespace 販売管理システム２
             {
                 errflg = true;
                 // Only the message text is kept; the stack trace is dropped.
-                Console.WriteLine(ex.Message);
+                MessageBox.Show(ex.Message, subject, MessageBoxButtons.OK, MessageBoxIcon.Error);
             }
             finally
             {

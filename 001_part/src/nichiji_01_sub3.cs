@@ -333,8 +333,8 @@ namespace 販売管理システム２
 
                 //送信処理
                 bool sendMailFlg = false;
-                // A connect, login or send failure is only written to the console and the flag set
-                // here is not read, so the quotation is still printed after a failed send.
+                // A connect, login or send failure is shown to the user; the quotation is still
+                // printed after a failed send.
                 try
                 {
                     smtp.Connect(mailServer, mailPort, MailKit.Security.SecureSocketOptions.SslOnConnect);
@@ -344,7 +344,7 @@ namespace 販売管理システム２
                 catch (Exception ex)
                 {
                     sendMailFlg = true;
-                    Console.WriteLine(ex.Message);
+                    MessageBox.Show(ex.Message, SubjectText, MessageBoxButtons.OK, MessageBoxIcon.Error);
                 }
                 // Disposing the parts and the message releases the PDF streams opened for the
                 // attachments, so the files are not left locked.
