@@ -194,7 +194,7 @@ namespace 販売管理システム２
 		[StructLayout(LayoutKind.Sequential, Pack = 1)]
 		public class tokmas_ktype4
 		{
-			public int sdd;				// 入金日
+			public short sdd;				// 入金日
 			public int code;
 		};	
 
