@@ -78,6 +78,7 @@ namespace 販売管理システム２
                 szei1[0] = 0;
                 szei1[1] = 0;
                 szei_hi1 = 0;
+                zaikeikbn = 0;
                 dummy = "";
             }
             public short code;
