@@ -1650,8 +1650,13 @@ namespace 販売管理システム２
 				cnt = Marshal.SizeOf(this.font1_rec) * (key_no - 1);
 
 				fs.Read(buffer, 0, (int)fs.Length);
-				// A key_no of 0 or less, or one past the last record, makes Array.Copy throw
-				// ArgumentException. That is not an IOException, so it escapes to the caller.
+				// A key_no of 0 or less, or one past the last record, closes the file and returns
+				// -1.
+				if (cnt < 0 || (long)cnt + Marshal.SizeOf(this.font1_rec) > buffer.Length)
+				{
+					fs.Close();
+					return -1;
+				}
 				Array.Copy(buffer, cnt, buffer1, 0, Marshal.SizeOf(this.font1_rec));
 
 				GCHandle handle = GCHandle.Alloc(buffer1, GCHandleType.Pinned);
