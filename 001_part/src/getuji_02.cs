@@ -594,11 +594,11 @@ namespace 販売管理システム２
               // This adds the months from the fiscal start month to the report month, as slot
               // numbers from 0.
               int num1 = this.wk_s_tuki - 1;
-              int num2 = this.wk_tuki - 1;
+              int num2 = this.wk_tuki < this.wk_s_tuki ? this.wk_tuki + 11 : this.wk_tuki - 1;
               int num3 = num1;
               while (num3 <= num2)
               {
-                this.kousei += (double) this.bf.tanto_rec.uri[num3];
+                this.kousei += (double) this.bf.tanto_rec.uri[num3 % 12];
                 ++num3;
               }
             }
@@ -606,11 +606,11 @@ namespace 販売管理システム２
             {
               this.nen_moku = this.bf.tanto_rec.mkin[1];
               int num1 = this.wk_s_tuki - 1;
-              int num2 = this.wk_tuki - 1;
+              int num2 = this.wk_tuki < this.wk_s_tuki ? this.wk_tuki + 11 : this.wk_tuki - 1;
               int num3 = num1;
               while (num3 <= num2)
               {
-                this.kousei += (double) this.bf.tanto_rec.ara[num3];
+                this.kousei += (double) this.bf.tanto_rec.ara[num3 % 12];
                 ++num3;
               }
             }
@@ -991,11 +991,11 @@ namespace 販売管理システム２
             {
               this.nen_moku = this.bf.bunrui_rec.mkin[0];
               int num2 = this.wk_s_tuki - 1;
-              int num3 = this.wk_tuki - 1;
+              int num3 = this.wk_tuki < this.wk_s_tuki ? this.wk_tuki + 11 : this.wk_tuki - 1;
               int num4 = num2;
               while (num4 <= num3)
               {
-                this.kousei += (double) this.bf.bunrui_rec.uri[num4];
+                this.kousei += (double) this.bf.bunrui_rec.uri[num4 % 12];
                 ++num4;
               }
             }
@@ -1003,11 +1003,11 @@ namespace 販売管理システム２
             {
               this.nen_moku = this.bf.bunrui_rec.mkin[1];
               int num2 = this.wk_s_tuki - 1;
-              int num3 = this.wk_tuki - 1;
+              int num3 = this.wk_tuki < this.wk_s_tuki ? this.wk_tuki + 11 : this.wk_tuki - 1;
               int num4 = num2;
               while (num4 <= num3)
               {
-                this.kousei += (double) this.bf.bunrui_rec.ara[num4];
+                this.kousei += (double) this.bf.bunrui_rec.ara[num4 % 12];
                 ++num4;
               }
             }
