@@ -237,10 +237,11 @@ namespace 販売管理システム２
                 else if (((Control) this.fcNumber3).Focused)
                   ((Control) this.fcNumber2).Focus();
                 return true;
-              case Keys.F5:
+              case Keys.F6:
                 // Function keys run the button handler and then return false, so the key still
                 // goes through normal processing.
-                this.button3_Click((object) null, (EventArgs) null);
+                if (this.button3.Enabled)
+                  this.button3_Click((object) null, (EventArgs) null);
                 return false;
               case Keys.F7:
                 this.button4_Click((object) null, (EventArgs) null);

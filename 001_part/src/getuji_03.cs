@@ -206,8 +206,11 @@ namespace 販売管理システム２
                         }
                     // Function keys call the button handlers directly and then return false, so
                     // normal key processing still follows.
-                    case Keys.F5:
-                        this.button3_Click(null, null);
+                    case Keys.F6:
+                        if (this.button3.Enabled)
+                        {
+                            this.button3_Click(null, null);
+                        }
                         return false;
                     case Keys.F7:
                         this.button4_Click(null, null);
