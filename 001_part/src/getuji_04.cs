@@ -1291,7 +1291,7 @@ namespace 販売管理システム２
             }
             day = com.GetMonthDay(nendo * 10000 + tuki * 100 + 1);
             m_prnCom.Mdisp(xxx + 1, yyy + pry, tuki.ToString("##").PadLeft(2, ' '), 5);
-            m_prnCom.Mdisp(xxx + 5, yyy + pry, day.ToString("99").PadLeft(2, ' '), 5);
+            m_prnCom.Mdisp(xxx + 5, yyy + pry, day.ToString("##").PadLeft(2, ' '), 5);
             m_prnCom.Mdisp(xxx + 9, yyy + pry, "消   費   税", 5);
             m_prnCom.Mdisp(xxx + 68, yyy + pry, "" + sozei.ToString("#########0").PadLeft(10, ' '), 5);
             // Tax goes into the month's sales total and the running balance, so the month total
