@@ -370,12 +370,12 @@ namespace 販売管理システム２ {
                         fcGrid2.SetCell_ValueString(1, row, " " + bf.hindata_rec.code);
 
                         decimal wk_den;
-                        wk_den = bf.hindata_rec.syusu;
+                        wk_den = bf.hindata_rec.syukosu[wk_tuki];
                         // Quantities are stored in hundredths, and suryo_sw picks 0, 1 or 2
                         // decimals for display; for example, 1250 shows as 12.5 when suryo_sw is
                         // 1.
                         wk_den = wk_den / 100;
-                        if(bf.hindata_rec.syusu != 0) {
+                        if(bf.hindata_rec.syukosu[wk_tuki] != 0) {
                             switch(cf.cntl_rec.suryo_sw) {
                                 case 0:
                                     fcGrid2.SetCell_ValueString(3, row, wk_den.ToString("###,###,###").PadLeft(11, ' ') + " ");
