@@ -644,16 +644,18 @@ namespace 販売管理システム２
 				}
 				if (cf.cntl_rec.hizuke[1] < st_ymd)
 				{
-					// Same derivation for a month after the span, using the month of hizuke[1].
-					// Example: hizuke[1] 20250228 with target 202506 gives modoru 20250201.
+					// Same derivation for a month after the span, using the month of hizuke[0].
+					// Example: hizuke[0] 20240301 with target 202506 gives modoru 20250301.
 					int modoru2;
 					wk_nen = wk_ymd / 10000;
 					wk_ymd = wk_ymd / 10000;
+					mm = cf.cntl_rec.hizuke[0] % 10000;
+					mm = mm / 100;
 					if (wk_nen >= wk_ymd)
 					{
 						sa = st_nen - wk_nen;
 						wk_nen = wk_nen + sa;
-						if (st_month < 3)
+						if (st_month < mm)
 						{
 							wk_nen = wk_nen - 1;
 						}
@@ -663,8 +665,6 @@ namespace 販売管理システム２
 						sa = wk_ymd;
 						wk_nen = 0;
 					}
-					mm = cf.cntl_rec.hizuke[1] % 10000;
-					mm = mm / 100;
 					if (wk_nen <= 0)
 					{
 						modoru2 = ((sa + wk_nen) * 10000) + (mm * 100) + 1;
