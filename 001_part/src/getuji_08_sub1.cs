@@ -447,6 +447,10 @@ namespace 販売管理システム２
                             //-------------------
                             //          管理番号
                             bf.wkkanri_rec.code = i;
+                            for (int j = 0; j < 10; ++j)
+                            {
+                                bf.wkkanri_rec.bumonkin[j] = 0;
+                            }
                             // ymd % 10000 keeps MMDD, and dividing by 100.0 turns it into
                             // month.day for display. Example: 20240305 gives 305, then 3.05, then
                             // " 3.05" after padding to 5.
@@ -505,11 +509,12 @@ namespace 販売管理システム２
                             // 部　門　集　計
                             //--------------------
                             {
-                                // The department pair is chosen from the slip line's own bumon,
-                                // not the product master's. bumon n stores amount at index (n - 1)
+                                // The department pair is chosen from bf.wkkanri_rec.bumon, the
+                                // department the listing shows; tax rows get no pair. bumon n stores amount at index (n - 1)
                                 // * 2 and gross profit at (n - 1) * 2 + 1. A non-tax row with
                                 // bumon 0 goes to the fifth pair.
-                                int wk_e = com.ConvToInt(m_MTRAN.OReader("bumon"));
+                                int wk_e = (com.ConvToInt(m_MTRAN.OReader("kbn")) != 15 &&
+                                            com.ConvToInt(m_MTRAN.OReader("kbn")) != 16) ? bf.wkkanri_rec.bumon : 0;
                                 switch (wk_e)
                                 {
                                     case 1:
@@ -728,14 +733,15 @@ namespace 販売管理システム２
                     }
                     if (cf.cntl_rec.hizuke[1] < stymd)
                     {
-                        wk_y1 = w_nen;
+                        wk_y1 = (w_nen / 10000);
                         w_nen = (w_nen / 10000);
+                        wk_mon = (cf.cntl_rec.hizuke[0] % 10000) / 100;
 
                         if (wk_y1 >= w_nen)
                         {
-                            m = (gy - wk_y1);
-                            wk_y1 = wk_y1 + m;
-                            if (wk_ym <= 2)
+                            m = (wk_y1 - gy);
+                            wk_y1 = wk_y1 - m;
+                            if (wk_ym < wk_mon)
                             {
                                 wk_y1 = wk_y1 - 1;
                             }
@@ -745,7 +751,6 @@ namespace 販売管理システム２
                             m = w_nen;
                             wk_y1 = 0;
                         }
-                        wk_mon = (cf.cntl_rec.hizuke[1] % 10000) / 100;
 
                         if (wk_y1 <= 0)
                         {
