@@ -621,7 +621,7 @@ namespace 販売管理システム２
 			
 			this.seikyu1_syoshiki = (short)this.comboBox11.SelectedIndex;
 
-			this.seikyu_syoshiki_1 = (short)this.comboBox31.SelectedIndex;
+			this.seikyu_syoshiki_1 = (short)this.comboBox32.SelectedIndex;
 
 			// Converts millimetres back to tenths, truncated by ToRoundDown to a whole tenth: 2.57
 			// mm becomes 25.7 and then 25, which shows as 2.5 on the next load. The explicit
@@ -2421,7 +2421,7 @@ namespace 販売管理システム２
 			this.seikyu_syoshiki[7] = (short)this.comboBox16.SelectedIndex;
 			
 			this.seikyu1_syoshiki = (short)this.comboBox11.SelectedIndex;
-			this.seikyu_syoshiki_1 = (short)this.comboBox31.SelectedIndex;
+			this.seikyu_syoshiki_1 = (short)this.comboBox32.SelectedIndex;
 
 			decimal w_cnt;
 			w_cnt = this.com.ConvToDecimal(this.fcNumber1.ValueNumber);
