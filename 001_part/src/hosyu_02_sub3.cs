@@ -2132,6 +2132,7 @@ namespace 販売管理システム２
             xset = (int)wdec;
 
             linemax = com.ConvToInt(fcNumber5.ValueNumber);
+            linestep = com.ConvToInt(fcNumber8.ValueNumber);
 
             wdec = com.ConvToDecimal(fcNumber6.ValueNumber);
             wdec = wdec * 10;
@@ -2482,7 +2483,7 @@ namespace 販売管理システム２
             sc = sc + ",size1 = " + size;
 
             wstr = "";
-            for (i = 0; i < 4; ++i)
+            for (i = 0; i < 8; ++i)
             {
                 wstr = wstr + com.ConvToString(tokcode[i]) + ",";
             }
