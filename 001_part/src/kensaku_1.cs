@@ -920,7 +920,7 @@ namespace 販売管理システム２
                             // Column 4 first gets the entry at position bumon−1 of the
                             // comma-separated bumon1 field of the 基本ファイル record. Example: bumon1
                             // "A,B,C" with bumon 2 gives "B". A bumon outside 1–5 leaves it empty.
-                            string[] cos=com.ConvToString(m_data1.OReader("bumon1")).Split(',');
+                            string[] cos=com.ConvToString(m_data1.OReader("bumon1")).Split(',').Concat(Enumerable.Repeat("", 5)).ToArray();
                             xx = cos.GetLength(0);
 
                             switch(com.ConvToInt(m_data.OReader("bumon")))
@@ -1062,7 +1062,7 @@ namespace 販売管理システム２
 
 
                             wk = "";
-                            string[] cos=com.ConvToString(m_data1.OReader("bumon1")).Split(',');
+                            string[] cos=com.ConvToString(m_data1.OReader("bumon1")).Split(',').Concat(Enumerable.Repeat("", 5)).ToArray();
                             xx = cos.GetLength(0);
 
                             switch(com.ConvToInt(m_data.OReader("bumon")))
@@ -1134,7 +1134,7 @@ namespace 販売管理システム２
 
                 //*****************************************************
                 //データカウント
-                wk = "select * from 予約データファイル where tokcode = '\""+ tok +"' order by tokcode,hincode";
+                wk = "select * from 予約データファイル where tokcode = " + tok + " order by tokcode,hincode";
                 
                 
                 m_data.Open(wk,db.GetConnection);
@@ -1161,7 +1161,7 @@ namespace 販売管理システム２
 
                             if(x == 0 || y == 0 || k == 0)
                             {
-                                wk = com.ConvToString(m_data2.OReader("hincode"));
+                                wk = com.ConvToString(m_data.OReader("hincode"));
                                 wk = wk.TrimEnd();
                                 wk += "             ";
                                 wk = "select * from 商品マスタファイル where code = '\"" + wk + "'";
