@@ -52,7 +52,16 @@ namespace 販売管理システム２
                     MessageBox.Show(strMessage, "【 確認 】", Buttons, Icon);
                     hosyu_01 f3 = new hosyu_01();
                     f3.ShowDialog();
-                    db.ConnectionDataBase();
+                    cf.local_read();
+                    path = cf.local_rec.serv_pass;
+                    path = path.TrimEnd();
+                    db.path_word = path;
+                    if (db.ConnectionDataBase() == false)
+                    {
+                        code = 0;
+                        Close();
+                        return;
+                    }
                 }
             }
             catch (Exception ex)
