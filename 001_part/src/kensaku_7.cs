@@ -431,13 +431,13 @@ namespace 販売管理システム２ {
 
             switch (keyData) {
                 case Keys.Return:
-                    // code1 is reused here. Up to this point it selects the table; from here it
-                    // holds the code read from the current grid row.
-                    code1 = com.ConvToInt(fcGrid4.GetCell_ValueString(1, g.nOldPosY));
+                    // sel holds the code read from the current grid row; code1 keeps selecting
+                    // the table.
+                    int sel = com.ConvToInt(fcGrid4.GetCell_ValueString(1, g.nOldPosY));
                     // Rows cleared by dlsp_cls hold 0, so choosing an empty row keeps the dialog
                     // open and only returns focus to the grid.
-                    if (code1 > 0) {
-                        this.code = code1;
+                    if (sel > 0) {
+                        this.code = sel;
                         this.Close();
                     } else {
                         fcGrid4.Focus();
@@ -457,9 +457,9 @@ namespace 販売管理システム２ {
 
         private void fcGrid4_FcGrid_MouseDoubleClick(object sender, MouseEventArgs e, DorvoZa.Control.GridEventArgs g) {
             // A double-click follows the same rule as Return: only a code above 0 is returned.
-            code1 = com.ConvToInt(fcGrid4.GetCell_ValueString(1, g.nOldPosY));
-            if (code1 > 0) {
-                this.code = code1;
+            int sel = com.ConvToInt(fcGrid4.GetCell_ValueString(1, g.nOldPosY));
+            if (sel > 0) {
+                this.code = sel;
                 this.Close();
             } else {
                 fcGrid4.Focus();
