@@ -164,7 +164,7 @@ namespace 販売管理システム２
 				s += ",'" + com.ConvToString(wk_tani) + "'";
 
 				wk_tani = "";
-				for (r = 1; r <= 49; r++)
+				for (r = 1; r <= 50; r++)
 				{
 					wk_tani += com.ConvToString(fcGrid3.GetCell_ValueString(1, r)) + ",";
 				}
@@ -267,7 +267,7 @@ namespace 販売管理システム２
 				s += ",zeiritu" + " = " + "'" + com.ConvToString(wk_tani) + "'";
 
 				wk_tani = "";
-				for (r = 1; r <= 49; r++)
+				for (r = 1; r <= 50; r++)
 				{
 					wk_tani += com.ConvToString(fcGrid3.GetCell_ValueString(1, r)) + ",";
 				}
