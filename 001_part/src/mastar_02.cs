@@ -52,12 +52,18 @@ namespace 販売管理システム２
                     MessageBox.Show("データが見つかりませんでした、データの場所を指定してください。", "【 確認 】", btn1, icon1);
                     hosyu_01 f2 = new hosyu_01();
                     f2.ShowDialog();
-                    db.ConnectionDataBase();
+                    if (!db.ConnectionDataBase())
+                    {
+                        this.BeginInvoke(new MethodInvoker(this.Close));
+                        return;
+                    }
                 }
             }
             catch (System.Exception ex)
             {
                 MessageBox.Show(ex.Message);
+                this.BeginInvoke(new MethodInvoker(this.Close));
+                return;
             }
 
             // 入力形式取得
