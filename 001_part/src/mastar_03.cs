@@ -540,7 +540,7 @@ namespace 販売管理システム２
             k = fcGrid1.GetCell_ValueInt(1, y1);
             for (j = 1; j <= cnt; j++)
             {
-                if (j != y1)
+                if (j != y1 && k > 0)
                 {
                     int j1 = fcGrid1.GetCell_ValueInt(1, j);
                     if (k == j1)
