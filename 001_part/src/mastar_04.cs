@@ -678,14 +678,14 @@ namespace 販売管理システム２
                 {
                     fcGrid1.SetCell_ValueNumber(1, no, com.ConvToInt(fcGrid1.GetCell_ValueInt(1, no + 1)));
                     fcGrid1.SetCell_ValueString(2, no, com.ConvToString(fcGrid1.GetCell_ValueString(2, no + 1)));
-                    fcGrid1.SetCell_ValueCombo(3, no, com.ConvToInt(fcGrid1.GetCell_ValueComboSelectIndex(3, no + 1)));
+                    fcGrid1.SetCell_ValueNumber(3, no, com.ConvToInt(fcGrid1.GetCell_ValueInt(3, no + 1)));
                     fcGrid1.SetCell_ValueNumber(4, no, com.ConvToInt(fcGrid1.GetCell_ValueInt(4, no + 1)));
                     fcGrid1.SetCell_ValueNumber(5, no, com.ConvToInt(fcGrid1.GetCell_ValueInt(5, no + 1)));
                 }
                 // The last row has nothing below it to copy, so it is cleared.
                 fcGrid1.SetCell_ValueNumber(1, cnt, 0);
                 fcGrid1.SetCell_ValueString(2, cnt, "");
-                fcGrid1.SetCell_ValueCombo(3, cnt, -1);
+                fcGrid1.SetCell_ValueNumber(3, cnt, 0);
                 fcGrid1.SetCell_ValueNumber(4, cnt, 0);
                 fcGrid1.SetCell_ValueNumber(5, cnt, 0);
                 fcGrid1.GridDisp(false);
