@@ -214,7 +214,7 @@ namespace 販売管理システム２
                     code2 = code2.TrimEnd();
                     // A blank entry is rejected. Leaving the old code unchanged is rejected by the
                     // lookup below, since that code is already in the master.
-                    if (code2.Length > 0)
+                    if (code2.Length > 0 && com.Zenkaku_Check(code2) == false)
                     {
                         code2 = code2.TrimEnd();
                         string sql = "select * from 商品マスタファイル where code  = '" + sqlstr(code2) + " '";
