@@ -52,6 +52,8 @@ namespace 販売管理システム２
                     MessageBox.Show("データが見つかりませんでした、データの場所を指定してください。", "【 確認 】", btn1, icon1);
                     hosyu_01 f2 = new hosyu_01();
                     f2.ShowDialog();
+                    cf.local_read();
+                    db.path_word = cf.local_rec.serv_pass.TrimEnd();
                     if (!db.ConnectionDataBase())
                     {
                         this.BeginInvoke(new MethodInvoker(this.Close));

@@ -70,6 +70,8 @@ namespace 販売管理システム２
 
                     // After hosyu_01 closes, the connection is tried once more with whatever
                     // location it saved.
+                    cf.local_read();
+                    db.path_word = cf.local_rec.serv_pass.TrimEnd();
                     db.ConnectionDataBase();
                 }
 

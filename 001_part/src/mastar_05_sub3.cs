@@ -50,7 +50,16 @@ namespace 販売管理システム２
                     "【 確認 】", button, icon);
                     hosyu_01 frm = new hosyu_01();
                     frm.ShowDialog();
-                    db.ConnectionDataBase();
+                    cf.local_read();
+                    cf.cntl_read();
+                    path = cf.local_rec.serv_pass;
+                    path = path.TrimEnd();
+                    db.path_word = path;
+                    if (db.ConnectionDataBase() == false)
+                    {
+                        button2_Click(null, null);
+                        return;
+                    }
                 }
             }
             catch (Exception se)

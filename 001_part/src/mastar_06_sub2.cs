@@ -52,6 +52,8 @@ namespace 販売管理システム２
                     hosyu_01 hosyu_Form = new hosyu_01();
                     hosyu_Form.ShowDialog();
                     // After the location dialog the connection is tried once more.
+                    cf.local_read();
+                    db.path_word = cf.local_rec.serv_pass.TrimEnd();
                     db.ConnectionDataBase();
                 }
             }
