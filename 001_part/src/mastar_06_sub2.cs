@@ -54,7 +54,11 @@ namespace 販売管理システム２
                     // After the location dialog the connection is tried once more.
                     cf.local_read();
                     db.path_word = cf.local_rec.serv_pass.TrimEnd();
-                    db.ConnectionDataBase();
+                    if (db.ConnectionDataBase() == false)
+                    {
+                        this.Close();
+                        return;
+                    }
                 }
             }
             catch (Exception e1)
@@ -180,7 +184,7 @@ namespace 販売管理システム２
             m_data.Open(WHERE1, db.GetConnection);
             if (m_data.EOF() == false)
             {
-                nen1 = com.ConvToInt(m_data.OReader("nendo"));
+                nen1 = com.ConvToInt(m_data.OReader("nendo")) - (DateTime.Today.Year - com.ConvToInt(fcDate1.ValueNumberDate) / 10000);
                 string[] moji1 = com.ConvToString(m_data.OReader("hizuke")).Split(',');
                 int n1 = moji1.GetLength(0);
                 if (n1 >= 1)
