@@ -310,7 +310,9 @@ namespace 販売管理システム２ {
         w1 = w1 + "," + com.ConvToInt(m_data.OReader("nkbn"));
         w1 = w1 + "," + com.ConvToInt(m_data.OReader("tegata"));
         w1 = w1 + ")";
-        m_data1.Open(w1, db.GetConnection);
+        if (m_data1.Open(w1, db.GetConnection) != true) {
+          return 32;
+        }
         // The new row goes in before the old one is deleted, so the customer's master data is
         // copied out before the old code is removed.
         w1 = "DELETE * FROM 得意先マスタファイル where code = " + wcode1;
