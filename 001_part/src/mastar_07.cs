@@ -903,7 +903,6 @@ namespace 販売管理システム２
 
                     // 次回単価
                     w_tuk = fcGrid1.GetCell_ValueDecimal(5, i);
-                    wk = wk + ",j_tanka = " + com.ConvToInt(com.ToRoundDown(w_tuk, 0));
 
                     // A next price of zero clears both the next price and its date. Otherwise the
                     // date from column 6 is stored with the scaled next price.
