@@ -320,7 +320,8 @@ namespace 販売管理システム２
 
         private void mastar_08_sub1_FormClosed(object sender, FormClosedEventArgs e)
         {
-            _ = ((ADODB.Connection)db.GetConnection).State;
+            if (((ADODB.Connection)db.GetConnection).State != (int)ADODB.ObjectStateEnum.adStateClosed)
+                ((ADODB.Connection)db.GetConnection).Close();
         }
 
         private void button1_Click(object sender, EventArgs e)
