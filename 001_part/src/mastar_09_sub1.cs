@@ -130,6 +130,10 @@ namespace 販売管理システム２
         {
             Int32 point;
 
+            if (g.nClickY < 1)
+            {
+                return;
+            }
             point = com.ConvToInt(fcGrid1.GetCell_ValueInt(0, g.nClickY));
 
             // A row is marked when its slot equals its "No". A blank row reads 0, equal to its
