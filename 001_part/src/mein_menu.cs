@@ -204,7 +204,7 @@ namespace 販売管理システム２
             // This step's marker is kept in the local record (cf.local_rec.ymd), not in 管理用,
             // because 管理用 does not exist before this step. Once 20240816 is written, the block
             // does not run again for that local record.
-            if(cf.local_rec.ymd != 20240816)
+            if(cf.local_rec.ymd != 20240816 && ((ADODB._Connection)db.GetConnection).State != (int)ObjectStateEnum.adStateClosed)
             {
                 string sQuery;
                 sQuery = "CREATE TABLE 管理用(";
