@@ -507,9 +507,9 @@ namespace 販売管理システム２
                     {
                         m_TNARSB.MoveFirst();
                         i = 0;
-                        // Only the first 1000 rows of the sorted work table are listed, while the
-                        // totals above already include every customer inserted into it.
-                        while (!(m_TNARSB.EOF()) && i < 1000)
+                        // i is capped at 10000 like the code-order listing above, so it never runs
+                        // past wk_code or the grid rows.
+                        while (!(m_TNARSB.EOF()) && i < 10000)
                         {
                             wk_code[i] = com.ConvToInt(m_TNARSB.OReader("code"));
                             if (wk_code[i] > 0)

@@ -498,7 +498,7 @@ namespace 販売管理システム２
                         m_TNARSB.MoveFirst();
                         i = 0;
 
-                        while (!m_TNARSB.EOF() && i < 1000)
+                        while (!m_TNARSB.EOF() && i < 10000)
                         {
                             wk_code[i] = com.ConvToInt(m_TNARSB.OReader("code"));
                             if (wk_code[i] > 0)
