@@ -174,11 +174,11 @@ namespace 販売管理システム２
 
 			//カーソル行位置保存
 			//奇数行
-			if (g.nClickY % 2 != 0) {
-				kr=g.nClickY;
+			if (g.nOldPosY % 2 != 0) {
+				kr=g.nOldPosY;
 			//偶数行
 			} else {
-				kr=g.nClickY - 1;
+				kr=g.nOldPosY - 1;
 			}
 
 			int kbn = com.ConvToInt(fcGrid2.GetCell_ValueInt(1, kr));

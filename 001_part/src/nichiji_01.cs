@@ -613,12 +613,13 @@ namespace 販売管理システム２
                     }
                     else if (g.nOldPosX == 3)
                     {
-                        // Moving off the unit column re-reads the unit name first, so that display
-                        // stays in step with the code.
+                        // Moving off the unit column saves the unit code typed on the even row
+                        // and reads its name, as Enter does.
                         num = g.nOldPosY - (g.nOldPosY / 2);
                         this.ty1 = g.nOldPosY;
                         if ((g.nOldPosY % 2) == 0)
                         {
+                            this.wtani[num - 1] = this.com.ConvToInt(this.fcGrid2.GetCell_ValueString(3, g.nOldPosY));
                             this.tani_yomi(num, this.ty1);
                         }
                         this.fcGrid2.GridScroll(g.nOldPosX + 1, g.nOldPosY);
@@ -673,6 +674,7 @@ namespace 販売管理システム２
                         this.ty1 = g.nOldPosY;
                         if ((g.nOldPosY % 2) == 0)
                         {
+                            this.wtani[num - 1] = this.com.ConvToInt(this.fcGrid2.GetCell_ValueString(3, g.nOldPosY));
                             this.tani_yomi(num, this.ty1);
                         }
                         this.fcGrid2.GridScroll(g.nOldPosX - 1, g.nOldPosY);
