@@ -239,10 +239,10 @@ namespace 販売管理システム２
                                 // cursor move.
                                 if ((str2.Length != 0) || (g.nOldPosY <= 2))
                                 {
-                                    // When the typed kana differs from the copied kana, the typed
-                                    // one wins. Otherwise the copied kana is written into the
-                                    // cell.
-                                    if (str3.TrimEnd(new char[0]) != str2.TrimEnd(new char[0]))
+                                    // When a kana has been typed and differs from the copied kana,
+                                    // the typed one wins. Otherwise the copied kana is written into
+                                    // the cell.
+                                    if ((str3.TrimEnd(new char[0]).Length != 0) && (str3.TrimEnd(new char[0]) != str2.TrimEnd(new char[0])))
                                     {
                                         str2 = str3;
                                     }

@@ -472,10 +472,10 @@ namespace 販売管理システム２
                                 // stays on the kana cell.
                                 if ((buf2.Length != 0) || (g.nOldPosY <= 2))
                                 {
-                                    // A kana that differs from the previous item's is looked up as
-                                    // typed. A matching kana is written back into the cell before
-                                    // the lookup.
-                                    if (buf.TrimEnd() != buf2.TrimEnd())
+                                    // A kana that is typed and differs from the previous item's is
+                                    // looked up as typed. A blank or matching kana is replaced by the
+                                    // previous item's before the lookup.
+                                    if ((buf.TrimEnd().Length != 0) && (buf.TrimEnd() != buf2.TrimEnd()))
                                     {
                                         buf2 = buf;
                                     }
