@@ -670,7 +670,7 @@ namespace 販売管理システム２
                     else
                     {
                         //8％
-                        if (bf.mtran_rec.kbn != 15 || bf.mtran_rec.kbn != 16)
+                        if (bf.mtran_rec.kbn != 15 && bf.mtran_rec.kbn != 16)
                         {
                             if (i1 == 0)
                             {
