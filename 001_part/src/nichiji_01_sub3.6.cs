@@ -248,15 +248,15 @@ namespace 販売管理システム２
 									// Adding mfontsz - pfontsz shifts prn down so that its
 									// baseline lines up with the larger or smaller mweb drawn at
 									// ofy.
+									m_prnCom.PrnSetFont(g, font, pfontsz, System.Drawing.FontStyle.Regular);
 									m_prnCom.PrnText(g, 194.31f - xw, ofy + mfontsz - pfontsz, prn);
-									m_prnCom.PrnSetFont(g, font, mfontsz, System.Drawing.FontStyle.Regular);
 									font = "";
 									if (cf.font1_read(cf.kden_rec.m_font[9]) == 0) { font = cf.font1_rec.font_name1; }
 									if (font.Length <= 0) { font = "HG丸ｺﾞｼｯｸM-PRO"; }
 									// mweb is printed right-aligned at 196.31, and prn is placed
 									// xw to the left of 194.31. The font looked up just before
-									// this call is not applied again, so mweb uses whatever font
-									// is current.
+									// this call is applied at mfontsz.
+									m_prnCom.PrnSetFont(g, font, mfontsz, System.Drawing.FontStyle.Regular);
 									m_prnCom.PrnText(g, 196.31f, ofy, mweb, true);
 								}
 								else
