@@ -53,10 +53,10 @@ namespace  販売管理システム２
             {
                 if (g.nOldPosX != g.nPosX)                                                  // X位置が変わった場合
                 {
-                    // The line number comes from the row being left, not the row entered, so the
-                    // unit shown is the one set for the line the cursor came from. Row 4, for
-                    // example, gives line 2 and reads tani[1].
-                    int j = g.nOldPosY - (g.nOldPosY / 2);
+                    // The line number comes from the row entered, so the unit shown is the one
+                    // set for the current line. Row 4, for example, gives line 2 and reads
+                    // tani[1].
+                    int j = g.nPosY - (g.nPosY / 2);
                     // tani holds 0 for a line with no unit chosen, and the "##" format gives an
                     // empty string for 0, so the cell is then filled with two spaces.
                     fcGrid2.SetCell_ValueString(3, g.nPosY, tani[j - 1].ToString("##").PadLeft(2, ' '));
@@ -1025,8 +1025,8 @@ namespace  販売管理システム２
 
                 bf.hindata_sql = "select * from 商品データファイル where code = '" + com.ConvToString(fcGrid2.GetCell_ValueString(1, gyo * 2)).Replace("'", "''") + "'";
                 bf.hindata_sql = bf.hindata_sql + " and nendo = " + cf.cntl_rec.nendo;
-                // The stock record is read per fiscal year; its result is not checked, so on
-                // failure bf.hindata_rec keeps whatever it held before.
+                // The stock record is read per fiscal year; Hindata_read starts from an empty
+                // record, so a product with no row for the year shows a stock of 0.
                 bf.Hindata_read();
 
             }
