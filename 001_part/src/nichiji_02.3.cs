@@ -68,7 +68,8 @@ namespace 販売管理システム２
 					}
 					else
 					{
-						this.kingaku[gyo - 1] = this.com.ConvToInt(this.fcGrid2.GetCell_ValueInt(4, gyo * 2));
+						num3 = this.com.ConvToInt(this.fcGrid2.GetCell_ValueInt(4, gyo * 2));
+						this.kingaku[gyo - 1] = num3;
 					}
 					// Only when syori_kbn is 0 is this line's quantity and amount added to the
 					// stock held before the line. Otherwise the stored stock values are shown
