@@ -82,6 +82,7 @@ namespace 販売管理システム２
                                 }
                                 fcGrid2.GridScroll(1, 1);
                                 fcGrid2.Focus();
+                                ret = 0;
                             }
                             // After a slip is opened or started, the slip number and its combo are
                             // locked, so the slip cannot be switched halfway through entry.
