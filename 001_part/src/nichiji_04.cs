@@ -394,7 +394,7 @@ namespace 販売管理システム２
                             // + Month*100 + Day).
                             if (wk2 >= 21 && wk2 <= 27)
                             {
-                                wk2 = com.ConvToInt(this.fcGrid1.GetCell_ValueDatetime(3, g.nOldPosY));
+                                wk2 = com.ConvToInt(this.fcGrid1.GetCell_ValueInt(3, g.nOldPosY));
                                 if (wk2 == 0)
                                 {
                                     DateTime wk_today = DateTime.Today;
@@ -471,8 +471,8 @@ namespace 販売管理システム２
                     else
                     {
                         // Moving left out of the amount column writes today into the payment-date
-                        // cell, replacing what was there.
-                        if (g.nOldPosX == 4)
+                        // cell when it is empty.
+                        if (g.nOldPosX == 4 && com.ConvToInt(this.fcGrid1.GetCell_ValueInt(3, g.nOldPosY)) == 0)
                         {
                             DateTime wk_today = DateTime.Today;
                             int woty = wk_today.Year * 10000 + wk_today.Month * 100 + wk_today.Day;
@@ -513,9 +513,9 @@ namespace 販売管理システム２
                     }
                     else
                     {
-                        // Moving right out of the type column also writes today into the payment
-                        // date.
-                        if (g.nOldPosX == 2)
+                        // Moving right out of the type column also writes today into an empty
+                        // payment date.
+                        if (g.nOldPosX == 2 && com.ConvToInt(this.fcGrid1.GetCell_ValueInt(3, g.nOldPosY)) == 0)
                         {
                             DateTime wk_today = DateTime.Today;
                             int woty = wk_today.Year * 10000 + wk_today.Month * 100 + wk_today.Day;
@@ -1177,6 +1177,11 @@ namespace 販売管理システム２
 
         private void button6_Click(object sender, EventArgs e)
         {
+            if (button6.Enabled == false)
+            {
+                fcGrid1.Focus();
+                return;
+            }
             Close();
         }
 
