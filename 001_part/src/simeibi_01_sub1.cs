@@ -214,7 +214,7 @@ namespace 販売管理システム２
             {
                 fcGrid1.SetCell_ValueNumber(i1, 1, 0);
             }
-            for (var i1 = 1; i1 < 501; i1++)
+            for (var i1 = 1; i1 < 3001; i1++)
             {
                 fcGrid2.SetCell_ValueNumber(1, i1, 0);
                 fcGrid2.SetCell_ValueString(2, i1, "");
