@@ -78,10 +78,12 @@ namespace 販売管理システム２
 
             // If the first connect fails, the user picks the data location in hosyu_01 and the
             // connect is tried once more.
+            bool connected = false;
             try
             {
                 // 接続
-                if (db.ConnectionDataBase() == false)
+                connected = db.ConnectionDataBase();
+                if (connected == false)
                 {
                     MessageBoxButtons MsgBoxStyle = MessageBoxButtons.OK;
                     MessageBoxIcon MsgBoxic = MessageBoxIcon.Information;
@@ -92,12 +94,18 @@ namespace 販売管理システム２
                     f.ShowDialog();
 
                     // 接続
-                    db.ConnectionDataBase();
+                    connected = db.ConnectionDataBase();
                 }
             }
             catch (System.Exception ex)
             {
                 MessageBox.Show(ex.Message);
+            }
+
+            if (connected == false)
+            {
+                this.Close();
+                return;
             }
 
             // 初期化
