@@ -393,7 +393,10 @@ namespace 販売管理システム２
                         button5_Click(null, null);
                         return true;
                     case Keys.F9:
-                        button4_Click(null, null);
+                        if (button4.Enabled)
+                        {
+                            button4_Click(null, null);
+                        }
                         return true;
                     case Keys.F12:
                         button6_Click(null, null);
@@ -432,7 +435,10 @@ namespace 販売管理システム２
                     button5_Click(null, null);
                     return;
                 case Keys.F9:
-                    button4_Click(null, null);
+                    if (button4.Enabled)
+                    {
+                        button4_Click(null, null);
+                    }
                     return;
                 case Keys.F12:
                     button6_Click(null, null);
