@@ -418,7 +418,7 @@ namespace DorvoZa.Control {
                     nDay = 1;
                     bDateZero = true;
                 }
-                if (bDateZero) {
+                if (bDateZero && nDate != 0) {
                     nDate = nYear * 10000 + nMonth * 100 + nDay;
                 }
                 this_SetData(nDate);
@@ -494,7 +494,7 @@ namespace DorvoZa.Control {
                     nDay = 1;
                     bDateZero = true;
                 }
-                if (bDateZero) {
+                if (bDateZero && nDate != 0) {
                     nDate = (nYear * 10000) + (nMonth * 100) + (nDay);
                 }
                 this_SetData(nDate);
