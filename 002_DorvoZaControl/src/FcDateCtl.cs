@@ -142,7 +142,7 @@ namespace DorvoZa.Control
                 // テキストボックス位置
                 fcDate1.Location = new Point(
                     m_nTextMarginLeft,
-                    nUserControl_height - m_nTextboxHeight + m_nTextMarginBottom);
+                    nUserControl_height - m_nTextboxHeight - m_nTextMarginBottom);
             }
 
         }

@@ -88,7 +88,7 @@ namespace DorvoZa.Control
             // 下付きの場合
             if (m_eTextVerticalAlign == eVerticalAlign.Bottom)
             {
-                fcNumber1.Location = new Point(m_nTextMarginLeft, nUserControl_height - m_nTextboxHeight + m_nTextMarginBottom);
+                fcNumber1.Location = new Point(m_nTextMarginLeft, nUserControl_height - m_nTextboxHeight - m_nTextMarginBottom);
             }
         }
 
