@@ -136,12 +136,12 @@ namespace DorvoZa.Control{
                         //出力先が横並び一行分
                         nErr_Position = 24;
                         // A target with a fixed column and Y = 0 fills that column for every row
-                        // from nYstart up to but not including nYend, while the row-range branch
-                        // above includes nYend.
+                        // from nYstart through nYend, the same as the row-range branch
+                        // above, stopping at the last row of the grid.
                         if (nOutX > 0 && nOutY == 0)
                         {
                             nLoopY = nYstart;
-                            for (; nLoopY < nYend; nLoopY++)
+                            for (; nLoopY <= nYend && nLoopY < this.m_cGridData.nYCount; nLoopY++)
                             {
                                 decValue = this.GridCalc_OuterCalc(nX, nLoopY, nOutId, 0);
                                 this.SetCell_ValueNumber(nOutX, nLoopY, decValue);

@@ -80,6 +80,29 @@ namespace HanbaiKanri.Tests.Controls
             });
         }
 
+        [Fact]
+        public void A_column_formula_fills_its_rows_through_the_last_and_later_formulas_still_run()
+        {
+            Ui.Run(() =>
+            {
+                using (var form = new Form { Width = 600, Height = 400 })
+                {
+                    var grid = MakeGrid(form);
+                    for (int y = 1; y <= 5; y++) grid.SetCell_ValueNumber(1, y, y);
+                    grid.GridCalc_Set(2, 0, "[1,0]*2");
+                    grid.GridCalc_Set(3, 1, "[1,1]+100");
+                    form.Show();
+                    grid.GridDisp(true);
+                    Assert.Equal(10m, grid.GetCell_ValueDecimal(2, 5));
+                    Assert.Equal(101m, grid.GetCell_ValueDecimal(3, 1));
+
+                    grid.SetCell_ValueNumber(1, 4, 40m);
+                    grid.GridDisp(false, 2, 4);
+                    Assert.Equal(80m, grid.GetCell_ValueDecimal(2, 4));
+                }
+            });
+        }
+
         /// <summary>The grid of a screen opened as the menu opens it keeps to its designed place in the form.</summary>
         [Fact]
         public void A_screens_grid_stays_inside_the_screen_clear_of_its_buttons()
