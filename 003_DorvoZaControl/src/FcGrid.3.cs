@@ -607,7 +607,7 @@ namespace DorvoZa.Control
                     // cannot be parsed becomes 0, and the i > 0 test then skips it.
                     for (int i = nNumber; i < nNumber2; i++)
                     {
-                        if (i > 0 && i <= m_cGridData.nYCount)
+                        if (i > 0 && i < m_cGridData.nYCount)
                         {
                             m_cGridData.lstGyo[i].bSelect = true;
                         }
@@ -622,7 +622,7 @@ namespace DorvoZa.Control
                     foreach(string strItem in strData2)
                     {
                         int.TryParse(strItem, out ii);
-                        if (ii > 0 && ii <= m_cGridData.nYCount)
+                        if (ii > 0 && ii < m_cGridData.nYCount)
                         {
                             m_cGridData.lstGyo[ii].bSelect = true;
                         }
@@ -703,7 +703,7 @@ namespace DorvoZa.Control
                         }
                     }
                     //strRow２整数型配列に特定文字列で文字列を区切ってint配列として出力する
-                    string[] strData = strRow.Split(',');
+                    string[] strData = strRow.Split(new char[] { ',' }, StringSplitOptions.RemoveEmptyEntries);
                     nData = new int[strData.Length];
                     for (int i = 0; i < strData.Length; i++)
                     {
