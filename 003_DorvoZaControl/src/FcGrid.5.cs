@@ -261,17 +261,17 @@ namespace DorvoZa.Control
             }
 
             // If a date cell has more than 8 characters, only the first 8 are kept.
+            string l_strCellData = m_cGridData.lstGyo[Y].lstCell[X].strCellData;
             if (m_cGridData.lstGyo[Y].lstCell[X].eDataStyle == eDataStyle.Date
-                && m_cGridData.lstGyo[Y].lstCell[X].strCellData.Length > 8)
+                && l_strCellData.Length > 8)
             {//時分秒は削る
-                // The trimmed value is written back into the cell, so later reads of this cell no
-                // longer have the time part.
-                m_cGridData.lstGyo[Y].lstCell[X].strCellData = m_cGridData.lstGyo[Y].lstCell[X].strCellData.Substring(0, 8);
+                // Only the local copy is trimmed; the stored cell keeps its time part.
+                l_strCellData = l_strCellData.Substring(0, 8);
             }
 
             int l_ret = 0;
             // If parsing fails, the method returns 0.
-            int.TryParse(m_cGridData.lstGyo[Y].lstCell[X].strCellData, out l_ret);
+            int.TryParse(l_strCellData, out l_ret);
             return l_ret;
         }
 
@@ -616,8 +616,8 @@ namespace DorvoZa.Control
                 }
             }
 
-            // Only the last new row has its data cleared; the other new rows keep the copied data.
-            DataClr(0, l_nY + nAddYCount-1, m_cGridData.nXCount-1, l_nY + nAddYCount-1); 
+            // All new rows have their data cleared.
+            DataClr(0, l_nY, m_cGridData.nXCount-1, l_nY + nAddYCount-1); 
         }
 
         /// <summary>
@@ -1121,7 +1121,7 @@ namespace DorvoZa.Control
             //選択状態
             m_cGridData.lstGyo[YFrom].bSelect = false;
             m_cGridData.lstGyo[YTo].bDataInput = m_cGridData.lstGyo[YFrom].bDataInput;
-            m_cGridData.lstGyo[YTo].bUsed = m_cGridData.lstGyo[YFrom].bSelect;
+            m_cGridData.lstGyo[YTo].bUsed = m_cGridData.lstGyo[YFrom].bUsed;
 
             // The target's free slots are emptied before the source values are copied in.
             for (i = 0; i < m_cGridData.lstGyo[YTo].lstFree.Count; i++)
