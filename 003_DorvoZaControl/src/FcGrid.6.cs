@@ -53,6 +53,7 @@ namespace DorvoZa.Control
 			{
 				for (ny = 0; ny < nRowCount; ny++)
 				{
+					if (nry - nRowCount + ny < nY) continue;
 					for (nx = nXS; nx < m_cGridData.nXCount; nx++)
 					{
 						m_cGridData.setData(nx, nry + ny, m_cGridData.getData(nx, nry - nRowCount + ny));
@@ -62,10 +63,9 @@ namespace DorvoZa.Control
 					}
 					m_cGridData.lstGyo[nry + ny].bSelect = false;
 					m_cGridData.lstGyo[nry + ny].bDataInput = m_cGridData.lstGyo[nry - nRowCount + ny].bDataInput;
-					// bUsed is taken from the source row's bSelect, not its bUsed, and the
-					// target's bSelect is cleared. A moved row is flagged used only if its source
-					// was selected.
-					m_cGridData.lstGyo[nry + ny].bUsed = m_cGridData.lstGyo[nry - nRowCount + ny].bSelect;
+					// bUsed is taken from the source row's bUsed, and the target's bSelect is
+					// cleared.
+					m_cGridData.lstGyo[nry + ny].bUsed = m_cGridData.lstGyo[nry - nRowCount + ny].bUsed;
 					// Blank every free slot first, so that a target with more free slots than its
 					// source keeps no stale values after the copy below.
 					for (nx = 0; nx < m_cGridData.lstGyo[nry + ny].lstFree.Count; nx++)
@@ -164,6 +164,7 @@ namespace DorvoZa.Control
 			{
 				for (ny = 0; ny < nRowCount; ny++)
 				{
+					if (nry + nRowCount + ny >= m_cGridData.nYCount) continue;
 					for (nx = nXS; nx < m_cGridData.nXCount; nx++)
 					{
 						m_cGridData.setData(nx, nry + ny, m_cGridData.getData(nx, nry + nRowCount + ny));
@@ -173,8 +174,8 @@ namespace DorvoZa.Control
 					}
 					m_cGridData.lstGyo[nry + ny].bSelect = false;
 					m_cGridData.lstGyo[nry + ny].bDataInput = m_cGridData.lstGyo[nry + nRowCount + ny].bDataInput;
-					// As with insert, bUsed is copied from the source row's bSelect.
-					m_cGridData.lstGyo[nry + ny].bUsed = m_cGridData.lstGyo[nry + nRowCount + ny].bSelect;
+					// As with insert, bUsed is copied from the source row's bUsed.
+					m_cGridData.lstGyo[nry + ny].bUsed = m_cGridData.lstGyo[nry + nRowCount + ny].bUsed;
 					for (nx = 0; nx < m_cGridData.lstGyo[nry + ny].lstFree.Count; nx++)
 					{
 						m_cGridData.lstGyo[nry + ny].lstFree[nx] = "";
