@@ -405,7 +405,7 @@ namespace DorvoZa.Control
                         nOut = 1;
 
                     if (m_eEnterScroll == eEnterScroll_inner.Left) nOut -= 1;
-                    if (m_eEnterScroll == eEnterScroll_inner.Right) nOut -= 1;
+                    if (m_eEnterScroll == eEnterScroll_inner.Right) nOut += 1;
                     if (m_eEnterScroll == eEnterScroll_inner.DownReturn) nOut = 1;
                     if (m_eEnterScroll == eEnterScroll_inner.SetXY) nOut = m_nEnterScrollX;
 
