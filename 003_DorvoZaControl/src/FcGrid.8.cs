@@ -329,6 +329,9 @@ namespace DorvoZa.Control
                 // at least one cell was passed over.
                 while (bEnd == false)
                 {
+                    int nItemX = nSearchX;
+                    int nItemY = nSearchY;
+
                     if (m_eScrollInner_Input == eScrollInner.Down) nSearchY++;
                     if (m_eScrollInner_Input == eScrollInner.Up) nSearchY--;
                     if (m_eScrollInner_Input == eScrollInner.Right) nSearchX++;
@@ -391,6 +394,8 @@ namespace DorvoZa.Control
                     }
                     else
                     {
+                        // No step rule moved the position, so the input is left as it is.
+                        if (nItemX == nSearchX && nItemY == nSearchY) return true;
                         bExit = true;
                     }
                 }
