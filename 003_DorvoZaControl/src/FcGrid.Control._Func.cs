@@ -28,7 +28,7 @@ namespace DorvoZa.Control
                 if ((cCell.eDataStyle == FcGrid.eDataStyle.Number ||
                     cCell.eDataStyle == FcGrid.eDataStyle.Date ||
                     cCell.eDataStyle == FcGrid.eDataStyle.CheckBox ||
-                    cCell.eDataStyle == FcGrid.eDataStyle.ComboBox ||
+                    (cCell.eDataStyle == FcGrid.eDataStyle.ComboBox && cCell.nComboPattern == 0) ||
                     (cCell.eDataStyle == FcGrid.eDataStyle.Text && !cCell.bTextMultiline)) && 
                     cCell.nJointGroupNo > 0 &&
                     rectCell.Height + 1 > m_nCellSoloY)
@@ -47,9 +47,8 @@ namespace DorvoZa.Control
                     cCell.nJointGroupNo > 0 &&
                     rectCell.Height + 1 > m_nCellSoloY)
                 {
-                    // Repeats the centring for combo cells with a fixed list pattern; the first
-                    // block has already applied it, so for such combo cells the offset is added
-                    // twice.
+                    // Applies the centring for combo cells with a fixed list pattern; the first
+                    // block leaves such combo cells to this one, so the offset is added once.
                     int nHei = (rectCell.Height - m_nCellSoloY) / 2;
                     pntWork.Y += nHei + 2;
                     sizeWork.Height = m_nCellSoloY;
@@ -158,11 +157,13 @@ namespace DorvoZa.Control
                         if (cCell.bByteLength)
                         {
                             if (cCell.nMaxLength > 0) CtrlTextBox.MaxByteLength = cCell.nMaxLength;
+                            else CtrlTextBox.MaxByteLength = 65535;
                             CtrlTextBox.MaxLength = 0;
                         }
                         else
                         {
                             if (cCell.nMaxLength > 0) CtrlTextBox.MaxLength = cCell.nMaxLength;
+                            else CtrlTextBox.MaxLength = 0;
                             CtrlTextBox.MaxByteLength = 65535;
                         }
 
