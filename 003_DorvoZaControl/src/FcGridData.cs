@@ -976,7 +976,12 @@ namespace DorvoZa.Control
         }
         private static int CompareST(FcGridY x, FcGridY y)
         {
-            return x.strSort.CompareTo(y.strSort);
+            int c = x.strSort.CompareTo(y.strSort);
+            if (c != 0)
+            {
+                return c;
+            }
+            return x.nSort.CompareTo(y.nSort);
         }
         private static int CompareSF(FcGridY x, FcGridY y)
         {
@@ -1148,16 +1153,17 @@ namespace DorvoZa.Control
                                 // keep their original order among themselves.
                                 strWork = "龟" + n.ToString("00000");
                             }
-                            // n is appended to every key as a tie-breaker. It is not zero-padded
-                            // here, so once n reaches two digits it can order differently than the
-                            // row order (for example "…10" comes before "…9").
-                            lstGyo[i].strSort = strWork + n.ToString();
+                            // n is kept in nSort as a tie-breaker, which CompareST uses only when
+                            // the text keys are equal, so equal values keep their row order.
+                            lstGyo[i].strSort = strWork;
+                            lstGyo[i].nSort = n;
                         }
                         for (i = nYCount; i < nLastIndex; ++i)
                         {
                             n++;
                             strWork = "龟" + n.ToString("00000");
                             lstGyo[i].strSort = strWork + n.ToString();
+                            lstGyo[i].nSort = n;
                         }
                         lstGyo.Sort(CompareST);
                     }
