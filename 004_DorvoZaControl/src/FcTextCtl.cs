@@ -97,7 +97,7 @@ namespace DorvoZa.Control
             if (m_eTextVerticalAlign == eVerticalAlign.Bottom)
             {
                 fcText1.Size = new Size(base_width - m_nTextMarginLeft - m_nTextMarginRight, heigth);
-                fcText1.Location = new Point(m_nTextMarginLeft, base_heigth - m_nTextboxHeight + m_nTextMarginBottom);
+                fcText1.Location = new Point(m_nTextMarginLeft, base_heigth - m_nTextboxHeight - m_nTextMarginBottom);
             }
         }
         #endregion
