@@ -235,13 +235,13 @@ namespace BriroNia
                     if (dlfile.IndexOf(' ') > 0) dlfile = "\"" + dlfile + "\"";
                     if (!dldir.EndsWith("\\")) dldir += "\\";
                     if (dldir.IndexOf(' ') > 0) dldir = "\"" + dldir + "\"";
-                    Unlha(0, String.Format("x {0} {1} *", dlfile, dldir), null, 0);
-                    lzFlg = 1;
+                    if (Unlha(0, String.Format("x {0} {1} *", dlfile, dldir), null, 0) == 0)
+                        lzFlg = 1;
                 }
                 if (strFi.ToLower().IndexOf("zip") > 0)
                 {
                     //read with encoding
-                    ExtractExistingFileAction eefa = ExtractExistingFileAction.DoNotOverwrite;
+                    ExtractExistingFileAction eefa = ExtractExistingFileAction.OverwriteSilently;
                     ReadOptions rod = new ReadOptions();
 
                     rod.Encoding = System.Text.Encoding.GetEncoding("shift_jis");
