@@ -35,6 +35,8 @@ namespace 販売管理システム２
                 "【 確認 】", button, icon);
                 hosyu_01 frm = new hosyu_01();
                 frm.ShowDialog();
+                cf.local_read();
+                db.path_word = cf.local_rec.serv_pass.TrimEnd();
                 db.ConnectionDataBase();
             }
             if (m_data.Open("select パスワード from 基本ファイル where ID = 1", db.GetConnection) == true)

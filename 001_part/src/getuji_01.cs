@@ -99,6 +99,10 @@ namespace 販売管理システム２
                     MessageBox.Show("データが見つかりませんでした、データの場所を指定してください。", "【 確認 】", btn, icn);
                     hosyu_01 rrr = new hosyu_01();
                     rrr.ShowDialog();
+                    cf.local_read();
+                    path = cf.local_rec.serv_pass;
+                    path = path.TrimEnd();
+                    db.path_word = path;
                     db.ConnectionDataBase();
                 }
             }

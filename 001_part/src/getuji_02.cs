@@ -129,6 +129,10 @@ namespace 販売管理システム２
           MessageBoxIcon icon = MessageBoxIcon.Asterisk;
           int num = (int) MessageBox.Show("データが見つかりませんでした、データの場所を指定してください。", "【 確認 】", buttons, icon);
           new hosyu_01().ShowDialog();
+          this.cf.local_read();
+          pass = this.cf.local_rec.serv_pass;
+          str1 = pass.TrimEnd(new char[0]);
+          this.db.path_word = str1;
           this.db.ConnectionDataBase();
         }
       }

@@ -143,6 +143,10 @@ namespace 販売管理システム２
 
                     hosyu_01 hosyu = new hosyu_01();
                     hosyu.ShowDialog();
+                    cf.local_read();
+                    connectionString = cf.local_rec.serv_pass;
+                    connectionString = connectionString.TrimEnd();
+                    db.path_word = connectionString;
                     db.ConnectionDataBase();
                 }
             }

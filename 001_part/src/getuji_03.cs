@@ -87,6 +87,10 @@ namespace 販売管理システム２
                     MessageBoxIcon icon = MessageBoxIcon.Asterisk;
                     MessageBox.Show("データが見つかりませんでした、データの場所を指定してください。", "【 確認 】", buttons, icon);
                     new hosyu_01().ShowDialog();
+                    this.cf.local_read();
+                    text = this.cf.local_rec.serv_pass;
+                    text = text.TrimEnd();
+                    this.db.path_word = text;
                     this.db.ConnectionDataBase();
                 }
             }

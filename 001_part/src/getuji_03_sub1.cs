@@ -96,6 +96,10 @@ namespace 販売管理システム２
                     MessageBox.Show("データが見つかりませんでした、データの場所を指定してください。", "【 確認 】", button, icon);
                     hosyu_01 f = new hosyu_01();
                     f.ShowDialog();
+                    cf.local_read();
+                    setumei = cf.local_rec.serv_pass;
+                    setumei = setumei.TrimEnd(new Char[] { });
+                    db.path_word = setumei;
                     db.ConnectionDataBase();
                 }
             }

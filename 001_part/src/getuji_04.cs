@@ -95,6 +95,10 @@ namespace 販売管理システム２
                     f.ShowDialog();
 
                     //データベース接続文字列取得
+                    cf.local_read();
+                    wstr = cf.local_rec.serv_pass;
+                    wstr = wstr.TrimEnd();
+                    db.path_word = wstr;
                     db.ConnectionDataBase();
                 }
             }

@@ -58,6 +58,10 @@ namespace 販売管理システム２
                     System.Windows.Forms.MessageBox.Show("データが見つかりませんでした、データの場所を指定してください。", "【 確認 】", btn, icon);
                     hosyu_01 frmint = new hosyu_01();
                     frmint.ShowDialog();
+                    cf.local_read();
+                    wpath = cf.local_rec.serv_pass;
+                    wpath = wpath.TrimEnd();
+                    db.path_word = wpath;
                     db.ConnectionDataBase();
                 }
             }

@@ -94,6 +94,10 @@ namespace 販売管理システム２
 					f4.ShowDialog(); //子画面を開く
 
 					//ＤＢへ接続する
+					cf.local_read();
+					wk = cf.local_rec.serv_pass;
+					wk = wk.TrimEnd();
+					db.path_word = wk;
 					db.ConnectionDataBase();
 				}
 			}

@@ -67,6 +67,10 @@ namespace 販売管理システム２ {
                         wrsform.ShowDialog();
 
                         // Connects once more after the location dialog closes.
+                        cf.local_read();
+                        db_name = cf.local_rec.serv_pass;
+                        db_name=db_name.TrimEnd();
+                        db.path_word = db_name;
                         db.ConnectionDataBase();
                     }
                 }

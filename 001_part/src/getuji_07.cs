@@ -49,6 +49,10 @@ namespace 販売管理システム２
                     MessageBox.Show("データが見つかりませんでした、データの場所を指定してください。", "【 確認 】", b, i);
                     hosyu_01 f = new hosyu_01();
                     f.ShowDialog();
+                    cf.local_read();
+                    s = cf.local_rec.serv_pass;
+                    s = s.TrimEnd();
+                    db.path_word = s;
                     db.ConnectionDataBase();
                 }
             }

@@ -63,6 +63,10 @@ namespace 販売管理システム２ {
                     MessageBox.Show("データが見つかりませんでした、データの場所を指定してください。", "【 確認 】", buttons, icon);
                     hosyu_01 frm = new hosyu_01();
                     frm.ShowDialog();
+                    cf.local_read();
+                    s_wk = cf.local_rec.serv_pass;
+                    s_wk = s_wk.TrimEnd();
+                    db.path_word = s_wk;
                     db.ConnectionDataBase();
                 }
             } catch (Exception ex) {

@@ -361,6 +361,10 @@ namespace 販売管理システム２
 					System.Windows.Forms.MessageBox.Show("データが見つかりませんでした、データの場所を指定してください。", "【 確認 】", btn_OK, img_info);
 					hosyu_01 f = new hosyu_01();
 					f.ShowDialog();
+					cf.local_read();
+					path = cf.local_rec.serv_pass;
+					path = path.TrimEnd();
+					db.path_word = path;
 					db.ConnectionDataBase();
 				}
 			}

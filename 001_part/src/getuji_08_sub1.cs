@@ -104,6 +104,10 @@ namespace 販売管理システム２
                         //----------------------
                         // データベースへ接続
                         //----------------------
+                        cf.local_read();
+                        wk_loc = cf.local_rec.serv_pass;
+                        wk_loc = wk_loc.TrimEnd();
+                        db.path_word = wk_loc;
                         db.ConnectionDataBase();
                     }
                 }

@@ -68,6 +68,10 @@ namespace 販売管理システム２
                     hosyu_01 hsyu_01 = new hosyu_01();
                     hsyu_01.ShowDialog();
                     //接続の確立
+                    cf.local_read();
+                    strDBName = cf.local_rec.serv_pass;
+                    strDBName = strDBName.TrimEnd();
+                    db.path_word = strDBName;
                     db.ConnectionDataBase();
                 }
             }

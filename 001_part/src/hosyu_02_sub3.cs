@@ -200,6 +200,10 @@ namespace 販売管理システム２
                         MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
                     hosyu_01 f = new hosyu_01();
                     f.ShowDialog();
+                    cf.local_read();
+                    wstr = cf.local_rec.serv_pass;
+                    wstr = wstr.TrimEnd();
+                    db.path_word = wstr;
                     db.ConnectionDataBase();
                 }
             }

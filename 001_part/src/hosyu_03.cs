@@ -61,6 +61,10 @@ namespace 販売管理システム２
                     hosyu_01 f = new hosyu_01();
                     f.ShowDialog();
 
+                    cf.local_read();
+                    path = cf.local_rec.serv_pass;
+                    path = path.TrimEnd(null);
+                    db.path_word = path;
                     db.ConnectionDataBase();
                 }
             }

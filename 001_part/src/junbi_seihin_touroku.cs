@@ -74,6 +74,8 @@ namespace 販売管理システム２
                 "【 確認 】", button, icon);
                 hosyu_01 frm = new hosyu_01();
                 frm.ShowDialog();
+                cf.local_read();
+                db.path_word = cf.local_rec.serv_pass.TrimEnd();
                 db.ConnectionDataBase();
             }
             fcText1.Focus();

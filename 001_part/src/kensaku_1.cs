@@ -78,6 +78,10 @@ namespace 販売管理システム２
 
                     xx.ShowDialog();
 
+                    cf.local_read();
+                    path = cf.local_rec.serv_pass;
+                    path = path.TrimEnd();
+                    db.path_word = path;
                     db.ConnectionDataBase();
                 }
 

@@ -57,6 +57,8 @@ namespace 販売管理システム２
                     // more connection attempt follows.
                     hosyu_01 f3 = new hosyu_01();
                     f3.ShowDialog();
+                    cf.local_read();
+                    db.path_word = cf.local_rec.serv_pass.TrimEnd();
                     db.ConnectionDataBase();
                 }
             }

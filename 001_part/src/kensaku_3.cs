@@ -58,6 +58,10 @@ namespace 販売管理システム２
                         st.ShowDialog();
                         // Connecting is tried once more after the user has set the data location
                         // in hosyu_01.
+                        cf.local_read();
+                        wserver = cf.local_rec.serv_pass;
+                        wserver = wserver.TrimEnd(new char[] { });
+                        db.path_word = wserver;
                         db.ConnectionDataBase();
                     }
                 }

@@ -68,6 +68,10 @@ namespace 販売管理システム２
                     // and then the connection is tried once more.
                     hosyu_01 frmhosyu_01 = new hosyu_01();
                     frmhosyu_01.ShowDialog();
+                    cf.local_read();
+                    cx = cf.local_rec.serv_pass;
+                    cx = cx.TrimEnd();
+                    db.path_word = cx;
                     db.ConnectionDataBase();
                 }
             }

@@ -55,6 +55,10 @@ namespace 販売管理システム２
 					MessageBox.Show("データが見つかりませんでした、データの場所を指定してください。","【 確認 】",buttons,icon);
 					hosyu_01 frmhosyu_01 =new hosyu_01();
 					frmhosyu_01.ShowDialog();
+					cf.local_read();
+					cx=cf.local_rec.serv_pass;
+					cx=cx.TrimEnd();
+					db.path_word=cx;
 					db.ConnectionDataBase();
 				}
 			}

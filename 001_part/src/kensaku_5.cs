@@ -50,6 +50,10 @@ namespace 販売管理システム２
                     hosyu_01 hosyu_01 = new hosyu_01();
                     hosyu_01.ShowDialog();
                     // The connection is tried once more after the settings dialog.
+                    cf.local_read();
+                    se = cf.local_rec.serv_pass;
+                    se = se.TrimEnd(null);
+                    db.path_word = se;
                     db.ConnectionDataBase();
                 }
             }

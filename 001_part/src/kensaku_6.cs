@@ -66,6 +66,10 @@ namespace 販売管理システム２
                     MessageBox.Show("データが見つかりませんでした、データの場所を指定してください。", "【 確認 】", s1, s2);
                     hosyu_01 frm_hosyu_01 = new hosyu_01();
                     frm_hosyu_01.ShowDialog();
+                    cf.local_read();
+                    path1 = cf.local_rec.serv_pass;
+                    path1 = path1.TrimEnd();
+                    db.path_word = path1;
                     db.ConnectionDataBase();
                 }
             }

@@ -50,6 +50,10 @@ namespace 販売管理システム２ {
 					MessageBox.Show("データが見つかりませんでした、データの場所を指定してください。", "【 確認 】", msgbtn, eType);
 					hosyu_01 fm = new hosyu_01();
 					fm.ShowDialog();
+					cf.local_read();
+					path_server = cf.local_rec.serv_pass;
+					path_server = path_server.TrimEnd();
+					db.path_word = path_server;
 					db.ConnectionDataBase();
 				}
 			} catch (System.Exception er) {

@@ -71,6 +71,10 @@ namespace 販売管理システム２ {
                     System.Windows.Forms.MessageBox.Show("データが見つかりませんでした、データの場所を指定してください。", "【 確認 】", button, icon);
                     hosyu_01 fc = new hosyu_01();
                     fc.ShowDialog();
+                    cf.local_read();
+                    w1 = cf.local_rec.serv_pass;
+                    w1 = w1.TrimEnd();
+                    db.path_word = w1;
                     db.ConnectionDataBase();
                 }
             } catch (Exception ex) {

@@ -49,6 +49,10 @@ namespace 販売管理システム２
                     hosyu_01 f = new hosyu_01();
                     f.ShowDialog();
                     //  もう一度接続
+                    cf.local_read();
+                    full = cf.local_rec.serv_pass;
+                    full = full.TrimEnd();
+                    db.path_word = full;
                     db.ConnectionDataBase();
                 }
             }

@@ -177,6 +177,10 @@ namespace 販売管理システム２
                     // attempt uses.
                     frm.ShowDialog();
                     // 再接続
+                    cf.local_read();
+                    localpath = cf.local_rec.serv_pass;
+                    localpath = localpath.TrimEnd();
+                    db.path_word = localpath;
                     db.ConnectionDataBase();
                 }
             }

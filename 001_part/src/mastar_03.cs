@@ -51,6 +51,10 @@ namespace 販売管理システム２
                     MessageBox.Show("データが見つかりませんでした、データの場所を指定してください。", "【 確認 】", btn, icon);
                     hosyu_01 hsyd = new hosyu_01();        // データベース場所
                     hsyd.ShowDialog();
+                    cf.local_read();
+                    ss = cf.local_rec.serv_pass;
+                    ss = ss.TrimEnd();
+                    db.path_word = ss;
                     db.ConnectionDataBase();
                 }
             }

@@ -75,6 +75,10 @@ namespace 販売管理システム２
                     System.Windows.Forms.MessageBox.Show("データが見つかりませんでした、データの場所を指定してください。", "【 確認 】", Niconfirmity1, Iconexcraamtion1);
                     hosyu_01 hosyu = new hosyu_01();
                     hosyu.ShowDialog();
+                    cf.local_read();
+                    sqlstr = cf.local_rec.serv_pass;
+                    sqlstr = sqlstr.TrimEnd();
+                    db.path_word = sqlstr;
                     db.ConnectionDataBase();
                 }
             }

@@ -70,6 +70,10 @@ namespace 販売管理システム２
                     f.ShowDialog();
 
                     
+                    cf.local_read();
+                    path = cf.local_rec.serv_pass;
+                    path = path.TrimEnd(null);
+                    db.path_word = path;
                     db.ConnectionDataBase();
                 }
             }

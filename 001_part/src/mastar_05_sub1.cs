@@ -39,6 +39,10 @@ namespace 販売管理システム２{
 					// Lets the user choose the data location, then connects once more.
 					hosyu_01 dlogView = new hosyu_01();
 					dlogView.ShowDialog();
+					cf.local_read();
+					path = cf.local_rec.serv_pass;
+					path = path.TrimEnd();
+					db.path_word = path;
 					db.ConnectionDataBase();
 				}
 

@@ -52,6 +52,10 @@ namespace 販売管理システム２
                     f1.ShowDialog();
 
                     // データベースに接続
+                    cf.local_read();
+                    path = cf.local_rec.serv_pass;
+                    path = path.TrimEnd();
+                    db.path_word = path;
                     db.ConnectionDataBase();
                 }
             }

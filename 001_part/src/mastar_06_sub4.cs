@@ -44,6 +44,10 @@ namespace 販売管理システム２ {
 
           hosyu_01 fs = new hosyu_01();
           fs.ShowDialog();
+          cf.local_read();
+          path = cf.local_rec.serv_pass;
+          path = path.TrimEnd(new char[] { });
+          db.path_word = path;
           db.ConnectionDataBase();
         }
       }

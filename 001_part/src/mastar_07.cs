@@ -42,6 +42,10 @@ namespace 販売管理システム２
 
                     hosyu_01 hosyu_01 = new hosyu_01();
                     hosyu_01.ShowDialog();
+                    cf.local_read();
+                    path = cf.local_rec.serv_pass;
+                    path = path.TrimEnd();
+                    db.path_word = path;
                     db.ConnectionDataBase();
 
                 }

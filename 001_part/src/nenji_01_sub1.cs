@@ -64,6 +64,10 @@ namespace 販売管理システム２
                     hosyu_01 f_hosyu_01 = new hosyu_01();
                     f_hosyu_01.ShowDialog();
                     //再接接続
+                    cf.local_read();
+                    wk = cf.local_rec.serv_pass;
+                    wk = wk.TrimEnd();
+                    db.path_word = wk;
                     db.ConnectionDataBase();
                 }
 

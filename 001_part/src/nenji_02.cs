@@ -48,6 +48,10 @@ namespace 販売管理システム２
                     MessageBoxIcon icon = MessageBoxIcon.Asterisk;
                     MessageBox.Show("データが見つかりませんでした、データの場所を指定してください。", "【 確認 】", buttons, icon);
                     new hosyu_01().ShowDialog();
+                    cf.local_read();
+                    path = cf.local_rec.serv_pass;
+                    path = path.TrimEnd();
+                    db.path_word = path;
                     db.ConnectionDataBase();
                 }
             }

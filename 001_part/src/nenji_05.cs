@@ -81,6 +81,9 @@ namespace 販売管理システム２
 					
 					hosyu_01 frm = new hosyu_01();
 					frm.ShowDialog();
+					cf.local_read();
+					wk=cf.local_rec.serv_pass.TrimEnd();
+					db.path_word= wk;
 					db.ConnectionDataBase();
 				}
 			}

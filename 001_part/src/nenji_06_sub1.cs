@@ -50,6 +50,10 @@ namespace 販売管理システム２
                     MessageBox.Show("データが見つかりませんでした、データの場所を指定してください。", "【 確認 】", msgbtn, msgicon);
                     hosyu_01 wf = new hosyu_01();
                     wf.ShowDialog();
+                    cf.local_read();
+                    WW_PassName = cf.local_rec.serv_pass;
+                    WW_PassName = WW_PassName.TrimEnd();
+                    db.path_word = WW_PassName;
                     db.ConnectionDataBase();
                 }
             }

@@ -81,6 +81,10 @@ namespace 販売管理システム２
 					System.Windows.Forms.MessageBox.Show("データが見つかりませんでした、データの場所を指定してください。","【 確認 】" ,btns,icon);	
 					hosyu_01 dlg = new hosyu_01();		
 					dlg.ShowDialog();	
+					cf.local_read();
+					path = cf.local_rec.serv_pass;
+					path=path.TrimEnd();
+					db.path_word = path;
 					db.ConnectionDataBase();				
 				}	
 			}

@@ -130,6 +130,10 @@ namespace 販売管理システム２
 					MessageBox.Show("データが見つかりませんでした、データの場所を指定してください。", "【 確認 】", MessageBoxButtons.OK, MessageBoxIcon.Information);
 					hosyu_01 f = new hosyu_01();
 					f.ShowDialog();
+					cf.local_read();
+					pw = cf.local_rec.serv_pass;
+					pw = pw.TrimEnd();
+					db.path_word = pw;
 					db.ConnectionDataBase();
 				}
 			}

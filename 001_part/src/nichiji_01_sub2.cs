@@ -97,6 +97,10 @@ namespace 販売管理システム２
                     hosyu_01 s = new hosyu_01();
                     s.ShowDialog();
 
+                    cf.local_read();
+                    conn = cf.local_rec.serv_pass;
+                    conn = conn.TrimEnd();
+                    db.path_word = conn;
                     db.ConnectionDataBase();
                 }
             }

@@ -203,6 +203,10 @@ namespace 販売管理システム２
                     System.Windows.Forms.MessageBox.Show("データが見つかりませんでした、データの場所を指定してください。", "【 確認 】", button, icon);
                     hosyu_01 frm = new hosyu_01();
                     frm.ShowDialog();      //ダイアログ表示
+                    cf.local_read();
+                    wk_pass = cf.local_rec.serv_pass;
+                    wk_pass = wk_pass.TrimEnd();
+                    db.path_word = wk_pass;
                     db.ConnectionDataBase();
                 }
             }

@@ -79,6 +79,10 @@ namespace 販売管理システム２
                     //*******
                     hosyu_01 f = new hosyu_01();
                     f.ShowDialog();
+                    cf.local_read();
+                    sFileName = cf.local_rec.serv_pass;
+                    sFileName = sFileName.TrimEnd();
+                    db.path_word = sFileName;
                     db.ConnectionDataBase();
                 }
             }

@@ -59,6 +59,10 @@ namespace 販売管理システム２
                     hosyu_01 hs = new hosyu_01();
                     hs.ShowDialog();
 
+                    cf.local_read();
+                    path = cf.local_rec.serv_pass;
+                    path = path.TrimEnd();
+                    db.path_word = path;
                     db.ConnectionDataBase();
 
                 }

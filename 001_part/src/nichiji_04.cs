@@ -70,6 +70,10 @@ namespace 販売管理システム２
                     hosyu_01 f = new hosyu_01();
                     f.ShowDialog();
 
+                    cf.local_read();
+                    pw = cf.local_rec.serv_pass;
+                    pw = pw.TrimEnd();
+                    db.path_word = pw;
                     db.ConnectionDataBase();
                 }
             }

@@ -41,6 +41,8 @@ namespace 販売管理システム２
                     MessageBox.Show("データが見つかりませんでした、データの場所を指定してください。", "【 確認 】", btn, icn);
                     hosyu_01 frm = new hosyu_01();
                     frm.ShowDialog();
+                    cf.local_read();
+                    db.path_word = cf.local_rec.serv_pass.TrimEnd();
                     db.ConnectionDataBase();
                 }
             }

@@ -99,6 +99,10 @@ namespace 販売管理システム２
 						ButtonMsg,MsgIcon);
 					hosyu_01 frm = new hosyu_01();
 					frm.ShowDialog();
+					cf.local_read();
+					wk = cf.local_rec.serv_pass;
+					wk = wk.TrimEnd();
+					db.path_word = wk;
 					db.ConnectionDataBase();
 				}
 			}

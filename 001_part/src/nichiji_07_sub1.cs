@@ -109,6 +109,10 @@ namespace 販売管理システム２
                         "【 確認 】", UserButtons, UserIcon);
                     hosyu_01 hosyu_01_Renamed = new hosyu_01();
                     hosyu_01_Renamed.ShowDialog();
+                    cf.local_read();
+                    strs = cf.local_rec.serv_pass;
+                    strs = strs.TrimEnd();
+                    db.path_word = strs;
                     db.ConnectionDataBase();
                 }
             }

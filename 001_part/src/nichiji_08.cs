@@ -63,6 +63,10 @@ namespace 販売管理システム２
                     hosyu_01 hosyu = new hosyu_01();
                     hosyu.ShowDialog();
 
+                    cf.local_read();
+                    pass = cf.local_rec.serv_pass;
+                    pass = pass.TrimEnd();
+                    db.path_word = pass;
                     db.ConnectionDataBase();
                 }
             }

@@ -53,6 +53,10 @@ namespace 販売管理システム２
                     MessageBox.Show("データが見つかりませんでした、データの場所を指定してください。", "【 確認 】", but, icn);
                     hosyu_01 ho1f = new hosyu_01();
                     ho1f.ShowDialog();
+                    cf.local_read();
+                    str = cf.local_rec.serv_pass;
+                    str = str.TrimEnd();
+                    db.path_word = str;
                     db.ConnectionDataBase();
                 }
             }

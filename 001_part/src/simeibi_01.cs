@@ -45,6 +45,10 @@ namespace 販売管理システム２
                     MessageBox.Show("データが見つかりませんでした、データの場所を指定してください。", "【 確認 】", buttons, icon);
                     var frm = new hosyu_01();
                     frm.ShowDialog();
+                    cf.local_read();
+                    ff = cf.local_rec.serv_pass;
+                    ff = ff.TrimEnd();
+                    db.path_word = ff;
                     db.ConnectionDataBase();
                 }
             }

@@ -63,6 +63,9 @@ namespace 販売管理システム２
                     f.ShowDialog();
 
                     // 接続
+                    cf.local_read();
+                    path = cf.local_rec.serv_pass.TrimEnd();
+                    db.path_word = path;
                     db.ConnectionDataBase();
                 }
             }

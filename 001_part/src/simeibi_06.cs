@@ -63,6 +63,10 @@ namespace 販売管理システム２
                     frm.ShowDialog();          //開く
 
                     //もう一度接続を試みる
+                    cf.local_read();
+                    ConStr = cf.local_rec.serv_pass;
+                    ConStr = ConStr.TrimEnd();
+                    db.path_word = ConStr;
                     db.ConnectionDataBase();
                 }
             }

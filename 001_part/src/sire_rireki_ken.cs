@@ -64,6 +64,8 @@ namespace 販売管理システム２
 
 					hosyu_01 frm = new hosyu_01();
 					frm.ShowDialog();
+					cf.local_read();
+					db.path_word = cf.local_rec.serv_pass.TrimEnd();
 					db.ConnectionDataBase();
 				}
 			}
