@@ -103,6 +103,26 @@ namespace HanbaiKanri.Tests.Controls
             });
         }
 
+        [Fact]
+        public void Enter_aimed_at_a_disabled_cell_leaves_the_grid_usable()
+        {
+            Ui.Run(() =>
+            {
+                using (var form = new Form { Width = 600, Height = 400 })
+                {
+                    var grid = MakeGrid(form);
+                    grid.SetCell_DataStyle(3, 1, FcGrid.eDataStyle.Disable);
+                    grid.SetCell_EnterScroll(1, 1, 3, 1);
+                    form.Show();
+                    grid.GridDisp(true);
+
+                    grid.Press(Keys.Enter);
+                    grid.Press(Keys.Down);
+                    Assert.Equal(2, grid.GetGrid_Y);
+                }
+            });
+        }
+
         /// <summary>The grid of a screen opened as the menu opens it keeps to its designed place in the form.</summary>
         [Fact]
         public void A_screens_grid_stays_inside_the_screen_clear_of_its_buttons()
