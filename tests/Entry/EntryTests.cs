@@ -84,6 +84,14 @@ namespace HanbaiKanri.Tests
             f.GetType().GetMethod(handler, BindingFlags.Instance | BindingFlags.NonPublic).Invoke(f, args);
         }
 
+        /// <summary>A key as the grid gets it: it moves its cursor, then raises FcGrid_KeyDown and FcGrid_CellMove.</summary>
+        static void GridKey(FcGrid g, Keys k)
+        {
+            var m = Message.Create(g.Handle, 0x100, IntPtr.Zero, IntPtr.Zero);
+            typeof(FcGrid).GetMethod("ProcessCmdKey", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(g, new object[] { m, k });
+            Ui.Pump(50);
+        }
+
         static GridEventArgs At(int x, int y) => new GridEventArgs { nOldPosX = x, nOldPosY = y, nPosX = x, nPosY = y };
 
         /// <summary>Header of a sales slip up to the grid: new slip, credit (or 伝票区分 kind), customer 1.</summary>
@@ -166,6 +174,32 @@ namespace HanbaiKanri.Tests
                 Screen.Click(f, "button9");                        // 登録/F9
                 Ui.Pump(200);
                 Assert.Equal(350L, Convert.ToInt64(Value(data, "select kingaku from 明細ファイル where denno = ? and gyo = 3 and kbn = 16", 101)));
+                f.Close();
+            });
+        }
+
+        [Fact]
+        public void UnitTypedAndLeftWithTheRightKeyIsStoredWithTheLine()
+        {
+            Ui.Run(() =>
+            {
+                string data = Masters();
+                var cf = new cfile();
+                cf.cntl_read();
+                cf.cntl_rec.tani2 = "箱";
+                cf.cntl_write();
+                Ui.AnswerMessageBoxes();
+                var f = SalesHeader();
+                var g = Screen.Get<FcGrid>(f, "fcGrid2");
+                SalesLine(f, g, 1, "A001", 2);                    // unit 1 (個) from the product
+                g.Focus();
+                g.GridScroll(3, 2);                                // the unit cell of line 1
+                g.SetCell_ValueString(3, 2, "2");
+                GridKey(g, Keys.Right);
+                Assert.Equal("箱", g.GetCell_ValueString(3, 2));
+                Screen.Click(f, "button9");                        // 登録/F9
+                Ui.Pump(200);
+                Assert.Equal(2L, Convert.ToInt64(Value(data, "select tani from 明細ファイル where denno = ? and gyo = 1", 101)));
                 f.Close();
             });
         }
