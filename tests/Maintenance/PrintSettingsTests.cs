@@ -74,5 +74,44 @@ namespace HanbaiKanri.Tests.Maintenance
                 Assert.DoesNotContain(System.IO.File.ReadAllBytes(System.IO.Path.Combine(data, "cntl.dat")), b => b != 0);
             });
         }
+
+        [Fact]
+        public void The_third_invoice_line_alignment_is_saved()
+        {
+            Ui.Run(() =>
+            {
+                Fresh();
+                var f = Open(new hosyu_02());
+                WhenOpen<hosyu_02_sub2>(s =>
+                {
+                    Get<System.Windows.Forms.ComboBox>(s, "comboBox32").SelectedIndex = 2;
+                    Click(s, "button2");
+                    Click(s, "button1");
+                });
+                Click(f, "button2");
+                f.Close();
+
+                var cf = new cfile();
+                cf.kden_read();
+                Assert.Equal(2, cf.kden_rec.seikyu_syoshiki_1);
+            });
+        }
+
+        [Fact]
+        public void A_user_paper_layout_keeps_its_line_step_and_all_eight_code_entries()
+        {
+            Ui.Run(() =>
+            {
+                string data = Fresh();
+                Exec(data, "insert into 印刷フォーマットデータファイル (code, tokcode) values (2, '1,2,3,4,5,6,7,8,')");
+                var s = Open(new hosyu_02_sub3 { sy_sw = 2 });
+                Get<FcNumber>(s, "fcNumber8").ValueNumber = 3;
+                Click(s, "button7");   // 登録
+                s.Close();
+
+                Assert.Equal(3L, System.Convert.ToInt64(Value(data, "select linestep from 印刷フォーマットデータファイル where code = ?", 2)));
+                Assert.Equal(9, ((string)Value(data, "select tokcode from 印刷フォーマットデータファイル where code = ?", 2)).Split(',').Length);
+            });
+        }
     }
 }
