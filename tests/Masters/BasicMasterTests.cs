@@ -48,5 +48,26 @@ namespace HanbaiKanri.Tests.Masters
                 Assert.Contains(Ui.Messages, m => m.Contains("更新処理を実行してよろしいですか？"));
             });
         }
+
+        [Fact]
+        public void The_fiftieth_district_is_kept_on_both_saves()
+        {
+            Ui.Run(() =>
+            {
+                string data = Fresh();
+                Ui.AnswerMessageBoxes(DialogResult.Yes, DialogResult.Yes);
+                var f = Open(new mastar_01());
+                Get<FcGrid>(f, "fcGrid3").SetCell_ValueString(1, 50, "北区");
+                Click(f, "button5");   // the first save inserts the row
+                f.Close();
+                f = Open(new mastar_01());
+                Assert.Equal("北区", Get<FcGrid>(f, "fcGrid3").GetCell_ValueString(1, 50));
+                Get<FcGrid>(f, "fcGrid3").SetCell_ValueString(1, 50, "南区");
+                Click(f, "button5");   // the second one updates it
+                f.Close();
+
+                Assert.EndsWith(",南区,", (string)Value(data, "select tiku from 基本ファイル where ID = ?", 1));
+            });
+        }
     }
 }
