@@ -1,3 +1,5 @@
+using System.Reflection;
+using DorvoZa.Control;
 using Xunit;
 using 販売管理システム２;
 using static HanbaiKanri.Tests.Screen;
@@ -66,6 +68,21 @@ namespace HanbaiKanri.Tests.Masters
                 new mastar_09().ShowDialog();
 
                 Assert.Equal(0, new System.IO.FileInfo(System.IO.Path.Combine(data, "font1.dat")).Length);
+            });
+        }
+
+        [Fact]
+        public void A_double_click_on_the_header_marks_nothing()
+        {
+            Ui.Run(() =>
+            {
+                TestData.FreshWithServPass();
+                var s = Open(new mastar_09_sub1());
+                typeof(mastar_09_sub1).GetMethod("fcGrid1_FcGrid_MouseDoubleClick", BindingFlags.Instance | BindingFlags.NonPublic)
+                    .Invoke(s, new object[] { Get<FcGrid>(s, "fcGrid1"), null, new GridEventArgs { nClickY = 0 } });
+                Click(s, "button7");
+
+                Assert.Equal(0, s.f_no1[0]);
             });
         }
     }
