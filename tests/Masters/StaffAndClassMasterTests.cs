@@ -51,6 +51,24 @@ namespace HanbaiKanri.Tests.Masters
         }
 
         [Fact]
+        public void Enter_on_an_empty_code_warns_of_nothing()
+        {
+            Ui.Run(() =>
+            {
+                TestData.FreshWithServPass();
+                Ui.Messages.Clear();
+                Ui.AnswerMessageBoxes();
+                var f = Open(new mastar_03());
+                var g = Get<FcGrid>(f, "fcGrid1");
+                typeof(mastar_03).GetMethod("fcGrid1_FcGrid_KeyDown", BindingFlags.Instance | BindingFlags.NonPublic)
+                    .Invoke(f, new object[] { g, Keys.Return, new GridEventArgs { nOldPosX = 1, nOldPosY = 1 } });
+                f.Close();
+
+                Assert.DoesNotContain(Ui.Messages, m => m.Contains("すでに使用されています"));
+            });
+        }
+
+        [Fact]
         public void Enter_walks_a_staff_row_keeping_its_values()
         {
             Ui.Run(() =>
@@ -82,6 +100,25 @@ namespace HanbaiKanri.Tests.Masters
 
                 Assert.Equal("食品", Value(data, "select name1 from 分類マスタファイル where code = ?", 1));
                 Assert.Equal("雑貨", Value(data, "select name1 from 分類マスタファイル where code = ?", 2));
+            });
+        }
+
+        [Fact]
+        public void A_deleted_class_row_keeps_the_department_of_the_rows_below()
+        {
+            Ui.Run(() =>
+            {
+                string data = TestData.FreshWithServPass();
+                Exec(data, "insert into 分類マスタファイル (code, nendo, name1, bun) values (1, 0, '食品', 2)");
+                Exec(data, "insert into 分類マスタファイル (code, nendo, name1, bun) values (2, 0, '雑貨', 3)");
+                Ui.AnswerMessageBoxes(DialogResult.Yes, DialogResult.Yes);
+                var f = Open(new mastar_04());
+                typeof(mastar_04).GetField("y1", BindingFlags.Instance | BindingFlags.NonPublic).SetValue(f, 1);
+                Click(f, "button1");   // 削除 of row 1
+                Click(f, "button4");   // 更新
+
+                Assert.Null(Value(data, "select name1 from 分類マスタファイル where code = ?", 1));
+                Assert.Equal(3L, Value(data, "select bun from 分類マスタファイル where code = ?", 2));
             });
         }
     }
