@@ -71,6 +71,29 @@ namespace HanbaiKanri.Tests.Monthly
         }
 
         [Fact]
+        public void The_staff_report_of_a_month_before_the_fiscal_start_month_prints_each_share_of_the_year()
+        {
+            MonthBooks.Slips();
+            // January 2025 lies in the year begun April 2024: staff 1 has 11,000 of the 12,000 to date.
+            string staff = null;
+            Ui.Run(() =>
+            {
+                Ui.AnswerMessageBoxes();
+                var f = new getuji_02();
+                f.Show();
+                Dates(f, 20250131, "fcDate2", "fcDate1");
+                Books.WhenShown<getuji_02_sub1>(s => { });
+                Screen.Click(f, "button4");
+                Books.Checked();
+                staff = Books.Printed(() => Screen.Click(f, "button5"));
+                f.Close();
+            });
+            // Rows print No, code, name, month target, actual, year target, to date, rate, share.
+            Assert.Contains("11佐藤10,0000120,00011,0009.1791.67", staff);
+            Assert.Contains("22田中0001,0008.33", staff);
+        }
+
+        [Fact]
         public void The_stock_report_shows_and_prints_each_products_month()
         {
             MonthBooks.Slips();
@@ -124,6 +147,31 @@ namespace HanbaiKanri.Tests.Monthly
             Assert.Empty(Ui.Messages);
             Assert.Contains("前年度繰越高3000", text);
             Assert.Contains("115品A01410004000 7000".Replace(" ", ""), text);
+        }
+
+        [Fact]
+        public void The_customer_ledger_dates_the_months_tax_line_on_its_last_day()
+        {
+            MonthBooks.Slips();
+            // 1001 is taxed by the month (zkbn 3): the tax line follows the month's slips, dated the 30th.
+            Books.Bf.tokmas_sql = "select * from 得意先マスタファイル where code = 1001";
+            Books.Bf.Tokmas_read();
+            Books.Bf.tokmas_rec.zkbn = 3;
+            Books.Bf.Tokmas_write();
+            string text = null;
+            Ui.Run(() =>
+            {
+                Ui.AnswerMessageBoxes();
+                var f = new getuji_04();
+                f.Show();
+                Dates(f, 20241130, "fcDateCtl1", "fcDateCtl2", "fcDateCtl3");
+                Screen.Get<FcNumberCtl>(f, "fcNumberCtl1").ValueNumber = 1001;
+                Screen.Get<FcNumberCtl>(f, "fcNumberCtl2").ValueNumber = 1001;
+                text = Books.Printed(() => Screen.Click(f, "button6"));
+                f.Close();
+            });
+            Assert.Empty(Ui.Messages);
+            Assert.Contains("1130消費税", text);
         }
 
         [Fact]
@@ -239,6 +287,36 @@ namespace HanbaiKanri.Tests.Monthly
             // Sales, tax, cost; profit by department 1–5 and in all; sales by department 1–5 and in all.
             Assert.Contains("【月次計】【粗利金額】【売上金額】800004800120020000003200300050000008000", text);
             Assert.Contains("【年度計】【粗利金額】【売上金額】12000072002400240000048006000600000012000", text);
+        }
+
+        [Fact]
+        public void The_sales_management_table_of_a_month_after_the_fiscal_year_counts_the_year_from_its_start()
+        {
+            MonthBooks.Slips();
+            // April 2025 is past the year 20240401–20250331 and begins the next one: March's 2,000
+            // belongs to the year before, so the year to date is April's 500 alone.
+            Books.Line(12, 20250310, 106, 1, 1001, "A01", 2, 1000, 2000, 1);
+            Books.Line(12, 20250410, 107, 1, 1002, "B01", 1, 500, 500, 1);
+            string text = null;
+            Ui.Run(() =>
+            {
+                Ui.AnswerMessageBoxes();
+                var f = new getuji_08();
+                f.Show();
+                Dates(f, 20250430, "fcDateCtl1", "fcDateCtl2");
+                Books.WhenShown<getuji_08_sub1>(s =>
+                {
+                    var t = Screen.Get<FcGrid>(s, "fcGrid1");
+                    Assert.Equal(new[] { "500", "0", "0", "0", "500" }, Row(t, 1, 1, 2, 3, 4, 5));
+                    Assert.Equal(new[] { "500", "0", "0", "0", "500" }, Row(t, 2, 1, 2, 3, 4, 5));
+                });
+                Screen.Click(f, "button5");
+                Books.Checked();
+                text = Books.Printed(() => Screen.Click(f, "button6"));
+                f.Close();
+            });
+            Assert.Empty(Ui.Messages);
+            Assert.Contains("【年度計】【粗利金額】【売上金額】500000000000500000500", text);
         }
     }
 }
