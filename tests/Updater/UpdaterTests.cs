@@ -202,6 +202,28 @@ namespace HanbaiKanri.Tests.Updater
         }
 
         [Fact]
+        public void An_lzh_that_fails_to_extract_stops_with_an_error_and_logs_nothing()
+        {
+            byte[] lzh = Lzh("a.txt", "new A");
+            lzh[lzh.Length - 2] ^= 0xFF;    // the stored data no longer matches its CRC
+            Publish("upd.lzh", lzh, "\"0\",\"a.txt\"");
+            File.WriteAllText(Path.Combine(app, "a.txt"), "old A");
+            var r = RunUpdater();
+            Assert.Equal(new[] { "中断" }, r.Boxes);
+            Assert.Empty(LogLines());
+            Assert.Equal("old A", File.ReadAllText(Path.Combine(app, "a.txt")));
+        }
+
+        [Fact]
+        public void A_zip_update_replaces_files_left_in_the_work_folder_by_an_earlier_run()
+        {
+            Directory.CreateDirectory(Path.Combine(app, "fpucs2021"));
+            File.WriteAllText(Path.Combine(app, "fpucs2021", "a.txt"), "stale A");
+            Publish("upd.zip", Zip("a.txt", "new A", "skip.txt", "S"), "\"0\",\"a.txt\"", "\"1\",\"skip.txt\"");
+            AssertUpdated(RunUpdater(), "upd.zip");
+        }
+
+        [Fact]
         public void A_second_run_finds_nothing_new_and_says_so()
         {
             Publish("upd.zip", Zip("a.txt", "new A"), "\"0\",\"a.txt\"");
