@@ -129,6 +129,10 @@ namespace 販売管理システム２
           MessageBoxIcon icon = MessageBoxIcon.Asterisk;
           int num = (int) MessageBox.Show("データが見つかりませんでした、データの場所を指定してください。", "【 確認 】", buttons, icon);
           new hosyu_01().ShowDialog();
+          this.cf.local_read();
+          pass = this.cf.local_rec.serv_pass;
+          str1 = pass.TrimEnd(new char[0]);
+          this.db.path_word = str1;
           this.db.ConnectionDataBase();
         }
       }
@@ -237,10 +241,11 @@ namespace 販売管理システム２
                 else if (((Control) this.fcNumber3).Focused)
                   ((Control) this.fcNumber2).Focus();
                 return true;
-              case Keys.F5:
+              case Keys.F6:
                 // Function keys run the button handler and then return false, so the key still
                 // goes through normal processing.
-                this.button3_Click((object) null, (EventArgs) null);
+                if (this.button3.Enabled)
+                  this.button3_Click((object) null, (EventArgs) null);
                 return false;
               case Keys.F7:
                 this.button4_Click((object) null, (EventArgs) null);
@@ -594,11 +599,11 @@ namespace 販売管理システム２
               // This adds the months from the fiscal start month to the report month, as slot
               // numbers from 0.
               int num1 = this.wk_s_tuki - 1;
-              int num2 = this.wk_tuki - 1;
+              int num2 = this.wk_tuki < this.wk_s_tuki ? this.wk_tuki + 11 : this.wk_tuki - 1;
               int num3 = num1;
               while (num3 <= num2)
               {
-                this.kousei += (double) this.bf.tanto_rec.uri[num3];
+                this.kousei += (double) this.bf.tanto_rec.uri[num3 % 12];
                 ++num3;
               }
             }
@@ -606,11 +611,11 @@ namespace 販売管理システム２
             {
               this.nen_moku = this.bf.tanto_rec.mkin[1];
               int num1 = this.wk_s_tuki - 1;
-              int num2 = this.wk_tuki - 1;
+              int num2 = this.wk_tuki < this.wk_s_tuki ? this.wk_tuki + 11 : this.wk_tuki - 1;
               int num3 = num1;
               while (num3 <= num2)
               {
-                this.kousei += (double) this.bf.tanto_rec.ara[num3];
+                this.kousei += (double) this.bf.tanto_rec.ara[num3 % 12];
                 ++num3;
               }
             }
@@ -991,11 +996,11 @@ namespace 販売管理システム２
             {
               this.nen_moku = this.bf.bunrui_rec.mkin[0];
               int num2 = this.wk_s_tuki - 1;
-              int num3 = this.wk_tuki - 1;
+              int num3 = this.wk_tuki < this.wk_s_tuki ? this.wk_tuki + 11 : this.wk_tuki - 1;
               int num4 = num2;
               while (num4 <= num3)
               {
-                this.kousei += (double) this.bf.bunrui_rec.uri[num4];
+                this.kousei += (double) this.bf.bunrui_rec.uri[num4 % 12];
                 ++num4;
               }
             }
@@ -1003,11 +1008,11 @@ namespace 販売管理システム２
             {
               this.nen_moku = this.bf.bunrui_rec.mkin[1];
               int num2 = this.wk_s_tuki - 1;
-              int num3 = this.wk_tuki - 1;
+              int num3 = this.wk_tuki < this.wk_s_tuki ? this.wk_tuki + 11 : this.wk_tuki - 1;
               int num4 = num2;
               while (num4 <= num3)
               {
-                this.kousei += (double) this.bf.bunrui_rec.ara[num4];
+                this.kousei += (double) this.bf.bunrui_rec.ara[num4 % 12];
                 ++num4;
               }
             }

@@ -87,6 +87,10 @@ namespace 販売管理システム２
                     MessageBoxIcon icon = MessageBoxIcon.Asterisk;
                     MessageBox.Show("データが見つかりませんでした、データの場所を指定してください。", "【 確認 】", buttons, icon);
                     new hosyu_01().ShowDialog();
+                    this.cf.local_read();
+                    text = this.cf.local_rec.serv_pass;
+                    text = text.TrimEnd();
+                    this.db.path_word = text;
                     this.db.ConnectionDataBase();
                 }
             }
@@ -206,8 +210,11 @@ namespace 販売管理システム２
                         }
                     // Function keys call the button handlers directly and then return false, so
                     // normal key processing still follows.
-                    case Keys.F5:
-                        this.button3_Click(null, null);
+                    case Keys.F6:
+                        if (this.button3.Enabled)
+                        {
+                            this.button3_Click(null, null);
+                        }
                         return false;
                     case Keys.F7:
                         this.button4_Click(null, null);

@@ -95,6 +95,10 @@ namespace 販売管理システム２
                     f.ShowDialog();
 
                     //データベース接続文字列取得
+                    cf.local_read();
+                    wstr = cf.local_rec.serv_pass;
+                    wstr = wstr.TrimEnd();
+                    db.path_word = wstr;
                     db.ConnectionDataBase();
                 }
             }
@@ -1291,7 +1295,7 @@ namespace 販売管理システム２
             }
             day = com.GetMonthDay(nendo * 10000 + tuki * 100 + 1);
             m_prnCom.Mdisp(xxx + 1, yyy + pry, tuki.ToString("##").PadLeft(2, ' '), 5);
-            m_prnCom.Mdisp(xxx + 5, yyy + pry, day.ToString("99").PadLeft(2, ' '), 5);
+            m_prnCom.Mdisp(xxx + 5, yyy + pry, day.ToString("##").PadLeft(2, ' '), 5);
             m_prnCom.Mdisp(xxx + 9, yyy + pry, "消   費   税", 5);
             m_prnCom.Mdisp(xxx + 68, yyy + pry, "" + sozei.ToString("#########0").PadLeft(10, ' '), 5);
             // Tax goes into the month's sales total and the running balance, so the month total

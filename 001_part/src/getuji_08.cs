@@ -361,6 +361,10 @@ namespace 販売管理システム２
 					System.Windows.Forms.MessageBox.Show("データが見つかりませんでした、データの場所を指定してください。", "【 確認 】", btn_OK, img_info);
 					hosyu_01 f = new hosyu_01();
 					f.ShowDialog();
+					cf.local_read();
+					path = cf.local_rec.serv_pass;
+					path = path.TrimEnd();
+					db.path_word = path;
 					db.ConnectionDataBase();
 				}
 			}
@@ -644,16 +648,18 @@ namespace 販売管理システム２
 				}
 				if (cf.cntl_rec.hizuke[1] < st_ymd)
 				{
-					// Same derivation for a month after the span, using the month of hizuke[1].
-					// Example: hizuke[1] 20250228 with target 202506 gives modoru 20250201.
+					// Same derivation for a month after the span, using the month of hizuke[0].
+					// Example: hizuke[0] 20240301 with target 202506 gives modoru 20250301.
 					int modoru2;
 					wk_nen = wk_ymd / 10000;
 					wk_ymd = wk_ymd / 10000;
+					mm = cf.cntl_rec.hizuke[0] % 10000;
+					mm = mm / 100;
 					if (wk_nen >= wk_ymd)
 					{
 						sa = st_nen - wk_nen;
 						wk_nen = wk_nen + sa;
-						if (st_month < 3)
+						if (st_month < mm)
 						{
 							wk_nen = wk_nen - 1;
 						}
@@ -663,8 +669,6 @@ namespace 販売管理システム２
 						sa = wk_ymd;
 						wk_nen = 0;
 					}
-					mm = cf.cntl_rec.hizuke[1] % 10000;
-					mm = mm / 100;
 					if (wk_nen <= 0)
 					{
 						modoru2 = ((sa + wk_nen) * 10000) + (mm * 100) + 1;

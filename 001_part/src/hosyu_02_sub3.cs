@@ -200,6 +200,10 @@ namespace 販売管理システム２
                         MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
                     hosyu_01 f = new hosyu_01();
                     f.ShowDialog();
+                    cf.local_read();
+                    wstr = cf.local_rec.serv_pass;
+                    wstr = wstr.TrimEnd();
+                    db.path_word = wstr;
                     db.ConnectionDataBase();
                 }
             }
@@ -2132,6 +2136,7 @@ namespace 販売管理システム２
             xset = (int)wdec;
 
             linemax = com.ConvToInt(fcNumber5.ValueNumber);
+            linestep = com.ConvToInt(fcNumber8.ValueNumber);
 
             wdec = com.ConvToDecimal(fcNumber6.ValueNumber);
             wdec = wdec * 10;
@@ -2482,7 +2487,7 @@ namespace 販売管理システム２
             sc = sc + ",size1 = " + size;
 
             wstr = "";
-            for (i = 0; i < 4; ++i)
+            for (i = 0; i < 8; ++i)
             {
                 wstr = wstr + com.ConvToString(tokcode[i]) + ",";
             }

@@ -42,6 +42,10 @@ namespace 販売管理システム２
 
                     hosyu_01 hosyu_01 = new hosyu_01();
                     hosyu_01.ShowDialog();
+                    cf.local_read();
+                    path = cf.local_rec.serv_pass;
+                    path = path.TrimEnd();
+                    db.path_word = path;
                     db.ConnectionDataBase();
 
                 }
@@ -903,7 +907,6 @@ namespace 販売管理システム２
 
                     // 次回単価
                     w_tuk = fcGrid1.GetCell_ValueDecimal(5, i);
-                    wk = wk + ",j_tanka = " + com.ConvToInt(com.ToRoundDown(w_tuk, 0));
 
                     // A next price of zero clears both the next price and its date. Otherwise the
                     // date from column 6 is stored with the scaled next price.

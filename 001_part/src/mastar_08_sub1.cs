@@ -76,6 +76,10 @@ namespace 販売管理システム２
                     MessageBox.Show("データが見つかりませんでした、データの場所を指定してください。", "【 確認 】", btn, ico);
                     hosyu_01 f = new hosyu_01();
                     f.ShowDialog();                     
+                    cf.local_read();
+                    path = cf.local_rec.serv_pass;
+                    path = path.TrimEnd();
+                    db.path_word = path;
                     db.ConnectionDataBase();
                 }
             }
@@ -320,7 +324,8 @@ namespace 販売管理システム２
 
         private void mastar_08_sub1_FormClosed(object sender, FormClosedEventArgs e)
         {
-            _ = ((ADODB.Connection)db.GetConnection).State;
+            if (((ADODB.Connection)db.GetConnection).State != (int)ADODB.ObjectStateEnum.adStateClosed)
+                ((ADODB.Connection)db.GetConnection).Close();
         }
 
         private void button1_Click(object sender, EventArgs e)

@@ -73,6 +73,10 @@ namespace 販売管理システム２
                     MessageBox.Show("データが見つかりませんでした、データの場所を指定してください。", "【 確認 】", messageBoxButtons, messageBoxIcon);
                     hosyu_01 frm2 = new hosyu_01();
                     frm2.ShowDialog();
+                    cf.local_read();
+                    path = cf.local_rec.serv_pass;
+                    path = path.TrimEnd();
+                    db.path_word = path;
                     db.ConnectionDataBase();
                 }
             }
@@ -498,7 +502,7 @@ namespace 販売管理システム２
                         m_TNARSB.MoveFirst();
                         i = 0;
 
-                        while (!m_TNARSB.EOF() && i < 1000)
+                        while (!m_TNARSB.EOF() && i < 10000)
                         {
                             wk_code[i] = com.ConvToInt(m_TNARSB.OReader("code"));
                             if (wk_code[i] > 0)

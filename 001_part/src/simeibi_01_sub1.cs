@@ -72,6 +72,10 @@ namespace 販売管理システム２
                     MessageBox.Show("データが見つかりませんでした、データの場所を指定してください。", "【 確認 】", buttons, icon);
                     var frm = new hosyu_01();
                     frm.ShowDialog();
+                    cf.local_read();
+                    ff = cf.local_rec.serv_pass;
+                    ff = ff.TrimEnd();
+                    db.path_word = ff;
                     db.ConnectionDataBase();
                 }
             }
@@ -214,7 +218,7 @@ namespace 販売管理システム２
             {
                 fcGrid1.SetCell_ValueNumber(i1, 1, 0);
             }
-            for (var i1 = 1; i1 < 501; i1++)
+            for (var i1 = 1; i1 < 3001; i1++)
             {
                 fcGrid2.SetCell_ValueNumber(1, i1, 0);
                 fcGrid2.SetCell_ValueString(2, i1, "");

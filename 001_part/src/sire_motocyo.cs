@@ -98,6 +98,10 @@ namespace 販売管理システム２
                     hosyu_01 s = new hosyu_01();
                     s.ShowDialog();
 
+                    cf.local_read();
+                    conn = cf.local_rec.serv_pass;
+                    conn = conn.TrimEnd();
+                    db.path_word = conn;
                     db.ConnectionDataBase();
                 }
             }
@@ -393,7 +397,10 @@ namespace 販売管理システム２
                         button5_Click(null, null);
                         return true;
                     case Keys.F9:
-                        button4_Click(null, null);
+                        if (button4.Enabled)
+                        {
+                            button4_Click(null, null);
+                        }
                         return true;
                     case Keys.F12:
                         button6_Click(null, null);
@@ -432,7 +439,10 @@ namespace 販売管理システム２
                     button5_Click(null, null);
                     return;
                 case Keys.F9:
-                    button4_Click(null, null);
+                    if (button4.Enabled)
+                    {
+                        button4_Click(null, null);
+                    }
                     return;
                 case Keys.F12:
                     button6_Click(null, null);
