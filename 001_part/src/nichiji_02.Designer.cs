@@ -39,7 +39,7 @@ namespace 販売管理システム２
         private System.Windows.Forms.Button button11;
 
         /// <summary>
-        /// Layout of 仕入処理, on the layout of 売上処理 (nichiji_01.5.cs): header fields on the
+        /// Layout of 仕入処理, on the layout of 売上処理 (nichiji_01.Components.cs): header fields on the
         /// left and the supplier and staff on the right, the two-row-per-line grid, the guidance
         /// lines and totals under it and the function buttons at the bottom.
         /// </summary>
