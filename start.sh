@@ -5,7 +5,7 @@
 set -eu
 cd "$(dirname "$0")"
 dotnet build HanbaiKanri.sln -nologo -v q -clp:ErrorsOnly
-cd 001_part/bin/Debug/net48
+cd 販売管理システム２/bin/Debug/net48
 mkdir -p data
 [ -f data/hanbai_data.accdb ] || { sqlite3 data/hanbai_data.accdb < hanbai_schema.sql; cp cntl.dat kden.dat data/; }
 run=(mono HanbaiKanri.exe)
