@@ -1,6 +1,6 @@
 #!/usr/bin/python3
 # Stands in for the updater's update server (https://update.example/prg_update/... in
-# 006_BriroNia/src/Form1.cs): an HTTPS server on 127.0.0.1 serving the files of a folder, which
+# BriroNia/src/Form1.cs): an HTTPS server on 127.0.0.1 serving the files of a folder, which
 # holds prg_update/<dl_url>renvolin_uplist.txt and the archive that list names. Python's own
 # http.server wrapped in ssl. Stops by itself after --lifetime seconds.
 import argparse, functools, http.server, ssl, threading

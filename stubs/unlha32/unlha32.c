@@ -1,6 +1,6 @@
 /*
  * Stands in for UNLHA32.DLL, the Windows LHA archiver library that the updater
- * (006_BriroNia/src/Form1.cs) imports as [DllImport("unlha32")]. Built as libunlha32.so beside
+ * (BriroNia/src/Form1.cs) imports as [DllImport("unlha32")]. Built as libunlha32.so beside
  * FProUpdate.exe; the extraction is done by Debian's LHA library (liblhasa).
  *
  * Only the entry points that Form1 imports, and of the command line only what it passes:

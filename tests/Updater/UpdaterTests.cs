@@ -12,7 +12,7 @@ using Xunit;
 namespace HanbaiKanri.Tests.Updater
 {
     /// <summary>
-    /// FProUpdate.exe (006_BriroNia) run as the menu runs it, a process under Mono, from a temp copy of
+    /// FProUpdate.exe (BriroNia) run as the menu runs it, a process under Mono, from a temp copy of
     /// its folder, against stubs/UpdateServer; its message boxes are answered with xdotool.
     /// </summary>
     public class UpdaterTests : IClassFixture<UpdaterTests.Server>, IDisposable
@@ -31,7 +31,7 @@ namespace HanbaiKanri.Tests.Updater
         }
 
         static readonly Encoding Sjis = Encoding.GetEncoding("shift_jis");
-        static readonly string UpdaterBuild = Path.Combine(StubServer.RepoRoot, "006_BriroNia", "bin", "Debug", "net48");
+        static readonly string UpdaterBuild = Path.Combine(StubServer.RepoRoot, "BriroNia", "bin", "Debug", "net48");
         readonly Server server;
         readonly string app, dlUrl = Guid.NewGuid().ToString("N") + "/";
 
