@@ -245,16 +245,16 @@ namespace 販売管理システム２
                 // Function keys run the button handler and then return false, so the key still
                 // goes through normal processing.
                 if (this.button3.Enabled)
-                  this.button3_Click((object) null, (EventArgs) null);
+                  this.button3_Click(null, null);
                 return false;
               case Keys.F7:
-                this.button4_Click((object) null, (EventArgs) null);
+                this.button4_Click(null, null);
                 return false;
               case Keys.F9:
-                this.button5_Click((object) null, (EventArgs) null);
+                this.button5_Click(null, null);
                 return false;
               case Keys.F12:
-                this.button6_Click((object) null, (EventArgs) null);
+                this.button6_Click(null, null);
                 return false;
               default:
                 break;
