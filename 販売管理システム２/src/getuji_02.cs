@@ -127,7 +127,7 @@ namespace 販売管理システム２
         {
           MessageBoxButtons buttons = MessageBoxButtons.OK;
           MessageBoxIcon icon = MessageBoxIcon.Asterisk;
-          int num = (int) MessageBox.Show("データが見つかりませんでした、データの場所を指定してください。", "【 確認 】", buttons, icon);
+          MessageBox.Show("データが見つかりませんでした、データの場所を指定してください。", "【 確認 】", buttons, icon);
           new hosyu_01().ShowDialog();
           this.cf.local_read();
           pass = this.cf.local_rec.serv_pass;
@@ -138,7 +138,7 @@ namespace 販売管理システム２
       }
       catch (Exception ex)
       {
-        int num = (int) MessageBox.Show(ex.Message);
+        MessageBox.Show(ex.Message);
       }
       checked
       {
@@ -460,7 +460,7 @@ namespace 販売管理システム２
         // A day part of 00 means no day was entered.
         if (this.today % 100 == 0)
         {
-          int num3 = (int) MessageBox.Show("日付入力が不正です！！", "《 確認 》", MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
+          MessageBox.Show("日付入力が不正です！！", "《 確認 》", MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
           ((Control) this.fcDate2).Focus();
         }
         else
@@ -474,7 +474,7 @@ namespace 販売管理システム２
             num3 += 2;
           if (num3 > 0)
           {
-            int num4 = (int) MessageBox.Show("範囲が不正です！！", "《 確認 》", MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
+            MessageBox.Show("範囲が不正です！！", "《 確認 》", MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
             ((Control) this.fcDate1).Focus();
           }
           else
@@ -492,14 +492,14 @@ namespace 販売管理システム２
             {
               if (num4 == -1)
               {
-                int num6 = (int) MessageBox.Show("基本ファイルは他のコンピュータが使用しています。", "《 ロック 》", MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
+                MessageBox.Show("基本ファイルは他のコンピュータが使用しています。", "《 ロック 》", MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
                 ((Control) this.fcDate1).Focus();
                 return;
               }
             }
             else
             {
-              int num6 = (int) MessageBox.Show("明細データは他のコンピュータが使用しています。", "《 ロック 》", MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
+              MessageBox.Show("明細データは他のコンピュータが使用しています。", "《 ロック 》", MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
               ((Control) this.fcDate1).Focus();
               return;
             }
@@ -1360,7 +1360,7 @@ namespace 販売管理システム２
         // The same check as printing: a day part of 00 sends focus back to fcDate2.
         if (this.com.ConvToInt(this.fcDate2.ValueNumberDate) % 100 != 0)
           return;
-        int num1 = (int) MessageBox.Show("日付入力が不正です！！", "《 確認 》", MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
+        MessageBox.Show("日付入力が不正です！！", "《 確認 》", MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
         ((Control) this.fcDate2).Focus();
       }
     }
