@@ -116,8 +116,8 @@ namespace 販売管理システム２
       this.cf.local_read();
       this.cf.cntl_read();
       string pass = this.cf.local_rec.serv_pass;
-      // TrimEnd with an empty array trims trailing white space from the stored path.
-      string str1 = pass.TrimEnd(new char[0]);
+      // TrimEnd with no arguments trims trailing white space from the stored path.
+      string str1 = pass.TrimEnd();
       this.db.path_word = str1;
       try
       {
@@ -131,7 +131,7 @@ namespace 販売管理システム２
           new hosyu_01().ShowDialog();
           this.cf.local_read();
           pass = this.cf.local_rec.serv_pass;
-          str1 = pass.TrimEnd(new char[0]);
+          str1 = pass.TrimEnd();
           this.db.path_word = str1;
           this.db.ConnectionDataBase();
         }
