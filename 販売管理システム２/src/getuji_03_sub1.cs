@@ -81,8 +81,8 @@ namespace 販売管理システム２
             String setumei;
             setumei = "";
             setumei = cf.local_rec.serv_pass;
-            // TrimEnd with an empty array strips trailing white space from the stored path.
-            setumei = setumei.TrimEnd(new Char[] { });
+            // TrimEnd with no arguments strips trailing white space from the stored path.
+            setumei = setumei.TrimEnd();
             db.path_word = setumei;
             //メインデータベースへ接続
             try
@@ -98,7 +98,7 @@ namespace 販売管理システム２
                     f.ShowDialog();
                     cf.local_read();
                     setumei = cf.local_rec.serv_pass;
-                    setumei = setumei.TrimEnd(new Char[] { });
+                    setumei = setumei.TrimEnd();
                     db.path_word = setumei;
                     db.ConnectionDataBase();
                 }
@@ -502,7 +502,7 @@ namespace 販売管理システム２
                                         {
                                             wk = "";
                                             wk = com.ConvToString(m_HINMAS.OReader("code"));
-                                            wk = wk.TrimEnd(new Char[] { });
+                                            wk = wk.TrimEnd();
 
                                             // The product code is a quoted string, so single
                                             // quotes are doubled to keep the SQL literal intact.
@@ -559,7 +559,7 @@ namespace 販売管理システム２
                                                 {
                                                     if (j == 0 && com.ConvToInt(m_HINMAS.OReader("bun")) == bf.bunrui_rec.code)
                                                     {
-                                                        wk = "【　" + com.ConvToInt(m_HINMAS.OReader("bun")).ToString("###").PadLeft(3, ' ') + ":" + bf.bunrui_rec.name.TrimEnd(new Char[] { }) + "】";
+                                                        wk = "【　" + com.ConvToInt(m_HINMAS.OReader("bun")).ToString("###").PadLeft(3, ' ') + ":" + bf.bunrui_rec.name.TrimEnd() + "】";
                                                         fcGrid2.SetCell_ValueString(2, gyo, wk);
                                                         fcGrid2.SetCell_BackColor(1, gyo, 10, gyo, System.Drawing.Color.LemonChiffon);
                                                         gyo++;
@@ -818,7 +818,7 @@ namespace 販売管理システム２
                         {
                             wk = "";
                             wk = com.ConvToString(m_HINMAS.OReader("code"));
-                            wk = wk.TrimEnd(new Char[] { });
+                            wk = wk.TrimEnd();
 
                             bf.hindata_sql = "select * from 商品データファイル where code = '" + com.ConvToString(m_HINMAS.OReader("code")).Replace("'", "''") + "' and nendo = " + cf.cntl_rec.nendo;
                             bf.hindata_sql = bf.hindata_sql + " and( g_kurisu <> 0";
@@ -860,7 +860,7 @@ namespace 販売管理システム２
                                 {
                                     if (j == 0 && com.ConvToInt(m_HINMAS.OReader("bun")) == bf.bunrui_rec.code)
                                     {
-                                        wk = "【　" + com.ConvToInt(m_HINMAS.OReader("bun")).ToString("###").PadLeft(3, ' ') + ":" + bf.bunrui_rec.name.TrimEnd(new Char[] { }) + "】";
+                                        wk = "【　" + com.ConvToInt(m_HINMAS.OReader("bun")).ToString("###").PadLeft(3, ' ') + ":" + bf.bunrui_rec.name.TrimEnd() + "】";
                                         fcGrid2.SetCell_ValueString(2, gyo, wk);
                                         fcGrid2.SetCell_BackColor(1, gyo, 10, gyo, System.Drawing.Color.AliceBlue);
                                         gyo++;
