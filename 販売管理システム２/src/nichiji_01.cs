@@ -215,7 +215,7 @@ namespace 販売管理システム２
                             {
                                 str2 = this.fcGrid2.GetCell_ValueString(2, g.nOldPosY);
                             }
-                            str2 = str2.TrimEnd(new char[0]);
+                            str2 = str2.TrimEnd();
                             // When the product name is empty, the kana is looked up. If the kana
                             // is left blank, the kana of the previous line is used instead: 3 rows
                             // up with hingyo_sw 2, otherwise 2 rows up. This lets a repeated
@@ -233,7 +233,7 @@ namespace 販売管理システム２
                                         str2 = this.fcGrid2.GetCell_ValueString(1, g.nOldPosY - 2);
                                     }
                                 }
-                                str2 = str2.TrimEnd(new char[0]);
+                                str2 = str2.TrimEnd();
                                 // If there is no earlier kana and this is not the first line (row
                                 // 2 or above), num7 becomes -1. That skips both the lookup and the
                                 // cursor move.
@@ -242,7 +242,7 @@ namespace 販売管理システム２
                                     // When a kana has been typed and differs from the copied kana,
                                     // the typed one wins. Otherwise the copied kana is written into
                                     // the cell.
-                                    if ((str3.TrimEnd(new char[0]).Length != 0) && (str3.TrimEnd(new char[0]) != str2.TrimEnd(new char[0])))
+                                    if ((str3.TrimEnd().Length != 0) && (str3.TrimEnd() != str2.TrimEnd()))
                                     {
                                         str2 = str3;
                                     }
