@@ -603,7 +603,7 @@ namespace 販売管理システム２
               int num3 = num1;
               while (num3 <= num2)
               {
-                this.kousei += (double) this.bf.tanto_rec.uri[num3 % 12];
+                this.kousei += this.bf.tanto_rec.uri[num3 % 12];
                 ++num3;
               }
             }
@@ -615,7 +615,7 @@ namespace 販売管理システム２
               int num3 = num1;
               while (num3 <= num2)
               {
-                this.kousei += (double) this.bf.tanto_rec.ara[num3 % 12];
+                this.kousei += this.bf.tanto_rec.ara[num3 % 12];
                 ++num3;
               }
             }
@@ -832,7 +832,7 @@ namespace 販売管理システム２
             int index = (int) num1 % 10000 / 100 - 1;
             if (num1 > this.cf.cntl_rec.hizuke[1])
               index = 12;
-            num3 += (double) this.bf.tanto_rec.uri[index];
+            num3 += this.bf.tanto_rec.uri[index];
             num1 = this.com.AddDateTime(num1, 0, 1, 0);
           }
           num2 = (double) this.nen_moku;
@@ -857,7 +857,7 @@ namespace 販売管理システム２
             this.goukei[4] += num5;
           }
           this.goukei[0] += this.com.ToHalfJust(num2 / 12.0, 0);
-          this.goukei[1] += (double) this.bf.tanto_rec.uri[this.wk_tuki - 1];
+          this.goukei[1] += this.bf.tanto_rec.uri[this.wk_tuki - 1];
           this.goukei[2] += num2;
           this.goukei[3] += num3;
         }
@@ -883,8 +883,8 @@ namespace 販売管理システム２
             int index = (int) num1 % 10000 / 100 - 1;
             if (num1 > this.cf.cntl_rec.hizuke[1])
               index = 12;
-            num2 += (double) this.bf.tanto_rec.amok[index];
-            num3 += (double) this.bf.tanto_rec.ara[index];
+            num2 += this.bf.tanto_rec.amok[index];
+            num3 += this.bf.tanto_rec.ara[index];
             num1 = this.com.AddDateTime(num1, 0, 1, 0);
           }
           num2 = (double) this.nen_moku;
@@ -905,7 +905,7 @@ namespace 販売管理システム２
             this.goukei[4] += num5;
           }
           this.goukei[0] += this.com.ToHalfJust(num2 / 12.0, 0);
-          this.goukei[1] += (double) this.bf.tanto_rec.ara[this.wk_tuki - 1];
+          this.goukei[1] += this.bf.tanto_rec.ara[this.wk_tuki - 1];
           this.goukei[2] += num2;
           this.goukei[3] += num3;
         }
@@ -1000,7 +1000,7 @@ namespace 販売管理システム２
               int num4 = num2;
               while (num4 <= num3)
               {
-                this.kousei += (double) this.bf.bunrui_rec.uri[num4 % 12];
+                this.kousei += this.bf.bunrui_rec.uri[num4 % 12];
                 ++num4;
               }
             }
@@ -1012,7 +1012,7 @@ namespace 販売管理システム２
               int num4 = num2;
               while (num4 <= num3)
               {
-                this.kousei += (double) this.bf.bunrui_rec.ara[num4 % 12];
+                this.kousei += this.bf.bunrui_rec.ara[num4 % 12];
                 ++num4;
               }
             }
@@ -1222,7 +1222,7 @@ namespace 販売管理システム２
             int index = (int) num1 % 10000 / 100 - 1;
             if (num1 > this.cf.cntl_rec.hizuke[1])
               index = 12;
-            num3 += (double) this.bf.bunrui_rec.uri[index];
+            num3 += this.bf.bunrui_rec.uri[index];
             num1 = this.com.AddDateTime(num1, 0, 1, 0);
           }
           num2 = (double) this.nen_moku;
@@ -1245,7 +1245,7 @@ namespace 販売管理システム２
             this.goukei[4] += num5;
           }
           this.goukei[0] += this.com.ToHalfJust(num2 / 12.0, 0);
-          this.goukei[1] += (double) this.bf.bunrui_rec.uri[this.wk_tuki - 1];
+          this.goukei[1] += this.bf.bunrui_rec.uri[this.wk_tuki - 1];
           this.goukei[2] += num2;
           this.goukei[3] += num3;
         }
@@ -1271,7 +1271,7 @@ namespace 販売管理システム２
             int index = (int) num1 % 10000 / 100 - 1;
             if (num1 > this.cf.cntl_rec.hizuke[1])
               index = 12;
-            num3 += (double) this.bf.bunrui_rec.ara[index];
+            num3 += this.bf.bunrui_rec.ara[index];
             num1 = this.com.AddDateTime(num1, 0, 1, 0);
           }
           num2 = (double) this.nen_moku;
@@ -1292,7 +1292,7 @@ namespace 販売管理システム２
             this.goukei[4] += num5;
           }
           this.goukei[0] += this.com.ToHalfJust(num2 / 12.0, 0);
-          this.goukei[1] += (double) this.bf.bunrui_rec.ara[this.wk_tuki - 1];
+          this.goukei[1] += this.bf.bunrui_rec.ara[this.wk_tuki - 1];
           this.goukei[2] += num2;
           this.goukei[3] += num3;
         }
