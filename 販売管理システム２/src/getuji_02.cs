@@ -170,7 +170,7 @@ namespace 販売管理システム２
         this.radioButton5.Checked = true;
         this.botan_syori(0);
         this.checkBox1.Enabled = false;
-        ((Control) this.fcDate2).Focus();
+        this.fcDate2.Focus();
       }
     }
 
@@ -221,25 +221,25 @@ namespace 販売管理システム２
               case Keys.Return:
               case Keys.Down:
                 if (((Control) this.fcDate2).Focused)
-                  ((Control) this.fcDate1).Focus();
+                  this.fcDate1.Focus();
                 else if (((Control) this.fcDate1).Focused)
-                  ((Control) this.fcNumber2).Focus();
+                  this.fcNumber2.Focus();
                 else if (((Control) this.fcNumber2).Focused)
-                  ((Control) this.fcNumber3).Focus();
+                  this.fcNumber3.Focus();
                 else if (((Control) this.fcNumber3).Focused)
-                  ((Control) this.fcNumber3).Focus();
+                  this.fcNumber3.Focus();
                 // Returning true uses up the key, so the default Enter or arrow handling does not
                 // run as well.
                 return true;
               case Keys.Up:
                 if (((Control) this.fcDate2).Focused)
-                  ((Control) this.fcDate2).Focus();
+                  this.fcDate2.Focus();
                 else if (((Control) this.fcDate1).Focused)
-                  ((Control) this.fcDate2).Focus();
+                  this.fcDate2.Focus();
                 else if (((Control) this.fcNumber2).Focused)
-                  ((Control) this.fcDate1).Focus();
+                  this.fcDate1.Focus();
                 else if (((Control) this.fcNumber3).Focused)
-                  ((Control) this.fcNumber2).Focus();
+                  this.fcNumber2.Focus();
                 return true;
               case Keys.F6:
                 // Function keys run the button handler and then return false, so the key still
@@ -346,21 +346,21 @@ namespace 販売管理システム２
             if (this.job == 1)
             {
               this.fcNumber2.ValueNumber = new Decimal(kensaku4.code);
-              ((Control) this.fcNumber3).Focus();
+              this.fcNumber3.Focus();
             }
             else
             {
               this.fcNumber3.ValueNumber = new Decimal(kensaku4.code);
-              ((Control) this.fcNumber3).Focus();
+              this.fcNumber3.Focus();
             }
           }
           else if (this.job == 1)
           {
-            ((Control) this.fcNumber2).Focus();
+            this.fcNumber2.Focus();
           }
           else
           {
-            ((Control) this.fcNumber3).Focus();
+            this.fcNumber3.Focus();
           }
         }
       }
@@ -376,21 +376,21 @@ namespace 販売管理システム２
             if (this.job == 1)
             {
               this.fcNumber2.ValueNumber = new Decimal(kensaku4.code);
-              ((Control) this.fcNumber3).Focus();
+              this.fcNumber3.Focus();
             }
             else
             {
               this.fcNumber3.ValueNumber = new Decimal(kensaku4.code);
-              ((Control) this.fcNumber3).Focus();
+              this.fcNumber3.Focus();
             }
           }
           else if (this.job == 1)
           {
-            ((Control) this.fcNumber2).Focus();
+            this.fcNumber2.Focus();
           }
           else
           {
-            ((Control) this.fcNumber3).Focus();
+            this.fcNumber3.Focus();
           }
         }
       }
@@ -425,7 +425,7 @@ namespace 販売管理システム２
       getujiO2Sub1.st_code = this.com.ConvToInt(this.fcNumber2.ValueNumber);
       getujiO2Sub1.ed_code = this.com.ConvToInt(this.fcNumber3.ValueNumber);
       int num = (int) getujiO2Sub1.ShowDialog();
-      ((Control) this.fcDate1).Focus();
+      this.fcDate1.Focus();
     }
 
     /// <summary>
@@ -461,7 +461,7 @@ namespace 販売管理システム２
         if (this.today % 100 == 0)
         {
           MessageBox.Show("日付入力が不正です！！", "《 確認 》", MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
-          ((Control) this.fcDate2).Focus();
+          this.fcDate2.Focus();
         }
         else
         {
@@ -475,7 +475,7 @@ namespace 販売管理システム２
           if (num3 > 0)
           {
             MessageBox.Show("範囲が不正です！！", "《 確認 》", MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
-            ((Control) this.fcDate1).Focus();
+            this.fcDate1.Focus();
           }
           else
           {
@@ -493,14 +493,14 @@ namespace 販売管理システム２
               if (num4 == -1)
               {
                 MessageBox.Show("基本ファイルは他のコンピュータが使用しています。", "《 ロック 》", MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
-                ((Control) this.fcDate1).Focus();
+                this.fcDate1.Focus();
                 return;
               }
             }
             else
             {
               MessageBox.Show("明細データは他のコンピュータが使用しています。", "《 ロック 》", MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
-              ((Control) this.fcDate1).Focus();
+              this.fcDate1.Focus();
               return;
             }
             short paperSw = this.cf.cntl_rec.paper_sw;
@@ -518,7 +518,7 @@ namespace 販売管理システム２
                   break;
               }
             }
-            ((Control) this.fcDate2).Focus();
+            this.fcDate2.Focus();
           }
         }
       }
@@ -1361,7 +1361,7 @@ namespace 販売管理システム２
         if (this.com.ConvToInt(this.fcDate2.ValueNumberDate) % 100 != 0)
           return;
         MessageBox.Show("日付入力が不正です！！", "《 確認 》", MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
-        ((Control) this.fcDate2).Focus();
+        this.fcDate2.Focus();
       }
     }
 
@@ -1440,20 +1440,20 @@ namespace 販売管理システム２
       this.fcDate2.FC_SpaceKeyTimeControl = (DorvoZa.Control.FcDate.eKeyTimeControl) 2;
       this.fcDate2.FC_TimeZoneSelect = 0;
       this.fcDate2.FC_UpDownEnable = true;
-      ((Control) this.fcDate2).ImeMode = ImeMode.Off;
-      ((Control) this.fcDate2).Location = new Point(162, 34);
-      ((Control) this.fcDate2).Margin = new Padding(3, 4, 3, 4);
-      ((Control) this.fcDate2).Name = "fcDate2";
-      ((Control) this.fcDate2).Size = new Size(175, 26);
-      ((Control) this.fcDate2).TabIndex = 184;
-      ((Control) this.fcDate2).Text = "令和 06年11月13日";
+      this.fcDate2.ImeMode = ImeMode.Off;
+      this.fcDate2.Location = new Point(162, 34);
+      this.fcDate2.Margin = new Padding(3, 4, 3, 4);
+      this.fcDate2.Name = "fcDate2";
+      this.fcDate2.Size = new Size(175, 26);
+      this.fcDate2.TabIndex = 184;
+      this.fcDate2.Text = "令和 06年11月13日";
       ((TextBox) this.fcDate2).TextAlign = HorizontalAlignment.Center;
       this.fcDate2.ValueDateTime = new DateTime?(new DateTime(2024, 11, 13, 0, 0, 0, 0));
       this.fcDate2.ValueNumberDate = 20241113;
       this.fcDate2.ValueNumberDateTime = 20241113000000L;
       this.fcDate2.ValueNumberTime = 0;
-      ((Control) this.fcDate2).Enter += new EventHandler(this.fcDate2_Enter);
-      ((Control) this.fcDate2).Leave += new EventHandler(this.fcDate2_Leave);
+      this.fcDate2.Enter += new EventHandler(this.fcDate2_Enter);
+      this.fcDate2.Leave += new EventHandler(this.fcDate2_Leave);
       this.panel1.Controls.Add((Control) this.radioButton2);
       this.panel1.Controls.Add((Control) this.radioButton1);
       this.panel1.Location = new Point(162, 76);
@@ -1531,19 +1531,19 @@ namespace 販売管理システム２
       this.fcDate1.FC_SpaceKeyTimeControl = (DorvoZa.Control.FcDate.eKeyTimeControl) 2;
       this.fcDate1.FC_TimeZoneSelect = 0;
       this.fcDate1.FC_UpDownEnable = true;
-      ((Control) this.fcDate1).ImeMode = ImeMode.Off;
-      ((Control) this.fcDate1).Location = new Point(162, 220);
-      ((Control) this.fcDate1).Margin = new Padding(3, 4, 3, 4);
-      ((Control) this.fcDate1).Name = "fcDate1";
-      ((Control) this.fcDate1).Size = new Size(175, 26);
-      ((Control) this.fcDate1).TabIndex = 204;
-      ((Control) this.fcDate1).Text = "令和 06年11月";
+      this.fcDate1.ImeMode = ImeMode.Off;
+      this.fcDate1.Location = new Point(162, 220);
+      this.fcDate1.Margin = new Padding(3, 4, 3, 4);
+      this.fcDate1.Name = "fcDate1";
+      this.fcDate1.Size = new Size(175, 26);
+      this.fcDate1.TabIndex = 204;
+      this.fcDate1.Text = "令和 06年11月";
       ((TextBox) this.fcDate1).TextAlign = HorizontalAlignment.Center;
       this.fcDate1.ValueDateTime = new DateTime?(new DateTime(2024, 11, 13, 0, 0, 0, 0));
       this.fcDate1.ValueNumberDate = 20241113;
       this.fcDate1.ValueNumberDateTime = 20241113000000L;
       this.fcDate1.ValueNumberTime = 0;
-      ((Control) this.fcDate1).Enter += new EventHandler(this.fcDate1_Enter);
+      this.fcDate1.Enter += new EventHandler(this.fcDate1_Enter);
       this.panel2.Controls.Add((Control) this.radioButton3);
       this.panel2.Controls.Add((Control) this.radioButton4);
       this.panel2.Location = new Point(166, 124);
@@ -1594,16 +1594,16 @@ namespace 販売管理システム２
       this.fcNumber3.FC_PlusDisp = false;
       this.fcNumber3.FC_Revers = true;
       this.fcNumber3.FC_ZeroDisp = false;
-      ((Control) this.fcNumber3).ForeColor = Color.Black;
-      ((Control) this.fcNumber3).Location = new Point(302, 266);
-      ((Control) this.fcNumber3).Margin = new Padding(3, 4, 3, 4);
-      ((Control) this.fcNumber3).Name = "fcNumber3";
-      ((Control) this.fcNumber3).Size = new Size(103, 26);
-      ((Control) this.fcNumber3).TabIndex = 211;
+      this.fcNumber3.ForeColor = Color.Black;
+      this.fcNumber3.Location = new Point(302, 266);
+      this.fcNumber3.Margin = new Padding(3, 4, 3, 4);
+      this.fcNumber3.Name = "fcNumber3";
+      this.fcNumber3.Size = new Size(103, 26);
+      this.fcNumber3.TabIndex = 211;
       ((TextBox) this.fcNumber3).TextAlign = HorizontalAlignment.Right;
       this.fcNumber3.ValueNumber = new Decimal(0);
       this.fcNumber3.ValueNumberInt = 0;
-      ((Control) this.fcNumber3).Enter += new EventHandler(this.fcNumber3_Enter);
+      this.fcNumber3.Enter += new EventHandler(this.fcNumber3_Enter);
       this.label9.ForeColor = Color.Blue;
       this.label9.ImageAlign = ContentAlignment.MiddleLeft;
       this.label9.Location = new Point(272, 266);
@@ -1624,16 +1624,16 @@ namespace 販売管理システム２
       this.fcNumber2.FC_PlusDisp = false;
       this.fcNumber2.FC_Revers = true;
       this.fcNumber2.FC_ZeroDisp = false;
-      ((Control) this.fcNumber2).ForeColor = Color.Black;
-      ((Control) this.fcNumber2).Location = new Point(162, 266);
-      ((Control) this.fcNumber2).Margin = new Padding(3, 4, 3, 4);
-      ((Control) this.fcNumber2).Name = "fcNumber2";
-      ((Control) this.fcNumber2).Size = new Size(103, 26);
-      ((Control) this.fcNumber2).TabIndex = 209;
+      this.fcNumber2.ForeColor = Color.Black;
+      this.fcNumber2.Location = new Point(162, 266);
+      this.fcNumber2.Margin = new Padding(3, 4, 3, 4);
+      this.fcNumber2.Name = "fcNumber2";
+      this.fcNumber2.Size = new Size(103, 26);
+      this.fcNumber2.TabIndex = 209;
       ((TextBox) this.fcNumber2).TextAlign = HorizontalAlignment.Right;
       this.fcNumber2.ValueNumber = new Decimal(0);
       this.fcNumber2.ValueNumberInt = 0;
-      ((Control) this.fcNumber2).Enter += new EventHandler(this.fcNumber2_Enter);
+      this.fcNumber2.Enter += new EventHandler(this.fcNumber2_Enter);
       this.label8.BackColor = Color.FromArgb(192, (int) byte.MaxValue, (int) byte.MaxValue);
       this.label8.ForeColor = Color.Black;
       this.label8.ImageAlign = ContentAlignment.MiddleLeft;
