@@ -42,8 +42,8 @@ namespace 販売管理システム２
             // 基本情報の初期化
             cf.local_read();
             string wserver = cf.local_rec.serv_pass;
-            // TrimEnd with an empty array trims trailing white space.
-            wserver = wserver.TrimEnd(new char[] { });
+            // TrimEnd with no arguments trims trailing white space.
+            wserver = wserver.TrimEnd();
             
             // サーバーに接続する
             db.path_word = wserver;
@@ -60,7 +60,7 @@ namespace 販売管理システム２
                         // in hosyu_01.
                         cf.local_read();
                         wserver = cf.local_rec.serv_pass;
-                        wserver = wserver.TrimEnd(new char[] { });
+                        wserver = wserver.TrimEnd();
                         db.path_word = wserver;
                         db.ConnectionDataBase();
                     }
