@@ -29,8 +29,8 @@ namespace 販売管理システム２ {
 
       cf.local_read();
       path = cf.local_rec.serv_pass;
-      // TrimEnd with an empty array removes trailing whitespace.
-      path = path.TrimEnd(new char[] { });
+      // TrimEnd with no arguments removes trailing whitespace.
+      path = path.TrimEnd();
       db.path_word = path;
 
       //DB接続
@@ -46,7 +46,7 @@ namespace 販売管理システム２ {
           fs.ShowDialog();
           cf.local_read();
           path = cf.local_rec.serv_pass;
-          path = path.TrimEnd(new char[] { });
+          path = path.TrimEnd();
           db.path_word = path;
           db.ConnectionDataBase();
         }
