@@ -92,8 +92,8 @@ namespace  販売管理システム２
             // The product name cell is cut to the 32-character limit each time, because it can be
             // typed into directly.
             string k = com.mojisu_Check(fcGrid2.GetCell_ValueString(2, g.nPosY), 32);	// 文字数制御チェック
-            // An empty char array makes TrimEnd remove whitespace, so only trailing blanks go.
-            k = k.TrimEnd(new char[] { });							                // 後ろを詰める
+            // TrimEnd with no arguments removes whitespace, so only trailing blanks go.
+            k = k.TrimEnd();							                // 後ろを詰める
             fcGrid2.SetCell_ValueString(2, g.nPosY, k);								// フォームに文字数制御値を表示
             botan_syori();                                                                      // ボタン処理
         }
@@ -108,7 +108,7 @@ namespace  販売管理システム２
             for (int i = 1; i <= 24; i++)
             {
                 string k = com.mojisu_Check(fcGrid2.GetCell_ValueString(2, i), 32);	// 文字数制御チェック
-                k = k.TrimEnd(new char[] { });							                // 後ろを詰める
+                k = k.TrimEnd();							                // 後ろを詰める
                 fcGrid2.SetCell_ValueString(2, i, k);								// フォームに文字数制御値を表示
             }
         }
@@ -477,24 +477,24 @@ namespace  販売管理システム２
                 s = bf.mtran_rec.hincd;
                 // TrimEnd returns a new string and its result is not kept here, so the value is
                 // set as read.
-                s.TrimEnd(new char[] { });
+                s.TrimEnd();
                 fcGrid2.SetCell_ValueString(1, recdataflg * 2, s);
 
                 // フォーム商品名セット
                 if (cf.cntl_rec.hingyo_sw == 1)
                 {
                     s = bf.mtran_rec.hinmei;
-                    s.TrimEnd(new char[] { });
+                    s.TrimEnd();
                     fcGrid2.SetCell_ValueString(2, recdataflg * 2, s);
                 }
                 else
                 {
                     s = bf.mtran_rec.hinmei;
-                    s.TrimEnd(new char[] { });
+                    s.TrimEnd();
                     fcGrid2.SetCell_ValueString(2, (recdataflg * 2) - 1, s);
 
                     s = bf.mtran_rec.kikaku;
-                    s.TrimEnd(new char[] { });
+                    s.TrimEnd();
                     fcGrid2.SetCell_ValueString(2, recdataflg * 2, s);
                 }
 
@@ -808,7 +808,7 @@ namespace  販売管理システム２
             string work1 = "";
             // 商品データ読み込み
             work1 = com.ConvToString(fcGrid2.GetCell_ValueString(1, gyo * 2));
-            work1 = work1.TrimEnd(new char[] { });  // 後ろの空白を除く
+            work1 = work1.TrimEnd();  // 後ろの空白を除く
             // The code is padded with trailing spaces, which implies the code column in the
             // product master is stored padded to a fixed width.
             work1 = work1 + "              ";
@@ -850,7 +850,7 @@ namespace  販売管理システム２
             bumon[gyo - 1] = bf.hinmas_rec.bumon;
 
             hin = bf.hinmas_rec.name;
-            hin.TrimEnd(new char[] { });
+            hin.TrimEnd();
             if (cf.cntl_rec.hingyo_sw == 1)
             {
                 fcGrid2.SetCell_ValueString(2, gyo * 2, hin);
@@ -860,7 +860,7 @@ namespace  販売管理システム２
                 fcGrid2.SetCell_ValueString(2, (gyo * 2) - 1, hin);
 
                 hin = bf.hinmas_rec.kikaku;
-                hin.TrimEnd(new char[] { });
+                hin.TrimEnd();
                 fcGrid2.SetCell_ValueString(2, gyo * 2, hin);
             }
 
