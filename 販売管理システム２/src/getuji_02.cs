@@ -220,25 +220,25 @@ namespace 販売管理システム２
               // skipping the radio buttons, and stay on fcNumber3.
               case Keys.Return:
               case Keys.Down:
-                if (((Control) this.fcDate2).Focused)
+                if (this.fcDate2.Focused)
                   this.fcDate1.Focus();
-                else if (((Control) this.fcDate1).Focused)
+                else if (this.fcDate1.Focused)
                   this.fcNumber2.Focus();
-                else if (((Control) this.fcNumber2).Focused)
+                else if (this.fcNumber2.Focused)
                   this.fcNumber3.Focus();
-                else if (((Control) this.fcNumber3).Focused)
+                else if (this.fcNumber3.Focused)
                   this.fcNumber3.Focus();
                 // Returning true uses up the key, so the default Enter or arrow handling does not
                 // run as well.
                 return true;
               case Keys.Up:
-                if (((Control) this.fcDate2).Focused)
+                if (this.fcDate2.Focused)
                   this.fcDate2.Focus();
-                else if (((Control) this.fcDate1).Focused)
+                else if (this.fcDate1.Focused)
                   this.fcDate2.Focus();
-                else if (((Control) this.fcNumber2).Focused)
+                else if (this.fcNumber2.Focused)
                   this.fcDate1.Focus();
-                else if (((Control) this.fcNumber3).Focused)
+                else if (this.fcNumber3.Focused)
                   this.fcNumber2.Focus();
                 return true;
               case Keys.F6:
