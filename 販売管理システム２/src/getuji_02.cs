@@ -338,7 +338,7 @@ namespace 販売管理システム２
       {
         kensaku_4 kensaku4 = new kensaku_4();
         kensaku4.code1 = 1;
-        int num1 = (int) kensaku4.ShowDialog();
+        kensaku4.ShowDialog();
         checked
         {
           if (kensaku4.code > 0)
@@ -368,7 +368,7 @@ namespace 販売管理システム２
       {
         kensaku_4 kensaku4 = new kensaku_4();
         kensaku4.code1 = 2;
-        int num1 = (int) kensaku4.ShowDialog();
+        kensaku4.ShowDialog();
         checked
         {
           if (kensaku4.code > 0)
@@ -424,7 +424,7 @@ namespace 販売管理システム２
       getujiO2Sub1.edcode = this.com.ConvToInt(this.fcNumber3.ValueNumber);
       getujiO2Sub1.st_code = this.com.ConvToInt(this.fcNumber2.ValueNumber);
       getujiO2Sub1.ed_code = this.com.ConvToInt(this.fcNumber3.ValueNumber);
-      int num = (int) getujiO2Sub1.ShowDialog();
+      getujiO2Sub1.ShowDialog();
       this.fcDate1.Focus();
     }
 
