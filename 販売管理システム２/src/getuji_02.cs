@@ -402,29 +402,29 @@ namespace 販売管理システム２
     /// </summary>
     private void button4_Click(object sender, EventArgs e)
     {
-      getuji_02_sub1 getujiO2Sub1 = new getuji_02_sub1();
+      getuji_02_sub1 getuji02Sub1 = new getuji_02_sub1();
       if (this.radioButton1.Checked == true)
-        getujiO2Sub1.skbn = 1;
+        getuji02Sub1.skbn = 1;
       else
-        getujiO2Sub1.skbn = 2;
+        getuji02Sub1.skbn = 2;
       if (this.radioButton5.Checked == true)
-        getujiO2Sub1.s1kbn = 1;
+        getuji02Sub1.s1kbn = 1;
       else
-        getujiO2Sub1.s1kbn = 2;
+        getuji02Sub1.s1kbn = 2;
       if (this.radioButton3.Checked == true)
-        getujiO2Sub1.zenkbn = 1;
+        getuji02Sub1.zenkbn = 1;
       else
-        getujiO2Sub1.zenkbn = 2;
+        getuji02Sub1.zenkbn = 2;
       if (this.checkBox1.Checked == true)
-        getujiO2Sub1.zero_kbn = 99;
+        getuji02Sub1.zero_kbn = 99;
       else
-        getujiO2Sub1.zero_kbn = 0;
-      getujiO2Sub1.synen = this.com.ConvToInt(this.fcDate1.ValueNumberDate);
-      getujiO2Sub1.stcode = this.com.ConvToInt(this.fcNumber2.ValueNumber);
-      getujiO2Sub1.edcode = this.com.ConvToInt(this.fcNumber3.ValueNumber);
-      getujiO2Sub1.st_code = this.com.ConvToInt(this.fcNumber2.ValueNumber);
-      getujiO2Sub1.ed_code = this.com.ConvToInt(this.fcNumber3.ValueNumber);
-      getujiO2Sub1.ShowDialog();
+        getuji02Sub1.zero_kbn = 0;
+      getuji02Sub1.synen = this.com.ConvToInt(this.fcDate1.ValueNumberDate);
+      getuji02Sub1.stcode = this.com.ConvToInt(this.fcNumber2.ValueNumber);
+      getuji02Sub1.edcode = this.com.ConvToInt(this.fcNumber3.ValueNumber);
+      getuji02Sub1.st_code = this.com.ConvToInt(this.fcNumber2.ValueNumber);
+      getuji02Sub1.ed_code = this.com.ConvToInt(this.fcNumber3.ValueNumber);
+      getuji02Sub1.ShowDialog();
       this.fcDate1.Focus();
     }
 
