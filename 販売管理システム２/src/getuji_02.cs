@@ -116,8 +116,8 @@ namespace 販売管理システム２
       this.cf.local_read();
       this.cf.cntl_read();
       string pass = this.cf.local_rec.serv_pass;
-      // TrimEnd with an empty array trims trailing white space from the stored path.
-      string str1 = pass.TrimEnd(new char[0]);
+      // TrimEnd with no arguments trims trailing white space from the stored path.
+      string str1 = pass.TrimEnd();
       this.db.path_word = str1;
       try
       {
@@ -127,18 +127,18 @@ namespace 販売管理システム２
         {
           MessageBoxButtons buttons = MessageBoxButtons.OK;
           MessageBoxIcon icon = MessageBoxIcon.Asterisk;
-          int num = (int) MessageBox.Show("データが見つかりませんでした、データの場所を指定してください。", "【 確認 】", buttons, icon);
+          MessageBox.Show("データが見つかりませんでした、データの場所を指定してください。", "【 確認 】", buttons, icon);
           new hosyu_01().ShowDialog();
           this.cf.local_read();
           pass = this.cf.local_rec.serv_pass;
-          str1 = pass.TrimEnd(new char[0]);
+          str1 = pass.TrimEnd();
           this.db.path_word = str1;
           this.db.ConnectionDataBase();
         }
       }
       catch (Exception ex)
       {
-        int num = (int) MessageBox.Show(ex.Message);
+        MessageBox.Show(ex.Message);
       }
       checked
       {
@@ -170,7 +170,7 @@ namespace 販売管理システム２
         this.radioButton5.Checked = true;
         this.botan_syori(0);
         this.checkBox1.Enabled = false;
-        ((Control) this.fcDate2).Focus();
+        this.fcDate2.Focus();
       }
     }
 
@@ -220,41 +220,41 @@ namespace 販売管理システム２
               // skipping the radio buttons, and stay on fcNumber3.
               case Keys.Return:
               case Keys.Down:
-                if (((Control) this.fcDate2).Focused)
-                  ((Control) this.fcDate1).Focus();
-                else if (((Control) this.fcDate1).Focused)
-                  ((Control) this.fcNumber2).Focus();
-                else if (((Control) this.fcNumber2).Focused)
-                  ((Control) this.fcNumber3).Focus();
-                else if (((Control) this.fcNumber3).Focused)
-                  ((Control) this.fcNumber3).Focus();
+                if (this.fcDate2.Focused)
+                  this.fcDate1.Focus();
+                else if (this.fcDate1.Focused)
+                  this.fcNumber2.Focus();
+                else if (this.fcNumber2.Focused)
+                  this.fcNumber3.Focus();
+                else if (this.fcNumber3.Focused)
+                  this.fcNumber3.Focus();
                 // Returning true uses up the key, so the default Enter or arrow handling does not
                 // run as well.
                 return true;
               case Keys.Up:
-                if (((Control) this.fcDate2).Focused)
-                  ((Control) this.fcDate2).Focus();
-                else if (((Control) this.fcDate1).Focused)
-                  ((Control) this.fcDate2).Focus();
-                else if (((Control) this.fcNumber2).Focused)
-                  ((Control) this.fcDate1).Focus();
-                else if (((Control) this.fcNumber3).Focused)
-                  ((Control) this.fcNumber2).Focus();
+                if (this.fcDate2.Focused)
+                  this.fcDate2.Focus();
+                else if (this.fcDate1.Focused)
+                  this.fcDate2.Focus();
+                else if (this.fcNumber2.Focused)
+                  this.fcDate1.Focus();
+                else if (this.fcNumber3.Focused)
+                  this.fcNumber2.Focus();
                 return true;
               case Keys.F6:
                 // Function keys run the button handler and then return false, so the key still
                 // goes through normal processing.
                 if (this.button3.Enabled)
-                  this.button3_Click((object) null, (EventArgs) null);
+                  this.button3_Click(null, null);
                 return false;
               case Keys.F7:
-                this.button4_Click((object) null, (EventArgs) null);
+                this.button4_Click(null, null);
                 return false;
               case Keys.F9:
-                this.button5_Click((object) null, (EventArgs) null);
+                this.button5_Click(null, null);
                 return false;
               case Keys.F12:
-                this.button6_Click((object) null, (EventArgs) null);
+                this.button6_Click(null, null);
                 return false;
               default:
                 break;
@@ -338,7 +338,7 @@ namespace 販売管理システム２
       {
         kensaku_4 kensaku4 = new kensaku_4();
         kensaku4.code1 = 1;
-        int num1 = (int) kensaku4.ShowDialog();
+        kensaku4.ShowDialog();
         checked
         {
           if (kensaku4.code > 0)
@@ -346,21 +346,21 @@ namespace 販売管理システム２
             if (this.job == 1)
             {
               this.fcNumber2.ValueNumber = new Decimal(kensaku4.code);
-              ((Control) this.fcNumber3).Focus();
+              this.fcNumber3.Focus();
             }
             else
             {
               this.fcNumber3.ValueNumber = new Decimal(kensaku4.code);
-              ((Control) this.fcNumber3).Focus();
+              this.fcNumber3.Focus();
             }
           }
           else if (this.job == 1)
           {
-            ((Control) this.fcNumber2).Focus();
+            this.fcNumber2.Focus();
           }
           else
           {
-            ((Control) this.fcNumber3).Focus();
+            this.fcNumber3.Focus();
           }
         }
       }
@@ -368,7 +368,7 @@ namespace 販売管理システム２
       {
         kensaku_4 kensaku4 = new kensaku_4();
         kensaku4.code1 = 2;
-        int num1 = (int) kensaku4.ShowDialog();
+        kensaku4.ShowDialog();
         checked
         {
           if (kensaku4.code > 0)
@@ -376,21 +376,21 @@ namespace 販売管理システム２
             if (this.job == 1)
             {
               this.fcNumber2.ValueNumber = new Decimal(kensaku4.code);
-              ((Control) this.fcNumber3).Focus();
+              this.fcNumber3.Focus();
             }
             else
             {
               this.fcNumber3.ValueNumber = new Decimal(kensaku4.code);
-              ((Control) this.fcNumber3).Focus();
+              this.fcNumber3.Focus();
             }
           }
           else if (this.job == 1)
           {
-            ((Control) this.fcNumber2).Focus();
+            this.fcNumber2.Focus();
           }
           else
           {
-            ((Control) this.fcNumber3).Focus();
+            this.fcNumber3.Focus();
           }
         }
       }
@@ -402,30 +402,30 @@ namespace 販売管理システム２
     /// </summary>
     private void button4_Click(object sender, EventArgs e)
     {
-      getuji_02_sub1 getujiO2Sub1 = new getuji_02_sub1();
+      getuji_02_sub1 getuji02Sub1 = new getuji_02_sub1();
       if (this.radioButton1.Checked == true)
-        getujiO2Sub1.skbn = 1;
+        getuji02Sub1.skbn = 1;
       else
-        getujiO2Sub1.skbn = 2;
+        getuji02Sub1.skbn = 2;
       if (this.radioButton5.Checked == true)
-        getujiO2Sub1.s1kbn = 1;
+        getuji02Sub1.s1kbn = 1;
       else
-        getujiO2Sub1.s1kbn = 2;
+        getuji02Sub1.s1kbn = 2;
       if (this.radioButton3.Checked == true)
-        getujiO2Sub1.zenkbn = 1;
+        getuji02Sub1.zenkbn = 1;
       else
-        getujiO2Sub1.zenkbn = 2;
+        getuji02Sub1.zenkbn = 2;
       if (this.checkBox1.Checked == true)
-        getujiO2Sub1.zero_kbn = 99;
+        getuji02Sub1.zero_kbn = 99;
       else
-        getujiO2Sub1.zero_kbn = 0;
-      getujiO2Sub1.synen = this.com.ConvToInt(this.fcDate1.ValueNumberDate);
-      getujiO2Sub1.stcode = this.com.ConvToInt(this.fcNumber2.ValueNumber);
-      getujiO2Sub1.edcode = this.com.ConvToInt(this.fcNumber3.ValueNumber);
-      getujiO2Sub1.st_code = this.com.ConvToInt(this.fcNumber2.ValueNumber);
-      getujiO2Sub1.ed_code = this.com.ConvToInt(this.fcNumber3.ValueNumber);
-      int num = (int) getujiO2Sub1.ShowDialog();
-      ((Control) this.fcDate1).Focus();
+        getuji02Sub1.zero_kbn = 0;
+      getuji02Sub1.synen = this.com.ConvToInt(this.fcDate1.ValueNumberDate);
+      getuji02Sub1.stcode = this.com.ConvToInt(this.fcNumber2.ValueNumber);
+      getuji02Sub1.edcode = this.com.ConvToInt(this.fcNumber3.ValueNumber);
+      getuji02Sub1.st_code = this.com.ConvToInt(this.fcNumber2.ValueNumber);
+      getuji02Sub1.ed_code = this.com.ConvToInt(this.fcNumber3.ValueNumber);
+      getuji02Sub1.ShowDialog();
+      this.fcDate1.Focus();
     }
 
     /// <summary>
@@ -460,8 +460,8 @@ namespace 販売管理システム２
         // A day part of 00 means no day was entered.
         if (this.today % 100 == 0)
         {
-          int num3 = (int) MessageBox.Show("日付入力が不正です！！", "《 確認 》", MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
-          ((Control) this.fcDate2).Focus();
+          MessageBox.Show("日付入力が不正です！！", "《 確認 》", MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
+          this.fcDate2.Focus();
         }
         else
         {
@@ -474,8 +474,8 @@ namespace 販売管理システム２
             num3 += 2;
           if (num3 > 0)
           {
-            int num4 = (int) MessageBox.Show("範囲が不正です！！", "《 確認 》", MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
-            ((Control) this.fcDate1).Focus();
+            MessageBox.Show("範囲が不正です！！", "《 確認 》", MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
+            this.fcDate1.Focus();
           }
           else
           {
@@ -492,15 +492,15 @@ namespace 販売管理システム２
             {
               if (num4 == -1)
               {
-                int num6 = (int) MessageBox.Show("基本ファイルは他のコンピュータが使用しています。", "《 ロック 》", MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
-                ((Control) this.fcDate1).Focus();
+                MessageBox.Show("基本ファイルは他のコンピュータが使用しています。", "《 ロック 》", MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
+                this.fcDate1.Focus();
                 return;
               }
             }
             else
             {
-              int num6 = (int) MessageBox.Show("明細データは他のコンピュータが使用しています。", "《 ロック 》", MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
-              ((Control) this.fcDate1).Focus();
+              MessageBox.Show("明細データは他のコンピュータが使用しています。", "《 ロック 》", MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
+              this.fcDate1.Focus();
               return;
             }
             short paperSw = this.cf.cntl_rec.paper_sw;
@@ -518,7 +518,7 @@ namespace 販売管理システム２
                   break;
               }
             }
-            ((Control) this.fcDate2).Focus();
+            this.fcDate2.Focus();
           }
         }
       }
@@ -603,7 +603,7 @@ namespace 販売管理システム２
               int num3 = num1;
               while (num3 <= num2)
               {
-                this.kousei += (double) this.bf.tanto_rec.uri[num3 % 12];
+                this.kousei += this.bf.tanto_rec.uri[num3 % 12];
                 ++num3;
               }
             }
@@ -615,7 +615,7 @@ namespace 販売管理システム２
               int num3 = num1;
               while (num3 <= num2)
               {
-                this.kousei += (double) this.bf.tanto_rec.ara[num3 % 12];
+                this.kousei += this.bf.tanto_rec.ara[num3 % 12];
                 ++num3;
               }
             }
@@ -832,7 +832,7 @@ namespace 販売管理システム２
             int index = (int) num1 % 10000 / 100 - 1;
             if (num1 > this.cf.cntl_rec.hizuke[1])
               index = 12;
-            num3 += (double) this.bf.tanto_rec.uri[index];
+            num3 += this.bf.tanto_rec.uri[index];
             num1 = this.com.AddDateTime(num1, 0, 1, 0);
           }
           num2 = (double) this.nen_moku;
@@ -857,7 +857,7 @@ namespace 販売管理システム２
             this.goukei[4] += num5;
           }
           this.goukei[0] += this.com.ToHalfJust(num2 / 12.0, 0);
-          this.goukei[1] += (double) this.bf.tanto_rec.uri[this.wk_tuki - 1];
+          this.goukei[1] += this.bf.tanto_rec.uri[this.wk_tuki - 1];
           this.goukei[2] += num2;
           this.goukei[3] += num3;
         }
@@ -883,8 +883,8 @@ namespace 販売管理システム２
             int index = (int) num1 % 10000 / 100 - 1;
             if (num1 > this.cf.cntl_rec.hizuke[1])
               index = 12;
-            num2 += (double) this.bf.tanto_rec.amok[index];
-            num3 += (double) this.bf.tanto_rec.ara[index];
+            num2 += this.bf.tanto_rec.amok[index];
+            num3 += this.bf.tanto_rec.ara[index];
             num1 = this.com.AddDateTime(num1, 0, 1, 0);
           }
           num2 = (double) this.nen_moku;
@@ -905,7 +905,7 @@ namespace 販売管理システム２
             this.goukei[4] += num5;
           }
           this.goukei[0] += this.com.ToHalfJust(num2 / 12.0, 0);
-          this.goukei[1] += (double) this.bf.tanto_rec.ara[this.wk_tuki - 1];
+          this.goukei[1] += this.bf.tanto_rec.ara[this.wk_tuki - 1];
           this.goukei[2] += num2;
           this.goukei[3] += num3;
         }
@@ -1000,7 +1000,7 @@ namespace 販売管理システム２
               int num4 = num2;
               while (num4 <= num3)
               {
-                this.kousei += (double) this.bf.bunrui_rec.uri[num4 % 12];
+                this.kousei += this.bf.bunrui_rec.uri[num4 % 12];
                 ++num4;
               }
             }
@@ -1012,7 +1012,7 @@ namespace 販売管理システム２
               int num4 = num2;
               while (num4 <= num3)
               {
-                this.kousei += (double) this.bf.bunrui_rec.ara[num4 % 12];
+                this.kousei += this.bf.bunrui_rec.ara[num4 % 12];
                 ++num4;
               }
             }
@@ -1222,7 +1222,7 @@ namespace 販売管理システム２
             int index = (int) num1 % 10000 / 100 - 1;
             if (num1 > this.cf.cntl_rec.hizuke[1])
               index = 12;
-            num3 += (double) this.bf.bunrui_rec.uri[index];
+            num3 += this.bf.bunrui_rec.uri[index];
             num1 = this.com.AddDateTime(num1, 0, 1, 0);
           }
           num2 = (double) this.nen_moku;
@@ -1245,7 +1245,7 @@ namespace 販売管理システム２
             this.goukei[4] += num5;
           }
           this.goukei[0] += this.com.ToHalfJust(num2 / 12.0, 0);
-          this.goukei[1] += (double) this.bf.bunrui_rec.uri[this.wk_tuki - 1];
+          this.goukei[1] += this.bf.bunrui_rec.uri[this.wk_tuki - 1];
           this.goukei[2] += num2;
           this.goukei[3] += num3;
         }
@@ -1271,7 +1271,7 @@ namespace 販売管理システム２
             int index = (int) num1 % 10000 / 100 - 1;
             if (num1 > this.cf.cntl_rec.hizuke[1])
               index = 12;
-            num3 += (double) this.bf.bunrui_rec.ara[index];
+            num3 += this.bf.bunrui_rec.ara[index];
             num1 = this.com.AddDateTime(num1, 0, 1, 0);
           }
           num2 = (double) this.nen_moku;
@@ -1292,7 +1292,7 @@ namespace 販売管理システム２
             this.goukei[4] += num5;
           }
           this.goukei[0] += this.com.ToHalfJust(num2 / 12.0, 0);
-          this.goukei[1] += (double) this.bf.bunrui_rec.ara[this.wk_tuki - 1];
+          this.goukei[1] += this.bf.bunrui_rec.ara[this.wk_tuki - 1];
           this.goukei[2] += num2;
           this.goukei[3] += num3;
         }
@@ -1360,8 +1360,8 @@ namespace 販売管理システム２
         // The same check as printing: a day part of 00 sends focus back to fcDate2.
         if (this.com.ConvToInt(this.fcDate2.ValueNumberDate) % 100 != 0)
           return;
-        int num1 = (int) MessageBox.Show("日付入力が不正です！！", "《 確認 》", MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
-        ((Control) this.fcDate2).Focus();
+        MessageBox.Show("日付入力が不正です！！", "《 確認 》", MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
+        this.fcDate2.Focus();
       }
     }
 
@@ -1440,22 +1440,22 @@ namespace 販売管理システム２
       this.fcDate2.FC_SpaceKeyTimeControl = (DorvoZa.Control.FcDate.eKeyTimeControl) 2;
       this.fcDate2.FC_TimeZoneSelect = 0;
       this.fcDate2.FC_UpDownEnable = true;
-      ((Control) this.fcDate2).ImeMode = ImeMode.Off;
-      ((Control) this.fcDate2).Location = new Point(162, 34);
-      ((Control) this.fcDate2).Margin = new Padding(3, 4, 3, 4);
-      ((Control) this.fcDate2).Name = "fcDate2";
-      ((Control) this.fcDate2).Size = new Size(175, 26);
-      ((Control) this.fcDate2).TabIndex = 184;
-      ((Control) this.fcDate2).Text = "令和 06年11月13日";
+      this.fcDate2.ImeMode = ImeMode.Off;
+      this.fcDate2.Location = new Point(162, 34);
+      this.fcDate2.Margin = new Padding(3, 4, 3, 4);
+      this.fcDate2.Name = "fcDate2";
+      this.fcDate2.Size = new Size(175, 26);
+      this.fcDate2.TabIndex = 184;
+      this.fcDate2.Text = "令和 06年11月13日";
       ((TextBox) this.fcDate2).TextAlign = HorizontalAlignment.Center;
       this.fcDate2.ValueDateTime = new DateTime?(new DateTime(2024, 11, 13, 0, 0, 0, 0));
       this.fcDate2.ValueNumberDate = 20241113;
       this.fcDate2.ValueNumberDateTime = 20241113000000L;
       this.fcDate2.ValueNumberTime = 0;
-      ((Control) this.fcDate2).Enter += new EventHandler(this.fcDate2_Enter);
-      ((Control) this.fcDate2).Leave += new EventHandler(this.fcDate2_Leave);
-      this.panel1.Controls.Add((Control) this.radioButton2);
-      this.panel1.Controls.Add((Control) this.radioButton1);
+      this.fcDate2.Enter += new EventHandler(this.fcDate2_Enter);
+      this.fcDate2.Leave += new EventHandler(this.fcDate2_Leave);
+      this.panel1.Controls.Add(this.radioButton2);
+      this.panel1.Controls.Add(this.radioButton1);
       this.panel1.Location = new Point(162, 76);
       this.panel1.Margin = new Padding(3, 4, 3, 4);
       this.panel1.Name = "panel1";
@@ -1531,21 +1531,21 @@ namespace 販売管理システム２
       this.fcDate1.FC_SpaceKeyTimeControl = (DorvoZa.Control.FcDate.eKeyTimeControl) 2;
       this.fcDate1.FC_TimeZoneSelect = 0;
       this.fcDate1.FC_UpDownEnable = true;
-      ((Control) this.fcDate1).ImeMode = ImeMode.Off;
-      ((Control) this.fcDate1).Location = new Point(162, 220);
-      ((Control) this.fcDate1).Margin = new Padding(3, 4, 3, 4);
-      ((Control) this.fcDate1).Name = "fcDate1";
-      ((Control) this.fcDate1).Size = new Size(175, 26);
-      ((Control) this.fcDate1).TabIndex = 204;
-      ((Control) this.fcDate1).Text = "令和 06年11月";
+      this.fcDate1.ImeMode = ImeMode.Off;
+      this.fcDate1.Location = new Point(162, 220);
+      this.fcDate1.Margin = new Padding(3, 4, 3, 4);
+      this.fcDate1.Name = "fcDate1";
+      this.fcDate1.Size = new Size(175, 26);
+      this.fcDate1.TabIndex = 204;
+      this.fcDate1.Text = "令和 06年11月";
       ((TextBox) this.fcDate1).TextAlign = HorizontalAlignment.Center;
       this.fcDate1.ValueDateTime = new DateTime?(new DateTime(2024, 11, 13, 0, 0, 0, 0));
       this.fcDate1.ValueNumberDate = 20241113;
       this.fcDate1.ValueNumberDateTime = 20241113000000L;
       this.fcDate1.ValueNumberTime = 0;
-      ((Control) this.fcDate1).Enter += new EventHandler(this.fcDate1_Enter);
-      this.panel2.Controls.Add((Control) this.radioButton3);
-      this.panel2.Controls.Add((Control) this.radioButton4);
+      this.fcDate1.Enter += new EventHandler(this.fcDate1_Enter);
+      this.panel2.Controls.Add(this.radioButton3);
+      this.panel2.Controls.Add(this.radioButton4);
       this.panel2.Location = new Point(166, 124);
       this.panel2.Margin = new Padding(3, 4, 3, 4);
       this.panel2.Name = "panel2";
@@ -1594,16 +1594,16 @@ namespace 販売管理システム２
       this.fcNumber3.FC_PlusDisp = false;
       this.fcNumber3.FC_Revers = true;
       this.fcNumber3.FC_ZeroDisp = false;
-      ((Control) this.fcNumber3).ForeColor = Color.Black;
-      ((Control) this.fcNumber3).Location = new Point(302, 266);
-      ((Control) this.fcNumber3).Margin = new Padding(3, 4, 3, 4);
-      ((Control) this.fcNumber3).Name = "fcNumber3";
-      ((Control) this.fcNumber3).Size = new Size(103, 26);
-      ((Control) this.fcNumber3).TabIndex = 211;
+      this.fcNumber3.ForeColor = Color.Black;
+      this.fcNumber3.Location = new Point(302, 266);
+      this.fcNumber3.Margin = new Padding(3, 4, 3, 4);
+      this.fcNumber3.Name = "fcNumber3";
+      this.fcNumber3.Size = new Size(103, 26);
+      this.fcNumber3.TabIndex = 211;
       ((TextBox) this.fcNumber3).TextAlign = HorizontalAlignment.Right;
       this.fcNumber3.ValueNumber = new Decimal(0);
       this.fcNumber3.ValueNumberInt = 0;
-      ((Control) this.fcNumber3).Enter += new EventHandler(this.fcNumber3_Enter);
+      this.fcNumber3.Enter += new EventHandler(this.fcNumber3_Enter);
       this.label9.ForeColor = Color.Blue;
       this.label9.ImageAlign = ContentAlignment.MiddleLeft;
       this.label9.Location = new Point(272, 266);
@@ -1624,16 +1624,16 @@ namespace 販売管理システム２
       this.fcNumber2.FC_PlusDisp = false;
       this.fcNumber2.FC_Revers = true;
       this.fcNumber2.FC_ZeroDisp = false;
-      ((Control) this.fcNumber2).ForeColor = Color.Black;
-      ((Control) this.fcNumber2).Location = new Point(162, 266);
-      ((Control) this.fcNumber2).Margin = new Padding(3, 4, 3, 4);
-      ((Control) this.fcNumber2).Name = "fcNumber2";
-      ((Control) this.fcNumber2).Size = new Size(103, 26);
-      ((Control) this.fcNumber2).TabIndex = 209;
+      this.fcNumber2.ForeColor = Color.Black;
+      this.fcNumber2.Location = new Point(162, 266);
+      this.fcNumber2.Margin = new Padding(3, 4, 3, 4);
+      this.fcNumber2.Name = "fcNumber2";
+      this.fcNumber2.Size = new Size(103, 26);
+      this.fcNumber2.TabIndex = 209;
       ((TextBox) this.fcNumber2).TextAlign = HorizontalAlignment.Right;
       this.fcNumber2.ValueNumber = new Decimal(0);
       this.fcNumber2.ValueNumberInt = 0;
-      ((Control) this.fcNumber2).Enter += new EventHandler(this.fcNumber2_Enter);
+      this.fcNumber2.Enter += new EventHandler(this.fcNumber2_Enter);
       this.label8.BackColor = Color.FromArgb(192, (int) byte.MaxValue, (int) byte.MaxValue);
       this.label8.ForeColor = Color.Black;
       this.label8.ImageAlign = ContentAlignment.MiddleLeft;
@@ -1675,8 +1675,8 @@ namespace 販売管理システム２
       this.button3.Text = "CD検索/F6";
       this.button3.UseVisualStyleBackColor = true;
       this.button3.Click += new EventHandler(this.button3_Click);
-      this.panel3.Controls.Add((Control) this.radioButton5);
-      this.panel3.Controls.Add((Control) this.radioButton6);
+      this.panel3.Controls.Add(this.radioButton5);
+      this.panel3.Controls.Add(this.radioButton6);
       this.panel3.Location = new Point(162, 170);
       this.panel3.Margin = new Padding(3, 4, 3, 4);
       this.panel3.Name = "panel3";
@@ -1725,28 +1725,28 @@ namespace 販売管理システム２
       this.AutoScaleDimensions = new SizeF(10f, 19f);
       this.AutoScaleMode = AutoScaleMode.Font;
       this.ClientSize = new Size(550, 398);
-      this.Controls.Add((Control) this.checkBox1);
-      this.Controls.Add((Control) this.panel3);
-      this.Controls.Add((Control) this.label5);
-      this.Controls.Add((Control) this.button6);
-      this.Controls.Add((Control) this.button5);
-      this.Controls.Add((Control) this.button4);
-      this.Controls.Add((Control) this.button3);
-      this.Controls.Add((Control) this.fcNumber3);
-      this.Controls.Add((Control) this.label9);
-      this.Controls.Add((Control) this.fcNumber2);
-      this.Controls.Add((Control) this.label8);
-      this.Controls.Add((Control) this.button8);
-      this.Controls.Add((Control) this.button7);
-      this.Controls.Add((Control) this.label3);
-      this.Controls.Add((Control) this.fcDate1);
-      this.Controls.Add((Control) this.panel2);
-      this.Controls.Add((Control) this.label2);
-      this.Controls.Add((Control) this.panel1);
-      this.Controls.Add((Control) this.label4);
-      this.Controls.Add((Control) this.label1);
-      this.Controls.Add((Control) this.fcDate2);
-      this.Controls.Add((Control) this.label13);
+      this.Controls.Add(this.checkBox1);
+      this.Controls.Add(this.panel3);
+      this.Controls.Add(this.label5);
+      this.Controls.Add(this.button6);
+      this.Controls.Add(this.button5);
+      this.Controls.Add(this.button4);
+      this.Controls.Add(this.button3);
+      this.Controls.Add(this.fcNumber3);
+      this.Controls.Add(this.label9);
+      this.Controls.Add(this.fcNumber2);
+      this.Controls.Add(this.label8);
+      this.Controls.Add(this.button8);
+      this.Controls.Add(this.button7);
+      this.Controls.Add(this.label3);
+      this.Controls.Add(this.fcDate1);
+      this.Controls.Add(this.panel2);
+      this.Controls.Add(this.label2);
+      this.Controls.Add(this.panel1);
+      this.Controls.Add(this.label4);
+      this.Controls.Add(this.label1);
+      this.Controls.Add(this.fcDate2);
+      this.Controls.Add(this.label13);
       this.Font = new Font("MS UI Gothic", 14.25f, FontStyle.Regular, GraphicsUnit.Point, (byte) 128);
       this.Margin = new Padding(4, 5, 4, 5);
       this.MaximizeBox = false;
