@@ -397,10 +397,7 @@ namespace 販売管理システム２
                         button5_Click(null, null);
                         return true;
                     case Keys.F9:
-                        if (button4.Enabled)
-                        {
-                            button4_Click(null, null);
-                        }
+                        button4_Click(null, null);
                         return true;
                     case Keys.F12:
                         button6_Click(null, null);
@@ -439,10 +436,7 @@ namespace 販売管理システム２
                     button5_Click(null, null);
                     return;
                 case Keys.F9:
-                    if (button4.Enabled)
-                    {
-                        button4_Click(null, null);
-                    }
+                    button4_Click(null, null);
                     return;
                 case Keys.F12:
                     button6_Click(null, null);
@@ -947,6 +941,10 @@ namespace 販売管理システム２
         /// </summary>
         private void button4_Click(object sender, EventArgs e)
         {
+            if (button4.Enabled == false)
+            {
+                return;
+            }
             // tenso_ok is set to 1 before the question, so it is 1 whether the user answers Yes or
             // No.
             tenso_ok = 1;
