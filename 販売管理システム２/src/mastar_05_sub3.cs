@@ -51,7 +51,6 @@ namespace 販売管理システム２
                     hosyu_01 frm = new hosyu_01();
                     frm.ShowDialog();
                     cf.local_read();
-                    cf.cntl_read();
                     path = cf.local_rec.serv_pass;
                     path = path.TrimEnd();
                     db.path_word = path;
