@@ -545,6 +545,10 @@ namespace CalsaLio
             // Spreads or squeezes text so it fills fWidth. Each character's nominal width comes
             // from its Shift_JIS byte count: 1 byte is half the font size, and 2 bytes is the full
             // size.
+            if (strText.Length <= 0)
+            {
+                return false;
+            }
             float fSize = m_prnFont.Size;
             string[] ary = new string[strText.Length];
             int[] aryLen = new int[strText.Length];
