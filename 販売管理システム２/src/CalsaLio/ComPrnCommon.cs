@@ -978,8 +978,8 @@ namespace CalsaLio
         /// <param name="oGrf">Grfインスタンス</param>
         /// <param name="fX1">始点座標X軸</param>
         /// <param name="fY1">始点座標Y軸</param>
-        /// <param name="fX2">終点座標X軸</param>
-        /// <param name="fY2">終点座標Y軸</param>
+        /// <param name="fX2">幅</param>
+        /// <param name="fY2">高さ</param>
         public bool PrnBox(Graphics oGrf, float fX1, float fY1, float fX2, float fY2)
         {
             if (!m_prnInit)
@@ -998,8 +998,8 @@ namespace CalsaLio
         /// <param name="oGrf">Grfインスタンス</param>
         /// <param name="fX1">始点座標X軸</param>
         /// <param name="fY1">始点座標Y軸</param>
-        /// <param name="fX2">終点座標X軸</param>
-        /// <param name="fY2">終点座標Y軸</param>
+        /// <param name="fX2">幅</param>
+        /// <param name="fY2">高さ</param>
         public bool PrnBoxRound(Graphics oGrf, float fX1, float fY1, float fX2, float fY2)
         {
             if (!m_prnInit)
