@@ -2925,7 +2925,7 @@ namespace 販売管理システム２
             prfmt_rec = new prfmt_type();
 
             // Only one row is read: the first one the query returns.
-            if ((m_prfmt.Open(prflow_sql, db.GetConnection) && !m_prfmt.EOF()))
+            if ((m_prfmt.Open(prfmt_sql, db.GetConnection) && !m_prfmt.EOF()))
             {
                 prfmt_rec.code = com.ConvToInt(m_prfmt.OReader("code"));        // データ番号
                 prfmt_rec.ymax = com.ConvToInt(m_prfmt.OReader("ymax"));        // 高さ
