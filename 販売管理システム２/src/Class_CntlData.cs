@@ -2938,7 +2938,7 @@ namespace 販売管理システム２
                 prfmt_rec.xset = com.ConvToInt(m_prfmt.OReader("xset"));            // 印字位置調整
                 prfmt_rec.gset = com.ConvToInt(m_prfmt.OReader("gset"));            // 印字位置調整
                 prfmt_rec.datamax = com.ConvToInt(m_prfmt.OReader("datamax"));      // データ数
-                prfmt_rec.size = com.ConvToInt(m_prfmt.OReader("size"));            // フォントサイズ
+                prfmt_rec.size = com.ConvToInt(m_prfmt.OReader("size1"));            // フォントサイズ
 
                 int i, j;
 
