@@ -2927,6 +2927,7 @@ namespace 販売管理システム２
             // Only one row is read: the first one the query returns.
             if ((m_prfmt.Open(prfmt_sql, db.GetConnection) && !m_prfmt.EOF()))
             {
+                ret = 0;
                 prfmt_rec.code = com.ConvToInt(m_prfmt.OReader("code"));        // データ番号
                 prfmt_rec.ymax = com.ConvToInt(m_prfmt.OReader("ymax"));        // 高さ
                 prfmt_rec.xmax = com.ConvToInt(m_prfmt.OReader("xmax"));        // 幅
@@ -3524,7 +3525,7 @@ namespace 販売管理システム２
                     prfmt_rec.mei_zei[i] = 0;                               // 明細別消費税
                 }
             }
-            // ret starts at 99, and this method has no statement that changes it.
+            // ret is 0 when a layout row was read and stays 99 when there is none.
             return ret;
         }
 
