@@ -113,5 +113,24 @@ namespace HanbaiKanri.Tests.Maintenance
                 Assert.Equal(9, ((string)Value(data, "select tokcode from 印刷フォーマットデータファイル where code = ?", 2)).Split(',').Length);
             });
         }
+
+        [Fact]
+        public void A_paper_layout_is_read_back_by_its_own_query()
+        {
+            Ui.Run(() =>
+            {
+                string data = Fresh();
+                Exec(data, "insert into 印刷フォーマットデータファイル (code, ymax, size1, tokcode) values (2, 150, 3, '1,2,')");
+                Exec(data, "insert into 印刷フローチャートファイル (style_no, module_no, turn_no, tum_no, ymax) values (1, 1, 1, 1, 99)");
+                var db = new CalsaLio.ComDBAccess { path_word = data };
+                db.ConnectionDataBase();
+                var bf = new Class_CntlData(db);
+                bf.prfmt_sql = "select * from 印刷フォーマットデータファイル where code = 2";
+                bf.prflow_sql = "select * from 印刷フローチャートファイル";
+                Assert.Equal(0, bf.prfmt_read());
+                db.UnConnectionDataBase();
+                Assert.Equal((2, 150, 3, 2), (bf.prfmt_rec.code, bf.prfmt_rec.ymax, bf.prfmt_rec.size, bf.prfmt_rec.tokcode[1]));
+            });
+        }
     }
 }
