@@ -288,5 +288,16 @@ namespace HanbaiKanri.Tests
             var name = Daily.Books.Boxes("山田商店")[0];
             Assert.InRange(name[2] - name[0], 42, 47);
         }
+
+        [Fact]
+        public void EvenlySpacedBlankTextOnASlipPrintsNothingAndDoesNotThrow()
+        {
+            // nichiji_01_sub3 prints its 均等 (evenly spaced) words through ComPrnCommon.PrnAveText2.
+            var prn = new CalsaLio.ComPrnCommon();
+            prn.PrnInit(new System.Drawing.Printing.PrintDocument(), "納品書", System.Drawing.Printing.PaperKind.A4, false);
+            using (var bmp = new System.Drawing.Bitmap(10, 10))
+            using (var g = System.Drawing.Graphics.FromImage(bmp))
+                Assert.False(prn.PrnAveText2(g, 10, 10, 50, ""));
+        }
     }
 }
