@@ -2925,8 +2925,9 @@ namespace 販売管理システム２
             prfmt_rec = new prfmt_type();
 
             // Only one row is read: the first one the query returns.
-            if ((m_prfmt.Open(prflow_sql, db.GetConnection) && !m_prfmt.EOF()))
+            if ((m_prfmt.Open(prfmt_sql, db.GetConnection) && !m_prfmt.EOF()))
             {
+                ret = 0;
                 prfmt_rec.code = com.ConvToInt(m_prfmt.OReader("code"));        // データ番号
                 prfmt_rec.ymax = com.ConvToInt(m_prfmt.OReader("ymax"));        // 高さ
                 prfmt_rec.xmax = com.ConvToInt(m_prfmt.OReader("xmax"));        // 幅
@@ -2938,7 +2939,7 @@ namespace 販売管理システム２
                 prfmt_rec.xset = com.ConvToInt(m_prfmt.OReader("xset"));            // 印字位置調整
                 prfmt_rec.gset = com.ConvToInt(m_prfmt.OReader("gset"));            // 印字位置調整
                 prfmt_rec.datamax = com.ConvToInt(m_prfmt.OReader("datamax"));      // データ数
-                prfmt_rec.size = com.ConvToInt(m_prfmt.OReader("size"));            // フォントサイズ
+                prfmt_rec.size = com.ConvToInt(m_prfmt.OReader("size1"));            // フォントサイズ
 
                 int i, j;
 
@@ -3524,7 +3525,7 @@ namespace 販売管理システム２
                     prfmt_rec.mei_zei[i] = 0;                               // 明細別消費税
                 }
             }
-            // ret starts at 99, and this method has no statement that changes it.
+            // ret is 0 when a layout row was read and stays 99 when there is none.
             return ret;
         }
 

@@ -545,6 +545,10 @@ namespace CalsaLio
             // Spreads or squeezes text so it fills fWidth. Each character's nominal width comes
             // from its Shift_JIS byte count: 1 byte is half the font size, and 2 bytes is the full
             // size.
+            if (strText.Length <= 0)
+            {
+                return false;
+            }
             float fSize = m_prnFont.Size;
             string[] ary = new string[strText.Length];
             int[] aryLen = new int[strText.Length];
@@ -974,8 +978,8 @@ namespace CalsaLio
         /// <param name="oGrf">Grfインスタンス</param>
         /// <param name="fX1">始点座標X軸</param>
         /// <param name="fY1">始点座標Y軸</param>
-        /// <param name="fX2">終点座標X軸</param>
-        /// <param name="fY2">終点座標Y軸</param>
+        /// <param name="fX2">幅</param>
+        /// <param name="fY2">高さ</param>
         public bool PrnBox(Graphics oGrf, float fX1, float fY1, float fX2, float fY2)
         {
             if (!m_prnInit)
@@ -994,8 +998,8 @@ namespace CalsaLio
         /// <param name="oGrf">Grfインスタンス</param>
         /// <param name="fX1">始点座標X軸</param>
         /// <param name="fY1">始点座標Y軸</param>
-        /// <param name="fX2">終点座標X軸</param>
-        /// <param name="fY2">終点座標Y軸</param>
+        /// <param name="fX2">幅</param>
+        /// <param name="fY2">高さ</param>
         public bool PrnBoxRound(Graphics oGrf, float fX1, float fY1, float fX2, float fY2)
         {
             if (!m_prnInit)
