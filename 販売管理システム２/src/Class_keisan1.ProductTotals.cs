@@ -265,17 +265,23 @@ namespace 販売管理システム２
             // Each array column is stored as text with a trailing comma. For 5 slots this gives
             // "0,0,0,0,0,".
             string wkni_uri_sir = "";
+            string wkni_hen_nebiki = "";
+            string wkni_zeikin = "";
+            string wkni_nyu_harai = "";
+            string wkni_cyousei = "";
             for (k = 0; k < 5; k++)
             {
-                wkni_uri_sir += "0,";
+                wkni_uri_sir += com.ConvToString(bf.wkrinji_rec.ni_uri_sir[k]) + ",";
+                wkni_hen_nebiki += com.ConvToString(bf.wkrinji_rec.ni_hen_nebiki[k]) + ",";
+                wkni_zeikin += com.ConvToString(bf.wkrinji_rec.ni_zeikin[k]) + ",";
+                wkni_nyu_harai += com.ConvToString(bf.wkrinji_rec.ni_nyu_harai[k]) + ",";
+                wkni_cyousei += com.ConvToString(bf.wkrinji_rec.ni_cyousei[k]) + ",";
             }
-            // All five ni_ columns are written as that string of zeros, whatever the ni_ arrays
-            // now hold.
             n += ",'" + com.ConvToString(wkni_uri_sir) + "'";
-            n += ",'" + com.ConvToString(wkni_uri_sir) + "'";
-            n += ",'" + com.ConvToString(wkni_uri_sir) + "'";
-            n += ",'" + com.ConvToString(wkni_uri_sir) + "'";
-            n += ",'" + com.ConvToString(wkni_uri_sir) + "'";
+            n += ",'" + com.ConvToString(wkni_hen_nebiki) + "'";
+            n += ",'" + com.ConvToString(wkni_zeikin) + "'";
+            n += ",'" + com.ConvToString(wkni_nyu_harai) + "'";
+            n += ",'" + com.ConvToString(wkni_cyousei) + "'";
 
             n += "," + bf.wkrinji_rec.sy_kurisu;
             n += "," + bf.wkrinji_rec.sy_kurikin;

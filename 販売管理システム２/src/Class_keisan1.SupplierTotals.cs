@@ -855,14 +855,32 @@ namespace 販売管理システム２
                 String str = "";
                 for (int jj = 0; jj < 5; jj++)
                 {
-                    str = str + "0" + ",";
+                    str = str + com.ConvToString(bf.wkrinji_rec.ni_uri_sir[jj]) + ",";
                 }
-                // The five ni_ columns are written as five zeros, "0,0,0,0,0,", and not from the
-                // ni_ arrays built above.
                 strSql = strSql + ",'" + com.ConvToString(str) + "'";
+                str = "";
+                for (int jj = 0; jj < 5; jj++)
+                {
+                    str = str + com.ConvToString(bf.wkrinji_rec.ni_hen_nebiki[jj]) + ",";
+                }
                 strSql = strSql + ",'" + com.ConvToString(str) + "'";
+                str = "";
+                for (int jj = 0; jj < 5; jj++)
+                {
+                    str = str + com.ConvToString(bf.wkrinji_rec.ni_zeikin[jj]) + ",";
+                }
                 strSql = strSql + ",'" + com.ConvToString(str) + "'";
+                str = "";
+                for (int jj = 0; jj < 5; jj++)
+                {
+                    str = str + com.ConvToString(bf.wkrinji_rec.ni_nyu_harai[jj]) + ",";
+                }
                 strSql = strSql + ",'" + com.ConvToString(str) + "'";
+                str = "";
+                for (int jj = 0; jj < 5; jj++)
+                {
+                    str = str + com.ConvToString(bf.wkrinji_rec.ni_cyousei[jj]) + ",";
+                }
                 strSql = strSql + ",'" + com.ConvToString(str) + "'";
                 strSql = strSql + "," + bf.wkrinji_rec.sy_kurisu;
                 strSql = strSql + "," + bf.wkrinji_rec.sy_kurikin;
