@@ -424,8 +424,15 @@ namespace 販売管理システム２
             sy = m * 10000 + d * 100;
             ey = m * 10000 + d * 100 + ed;
             // The slot for this month is cleared before summing, so a rebuild replaces the old
-            // figure rather than adding to it.
-            d = (ymd % 10000 / 100) - 1;
+            // figure rather than adding to it. A month after hizuke[1] uses slot 12, as below.
+            if (ymd > cf.cntl_rec.hizuke[1])
+            {
+                d = 12;
+            }
+            else
+            {
+                d = (ymd % 10000 / 100) - 1;
+            }
             bf.bunrui_rec.uri[d] = 0;
             bf.bunrui_rec.ara[d] = 0;
             cf.cntl_read();
