@@ -1397,12 +1397,18 @@ namespace 販売管理システム２
                 sql = sql + ", " + com.ConvToInt(wk_value);
                 sql = sql + ", " + com.ConvToInt(fcNumber7.ValueNumber);
 
-                sql = sql + ", " + "'" + tmp + " '";
-                sql = sql + ", " + "'" + tmp + " '";
-                sql = sql + ", " + "'" + tmp + " '";
-                sql = sql + ", " + "'" + tmp + " '";
-                sql = sql + ", " + "'" + tmp + " '";
-                sql = sql + ", " + "'" + tmp + " '";
+                // The six monthly lists start as 13 zeros, as the stock totals write them.
+                buf = "";
+                for (int i = 0; i < 13; i++)
+                {
+                    buf = buf + "0,";
+                }
+                sql = sql + ", " + "'" + buf + " '";
+                sql = sql + ", " + "'" + buf + " '";
+                sql = sql + ", " + "'" + buf + " '";
+                sql = sql + ", " + "'" + buf + " '";
+                sql = sql + ", " + "'" + buf + " '";
+                sql = sql + ", " + "'" + buf + " '";
                 sql = sql + ", " + com.ConvToInt(0);
                 sql = sql + ", " + com.ConvToInt(0);
                 sql = sql + ", " + com.ConvToInt(0);
