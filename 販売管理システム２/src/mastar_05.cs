@@ -1363,7 +1363,7 @@ namespace 販売管理システム２
             // Open is also what runs the insert or update statement built above.
             m_data.Open(sql, db.GetConnection);
 
-            sql = "select * from 商品データファイル where code  = '" + tmp + " '";
+            sql = "select * from 商品データファイル where code  = '" + tmp + " ' and nendo = " + nendo;
             if (m_data2.Open(sql, db.GetConnection) == true && m_data2.EOF() == true)
             {
                 sql = "insert into 商品データファイル ( ";
