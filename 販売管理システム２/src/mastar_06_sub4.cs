@@ -174,7 +174,8 @@ namespace 販売管理システム２ {
     /// <summary>
     /// Moves every table to the new code, with the master last so that the old code stays visible
     /// until its data has moved. Both codes are read from the controls, and the method returns 0
-    /// when it finishes.
+    /// when it finishes. It stops at the first statement that fails, returning -1 for a data file
+    /// and 32 for the master; the rows moved before it keep the new code.
     /// </summary>
     private int data_transe() {
       int wcode1;
@@ -186,7 +187,9 @@ namespace 販売管理システム２ {
       //得意先別仕切データ
       ret = 0;
       string w1 = "select * from 得意先データファイル where code = " + wcode1 + " order by  nendo";
-      m_data.Open(w1, db.GetConnection);
+      if (m_data.Open(w1, db.GetConnection) != true) {
+        return -1;
+      }
       if (m_data.EOF() != true) {
         m_data.MoveFirst();
         // The query already filters on the code, so this check only ends the loop early if a row
@@ -197,13 +200,17 @@ namespace 販売管理システム２ {
           // Rows are keyed by nendo and code, so each year's row is rewritten on its own.
           w1 = w1 + " where nendo  = " + com.ConvToInt(m_data.OReader("nendo"));
           w1 = w1 + " and code  = " + wcode1;
-          m_data1.Open(w1, db.GetConnection);
+          if (m_data1.Open(w1, db.GetConnection) != true) {
+            return -1;
+          }
           m_data.MoveNext();
         }
       }
       //明細ファイル
       w1 = "select * from 明細ファイル where tcode = " + wcode1 + " order by denno,gyo,ymd";
-      m_data.Open(w1, db.GetConnection);
+      if (m_data.Open(w1, db.GetConnection) != true) {
+        return -1;
+      }
       if (m_data.EOF() != true) {
         m_data.MoveFirst();
         while (m_data.EOF() != true && com.ConvToInt(m_data.OReader("tcode")) == wcode1) {
@@ -215,7 +222,9 @@ namespace 販売管理システム２ {
             w1 = w1 + " where ymd  = " + com.ConvToInt(m_data.OReader("ymd"));
             w1 = w1 + " and denno  = " + com.ConvToInt(m_data.OReader("denno"));
             w1 = w1 + " and gyo  = " + com.ConvToInt(m_data.OReader("gyo"));
-            m_data1.Open(w1, db.GetConnection);
+            if (m_data1.Open(w1, db.GetConnection) != true) {
+              return -1;
+            }
           }
           m_data.MoveNext();
         }
@@ -223,7 +232,9 @@ namespace 販売管理システム２ {
       // scode gets a separate pass with the same kbn range, because a line can carry the customer
       // in tcode, scode or both.
       w1 = "select * from 明細ファイル where scode = " + wcode1 + " order by denno,gyo,ymd";
-      m_data.Open(w1, db.GetConnection);
+      if (m_data.Open(w1, db.GetConnection) != true) {
+        return -1;
+      }
       if (m_data.EOF() != true) {
         m_data.MoveFirst();
         while (m_data.EOF() != true && com.ConvToInt(m_data.OReader("scode")) == wcode1) {
@@ -233,7 +244,9 @@ namespace 販売管理システム２ {
             w1 = w1 + " where ymd  = " + com.ConvToInt(m_data.OReader("ymd"));
             w1 = w1 + " and denno  = " + com.ConvToInt(m_data.OReader("denno"));
             w1 = w1 + " and gyo  = " + com.ConvToInt(m_data.OReader("gyo"));
-            m_data1.Open(w1, db.GetConnection);
+            if (m_data1.Open(w1, db.GetConnection) != true) {
+              return -1;
+            }
           }
           m_data.MoveNext();
         }
@@ -241,7 +254,9 @@ namespace 販売管理システム２ {
 
       //得意先別単価データファイル
       w1 = "select * from 得意先別単価データファイル where tokcode = " + wcode1 + " order by hincode";
-      m_data.Open(w1, db.GetConnection);
+      if (m_data.Open(w1, db.GetConnection) != true) {
+        return -1;
+      }
       if (m_data.EOF() != true) {
         m_data.MoveFirst();
         while (m_data.EOF() != true && com.ConvToInt(m_data.OReader("tokcode")) == wcode1) {
@@ -250,13 +265,17 @@ namespace 販売管理システム２ {
           // Quotes in hincode are doubled so that the value stays inside the SQL string literal.
           w1 = w1 + " where hincode  = '" + com.ConvToString(m_data.OReader("hincode")).Replace("'", "''") + "'";
           w1 = w1 + " and tokcode  = " + wcode1;
-          m_data1.Open(w1, db.GetConnection);
+          if (m_data1.Open(w1, db.GetConnection) != true) {
+            return -1;
+          }
           m_data.MoveNext();
         }
       }
       //予約データファイル
       w1 = "select * from 予約データファイル where tokcode = " + wcode1 + " order by hincode";
-      m_data.Open(w1, db.GetConnection);
+      if (m_data.Open(w1, db.GetConnection) != true) {
+        return -1;
+      }
       if (m_data.EOF() != true) {
         m_data.MoveFirst();
         while (m_data.EOF() != true && com.ConvToInt(m_data.OReader("tokcode")) == wcode1) {
@@ -264,13 +283,17 @@ namespace 販売管理システム２ {
           w1 = w1 + " tokcode = " + code2;
           w1 = w1 + " where hincode  = '" + com.ConvToString(m_data.OReader("hincode")).Replace("'", "''") + "'";
           w1 = w1 + " and tokcode  = " + wcode1;
-          m_data1.Open(w1, db.GetConnection);
+          if (m_data1.Open(w1, db.GetConnection) != true) {
+            return -1;
+          }
           m_data.MoveNext();
         }
       }
       //得意先マスタファイル
       w1 = "select * from 得意先マスタファイル where code = " + wcode1;
-      m_data.Open(w1, db.GetConnection);
+      if (m_data.Open(w1, db.GetConnection) != true) {
+        return 32;
+      }
       if (m_data.EOF() != true) {
         w1 = "insert into 得意先マスタファイル ( ";
         w1 = w1 + " code";
@@ -320,7 +343,9 @@ namespace 販売管理システム２ {
         // The new row goes in before the old one is deleted, so the customer's master data is
         // copied out before the old code is removed.
         w1 = "DELETE * FROM 得意先マスタファイル where code = " + wcode1;
-        m_data1.Open(w1, db.GetConnection);
+        if (m_data1.Open(w1, db.GetConnection) != true) {
+          return 32;
+        }
       }
 
       return ret;
