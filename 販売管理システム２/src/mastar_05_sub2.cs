@@ -82,8 +82,8 @@ namespace 販売管理システム２
             }
 
 
-            // flg stays 99 unless job 2 is reached. job 2 sets it to 0 even when nothing was found
-            // to move.
+            // flg stays 99 unless job 2 is reached and none of its statements fails. job 2 sets it
+            // to 0 even when nothing was found to move.
             job = 1;
 
             flg = 99;
@@ -271,6 +271,8 @@ namespace 販売管理システム２
                     code2 = code2.TrimEnd();
 
                     string wk1;
+                    // Once a statement fails, ok is false and the statements after it are skipped.
+                    bool ok = true;
 
                     // The whole change runs only if Zenkaku_Check is false for both codes.
                     // Otherwise only the finish message is shown.
@@ -278,20 +280,20 @@ namespace 販売管理システム２
                     {
                         // 商品マスタファイル
                         string sql = "select * from 商品マスタファイル where code  = '" + sqlstr(code1) + " '";
-                        m_data.Open(sql, db.GetConnection);
+                        ok = ok && m_data.Open(sql, db.GetConnection);
 
                         if (!m_data.EOF())
                         {
                             // 商品データファイル
                             sql = "select * from 商品データファイル where code  = '" + sqlstr(code1) + " '" + " and nendo = " + cf.cntl_rec.nendo;
-                            m_data1.Open(sql, db.GetConnection);
+                            ok = ok && m_data1.Open(sql, db.GetConnection);
                             // Slip lines and stock rows move only when a stock row exists for the
                             // control year nendo. With none, only the master record is re-keyed.
                             if (!m_data1.EOF())
                             {
                                 // 明細ファイル
                                 sql = "select * from 明細ファイル order by gyo";
-                                m_data2.Open(sql, db.GetConnection);
+                                ok = ok && m_data2.Open(sql, db.GetConnection);
                                 if (!m_data2.EOF())
                                 {
                                     m_data2.MoveFirst();
@@ -312,7 +314,7 @@ namespace 販売管理システム２
                                             kari = kari + " hincd = '" + sqlstr(code2) + "'";
                                             // Each slip line is addressed by denno plus gyo.
                                             kari = kari + " where denno = " + com.ConvToInt(m_data2.OReader("denno")) + " and gyo  = " + com.ConvToInt(m_data2.OReader("gyo"));
-                                            m_data3.Open(kari, db.GetConnection);
+                                            ok = ok && m_data3.Open(kari, db.GetConnection);
                                         }
                                         m_data2.MoveNext();
                                     }
@@ -367,13 +369,13 @@ namespace 販売管理システム２
                                 // The insert runs before the delete, and nothing here catches
                                 // exceptions. If the insert throws, the delete is skipped and the
                                 // old row remains.
-                                m_data3.Open(sql, db.GetConnection);
+                                ok = ok && m_data3.Open(sql, db.GetConnection);
 
 
                                 // The old rows are deleted by the caller-set code field, not by
                                 // the text shown in fcText1.
                                 sql = "DELETE  * from 商品データファイル where code  = '" + sqlstr(code) + " '" + " and nendo = " + cf.cntl_rec.nendo;
-                                m_data3.Open(sql, db.GetConnection);
+                                ok = ok && m_data3.Open(sql, db.GetConnection);
                             }
 
                             // 商品マスタファイル
@@ -423,17 +425,17 @@ namespace 販売管理システム２
                             sql = sql + " )";
                             // The new master row is written before the old one is deleted. A
                             // failure here leaves the old product in place.
-                            m_data3.Open(sql, db.GetConnection);
+                            ok = ok && m_data3.Open(sql, db.GetConnection);
 
                             sql = "DELETE * FROM 商品マスタファイル where code  = '" + sqlstr(code) + " '";
-                            m_data3.Open(sql, db.GetConnection);
+                            ok = ok && m_data3.Open(sql, db.GetConnection);
                         }
-                        label3.Text = "処理を終了しました。";
+                        label3.Text = ok ? "処理を終了しました。" : "商品コードの変更に失敗しました。";
                         label4.Text = "終了/F12を押してください。";
 
                     }
 
-                    flg = 0;
+                    flg = ok ? 0 : 99;
 
                     break;
 
