@@ -70,6 +70,7 @@ namespace 販売管理システム２
             this.fcGrid1.Size = new System.Drawing.Size(976, 603);
             this.fcGrid1.TabIndex = 306;
             this.fcGrid1.FcGrid_MouseDoubleClick += new DorvoZa.Control.FcGrid_MouseEventHandler(this.fcGrid1_FcGrid_MouseDoubleClick);
+            this.fcGrid1.FcGrid_KeyDown += new DorvoZa.Control.FcGrid_KeyEventHandle(this.fcGrid1_FcGrid_KeyDown);
             // 
             // kensaku_3
             // 
