@@ -256,8 +256,8 @@ namespace 販売管理システム２
                 fcGrid1.SetCell_DataStyle(2, 1, 2, cnt, DorvoZa.Control.FcGrid.eDataStyle.Text);
                 fcGrid1.SetCell_TextMultiline(2, 1, 2, cnt, true);
                 fcGrid1.SetCell_CustomFormat(1, 1, 1, cnt, "##########");
-                // Phrases take their code from the row number. Since rows follow the コード order,
-                // the code returned is the row position, not the stored コード.
+                // Every row is first numbered by its position; yomi then puts each phrase's stored
+                // コード on its own row, so the code returned is the stored コード.
                 for (int i = 1; i <= cnt; i++)
                 {
                     fcGrid1.SetCell_ValueNumber(1, i, i);
@@ -497,8 +497,9 @@ namespace 販売管理システム２
                     m_SYOKAI.MoveFirst();
                     while (!(m_SYOKAI.EOF() == true))
                     {
-                        // Only the name column is written here; the code column already holds row
-                        // numbers. TrimStart(null) removes leading white space.
+                        // The code column gets the stored コード, which the caller reads the phrase
+                        // by. TrimStart(null) removes leading white space.
+                        fcGrid1.SetCell_ValueNumber(1, ci, com.ConvToInt(m_SYOKAI.OReader("コード")));
                         fcGrid1.SetCell_ValueString(2, ci, com.ConvToString(m_SYOKAI.OReader("照会文")).TrimStart(null));
                         ci++;
                         m_SYOKAI.MoveNext();
