@@ -322,10 +322,11 @@ namespace 販売管理システム２
          
 
             m_data.Open(s, db.GetConnection);
+            // The grid is cleared before every search, so a search with no match leaves it empty.
+            dlsp_cls();
 
             if (m_data.EOF() == false)
             {
-                dlsp_cls();
                 m_data.MoveFirst();
 
                 while (m_data.EOF() == false)
