@@ -1,4 +1,5 @@
 using System;
+using System.Linq;
 using System.Windows.Forms;
 
 namespace 販売管理システム２
@@ -338,10 +339,10 @@ namespace 販売管理システム２
 
                     string wk = "";
 
-                    a = com.ConvToString( m_data1.OReader("bumon1")).Split(new char[] { ',' });
+                    a = com.ConvToString( m_data1.OReader("bumon1")).Split(new char[] { ',' }).Concat(Enumerable.Repeat("", 5)).ToArray();
 
-                    // A bumon value of 1 to 5 picks that comma-separated entry. Any other value
-                    // leaves the department name empty.
+                    // A bumon value of 1 to 5 picks that comma-separated entry; one past the named
+                    // entries, or any other value, leaves the department name empty.
                     switch (com.ConvToInt(m_data.OReader("bumon")))
                     {
                         case 1:
