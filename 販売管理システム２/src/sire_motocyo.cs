@@ -952,8 +952,9 @@ namespace 販売管理システム２
             int cn;
             int i;
 
-            // This is a comma-separated list of selected grid row numbers, which start at 1.
-            string[] data_list = fcGrid2.GetGrid_MultiSelect.Split(',');
+            // This is a comma-separated list of selected grid row numbers, which start at 1. With
+            // no row selected it is empty, and no slot is marked.
+            string[] data_list = fcGrid2.GetGrid_MultiSelect.Split(new char[] { ',' }, StringSplitOptions.RemoveEmptyEntries);
             cn = data_list.GetLength(0);
 
             string message = "選択した明細を売上入力に転送しますか？";
