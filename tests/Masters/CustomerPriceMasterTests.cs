@@ -33,5 +33,31 @@ namespace HanbaiKanri.Tests.Masters
                 Assert.Equal(120L, Value(data, "select tanka from 得意先別単価データファイル where tokcode = ?", 1001));
             });
         }
+
+        [Fact]
+        public void A_customer_is_picked_in_the_code_search_by_Enter()
+        {
+            Ui.Run(() =>
+            {
+                string data = TestData.FreshWithServPass();
+                Exec(data, "insert into 基本ファイル (ID, nendo, tanka_sw) values (1, 2024, 0)");
+                Exec(data, "insert into 得意先マスタファイル (code, name1) values (1001, '山田商店')");
+                WhenOpen<kensaku_3>(s =>
+                {
+                    Get<FcGrid>(s, "fcGrid1").Focus();
+                    TypeKeys(s, "Return");
+                    var t = new Timer { Interval = 2000 };   // closes the list if Enter did not
+                    t.Tick += (o, e) => { t.Stop(); if (s.Visible) s.Close(); };
+                    t.Start();
+                });
+
+                var f = Open(new mastar_07());
+                Click(f, "button3");   // ＣＤ検索
+                decimal code = Get<FcNumber>(f, "fcNumber1").ValueNumber;
+                f.Close();
+
+                Assert.Equal(1001m, code);
+            });
+        }
     }
 }
