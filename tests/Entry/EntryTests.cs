@@ -258,6 +258,31 @@ namespace HanbaiKanri.Tests
         }
 
         [Fact]
+        public void InquiryPhrasePickedInTheSearchIsTheOneShown()
+        {
+            Ui.Run(() =>
+            {
+                string data = Masters();
+                Screen.Exec(data, "insert into 照会文 (コード, 照会文) values (5, '五番の文言')");
+                Screen.Exec(data, "insert into 照会文 (コード, 照会文) values (10, '十番の文言')");
+                Ui.AnswerMessageBoxes();
+                // A double-click on the second phrase listed.
+                Screen.WhenOpen<kensaku_4>(s => Grid(s, "fcGrid1_FcGrid_MouseDoubleClick", null, null, new GridEventArgs { nClickY = 2 }));
+                var f = Screen.Open(new nichiji_01());
+                Screen.Get<ComboBox>(f, "comboBox1").SelectedIndex = 2;          // 見積書
+                Daily.Books.Key(f, "fcNumber1", Keys.Return);
+                Daily.Books.Key(f, "fcDate1", Keys.Return);
+                Screen.Get<FcNumber>(f, "fcNumber2").ValueNumber = 1;
+                foreach (var c in new[] { "fcNumber2", "fcNumber4", "fcNumber6", "fcDate2" }) Daily.Books.Key(f, c, Keys.Return);
+                Screen.Click(f, "button6");                                     // 照会検索/F6 on 照会文番号
+                string phrase = Screen.Get<FcText>(f, "fcText8").Text;
+                f.Close();
+
+                Assert.Equal("十番の文言", phrase);
+            });
+        }
+
+        [Fact]
         public void SalesSlipPrintsToPdfWithTheCustomerAndTheLines()
         {
             // No mail server is set (the normal case): printing a sales slip mails nothing.
