@@ -331,5 +331,42 @@ namespace HanbaiKanri.Tests
                 f.Close();
             });
         }
+
+        [Fact]
+        public void SupplierLedgerEnquiryShowsLinesPastTheTwelfth()
+        {
+            Ui.Run(() =>
+            {
+                string data = Data();
+                for (int denno = 601; denno <= 610; denno++)   // ten more purchases: thirteen lines in all
+                    Screen.Exec(data, "insert into 明細ファイル (denno, gyo, kbn, ymd, tcode, scode, kingaku, hinmei, sflag) values (?, 1, 32, 20250515, 7, 7, 100, 'ナット', 0)", denno);
+                Ui.AnswerMessageBoxes();
+                var f = Screen.Open(new sire_motocyo { sentaku = 2, tcode = 0 });
+                var code = Screen.Get<FcNumber>(f, "fcNumber2");
+                code.ValueNumber = 7;
+                code.Focus();
+                Screen.Click(f, "button5");                 // 明細表示/F8
+                string last = Screen.Get<FcGrid>(f, "fcGrid2").GetCell_ValueString(2, 13);
+                f.Close();
+
+                Assert.Contains("610- 1", last);
+            });
+        }
+
+        [Fact]
+        public void SupplierLedgerSelectionOfNoLineClosesWithNothingMarked()
+        {
+            Ui.Run(() =>
+            {
+                Data();
+                Ui.AnswerMessageBoxes(DialogResult.Yes);
+                var f = Screen.Open(new sire_motocyo { sentaku = 1, tcode = 7 });
+                Screen.Click(f, "button5");                 // 明細表示/F8
+                Screen.Click(f, "button4");                 // 選択決定/F9 with no line selected
+
+                Assert.False(f.Visible);
+                Assert.DoesNotContain(99, f.wk_maku);
+            });
+        }
     }
 }
