@@ -550,8 +550,8 @@ namespace 販売管理システム２
         #region kakunou();	//　抽出条件指定
         void ken_main_set()
         {
-            // Only the first 12 kept lines are drawn, even though the grid has 5000 rows.
-            for (int i = 0, j = 1; j < 13 && i < 5000; i++)
+            // Every kept line is drawn, up to the grid's 5000 rows.
+            for (int i = 0, j = 1; j <= 5000 && i < 5000; i++)
             {
                 // Slots that kakunou did not fill are zero and are skipped.
                 if (wk_denno[i] > 0 && wk_gyo[i] > 0)
@@ -952,8 +952,9 @@ namespace 販売管理システム２
             int cn;
             int i;
 
-            // This is a comma-separated list of selected grid row numbers, which start at 1.
-            string[] data_list = fcGrid2.GetGrid_MultiSelect.Split(',');
+            // This is a comma-separated list of selected grid row numbers, which start at 1. With
+            // no row selected it is empty, and no slot is marked.
+            string[] data_list = fcGrid2.GetGrid_MultiSelect.Split(new char[] { ',' }, StringSplitOptions.RemoveEmptyEntries);
             cn = data_list.GetLength(0);
 
             string message = "選択した明細を売上入力に転送しますか？";
