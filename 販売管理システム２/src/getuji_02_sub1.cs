@@ -452,7 +452,7 @@ namespace 販売管理システム２
             {
                 string cmb_text;
 
-                cmb_text = "select * from 担当者マスタファイル where nendo = " + cf.cntl_rec.nendo + " and code between " + st_code + " and " + edcode;
+                cmb_text = "select * from 担当者マスタファイル where nendo = " + cf.cntl_rec.nendo + " and code between " + st_code + " and " + ed_code;
                 cmb_text = cmb_text + " and nendo = " + cf.cntl_rec.nendo;
                 cmb_text = cmb_text + " order by code";
                 // The list query only supplies codes in order. Each code's full record is then
