@@ -144,7 +144,7 @@ namespace 販売管理システム２
             comboBox1.Items.Add(new CalsaLio.MyComboBoxItem(com.ConvToString(5), "  4..." + cf.cntl_rec.bumon4));
             comboBox1.Items.Add(new CalsaLio.MyComboBoxItem(com.ConvToString(6), "  5..." + cf.cntl_rec.bumon5));
             comboBox1.SelectedIndex = 0;
-            comboBox2.Items.Add(new CalsaLio.MyComboBoxItem(com.ConvToString(1), "  0...全　　分　　類"));                                                      //全分類
+            comboBox2.Items.Add(new CalsaLio.MyComboBoxItem(com.ConvToString(0), "  0...全　　分　　類"));                                                      //全分類
             //分類登録画面
             int xx = 1;
             string wk;
@@ -158,10 +158,10 @@ namespace 販売管理システム２
                     m_BUNRUI.MoveFirst();
                     while (m_BUNRUI.EOF() != true)
                     {
-                        // An item's value is its 1-based position, not the category code. "###"
+                        // An item's value is the category code (0 for all). "###"
                         // shows a code of 0 as empty, and PadLeft right-aligns it to 3 characters,
                         // for example "  7...name".
-                        comboBox2.Items.Add(new CalsaLio.MyComboBoxItem(com.ConvToString(xx + 1), com.ConvToInt(m_BUNRUI.OReader("code")).ToString("###").PadLeft(3, ' ') + "..." + com.ConvToString(m_BUNRUI.OReader("name1"))));
+                        comboBox2.Items.Add(new CalsaLio.MyComboBoxItem(com.ConvToString(com.ConvToInt(m_BUNRUI.OReader("code"))), com.ConvToInt(m_BUNRUI.OReader("code")).ToString("###").PadLeft(3, ' ') + "..." + com.ConvToString(m_BUNRUI.OReader("name1"))));
                         xx++;
                         m_BUNRUI.MoveNext();
                     }
@@ -177,11 +177,10 @@ namespace 販売管理システム２
                 int ccc= bf.Bunrui_read();
                 if (ccc==0)
                 {
-                    // The combo indexes are set directly from bun and code. comboBox1 index 0 is
-                    // all departments and 1 to 5 are departments 1 to 5. comboBox2 follows the
-                    // same index-equals-code rule as yomi.
+                    // comboBox1 index 0 is all departments and 1 to 5 are departments 1 to 5.
+                    // comboBox2 selects the item whose value is the category code.
                     comboBox1.SelectedIndex = com.ConvToInt(bf.bunrui_rec.bun);
-                    comboBox2.SelectedIndex = com.ConvToInt(bf.bunrui_rec.code);
+                    comboBox2.SelectedIndex = com.GetMyComboBoxSelectIndex(comboBox2, com.ConvToString(bf.bunrui_rec.code));
                 }
             }
             form_set();
@@ -436,10 +435,9 @@ namespace 販売管理システム２
             gyo = 1;
             // Index 0 of comboBox1 is all departments.
             int bbb = com.ConvToInt(comboBox1.SelectedIndex);
-            int ccc = com.ConvToInt(comboBox2.SelectedIndex);
-            // Selected index 0 means every category code from 1 to 999. Any other index is used
-            // directly as the category code, so combo item n must stand for the category with code
-            // n.
+            int ccc = com.ConvToInt(com.GetMyComboBoxSelectId(comboBox2));
+            // The selected item's value 0 means every category code from 1 to 999. Any other value
+            // is the category code.
             if (ccc == 0)
             {
                 st_code = 1;
