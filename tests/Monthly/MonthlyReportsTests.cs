@@ -94,6 +94,29 @@ namespace HanbaiKanri.Tests.Monthly
         }
 
         [Fact]
+        public void The_staff_report_with_the_end_code_left_empty_shows_every_staff_member()
+        {
+            MonthBooks.Slips();
+            Ui.Run(() =>
+            {
+                Ui.AnswerMessageBoxes();
+                var f = new getuji_02();
+                f.Show();
+                Dates(f, 20241130, "fcDate2", "fcDate1");
+                Screen.Get<FcNumber>(f, "fcNumber3").ValueNumber = 0;
+                Books.WhenShown<getuji_02_sub1>(s =>
+                {
+                    var g = Screen.Get<FcGrid>(s, "fcGrid3");
+                    Assert.Equal(new[] { "1", "佐藤", "2", "田中" }, new[] { Cell(g, 1, 1), Cell(g, 2, 1), Cell(g, 1, 2), Cell(g, 2, 2) });
+                    Assert.Equal("12,000", Cell(Screen.Get<FcGrid>(s, "fcGrid1"), 5, 3));
+                });
+                Screen.Click(f, "button4");
+                Books.Checked();
+                f.Close();
+            });
+        }
+
+        [Fact]
         public void The_stock_report_shows_and_prints_each_products_month()
         {
             MonthBooks.Slips();
@@ -125,6 +148,34 @@ namespace HanbaiKanri.Tests.Monthly
             Assert.Contains("A01品Ａ70344,20003,0002,400", text);
             Assert.Contains("B01品Ｂ32010139006,0005,0003,900", text);
             Assert.Contains("【合計】102013175,1006,0008,0006,300", text);
+        }
+
+        [Fact]
+        public void The_stock_report_of_one_classification_after_a_gap_in_the_codes_selects_that_classification()
+        {
+            MonthBooks.Slips();
+            // Classifications 1, 2 and 5: the combo holds all, 1, 2 and 5.
+            Books.Bf.bunrui_rec = new Class_CntlData.bunrui_type { code = 5, nendo = 2024, name = "飲料" };
+            Books.Bf.Bunrui_write();
+            Ui.Run(() =>
+            {
+                Ui.AnswerMessageBoxes();
+                var f = new getuji_03();
+                f.Show();
+                Dates(f, 20241130, "fcDate2", "fcDate1");
+                Screen.Get<FcNumber>(f, "fcNumber2").ValueNumber = 5;
+                Screen.Get<FcNumber>(f, "fcNumber3").ValueNumber = 5;
+                Books.WhenShown<getuji_03_sub1>(s =>
+                {
+                    Assert.Equal("  5...飲料", Screen.Get<ComboBox>(s, "comboBox2").SelectedItem.ToString());
+                    Screen.Click(s, "button5");
+                    Assert.Equal("", Cell(Screen.Get<FcGrid>(s, "fcGrid2"), 2, 1));
+                });
+                Screen.Click(f, "button4");
+                Books.Checked();
+                f.Close();
+            });
+            Assert.Empty(Ui.Messages);
         }
 
         [Fact]
