@@ -876,12 +876,12 @@ namespace DorvoZa.Control
                 if( nTargetT % 3 == 2 )
                 {
                     if( bUpFlag ) { if( nTargetT > 0 ) nTargetT = nTargetT - 2; }
-                    if( bDownFlag ) { if( nTargetT < m_cGridData.nYCount ) nTargetT = nTargetT + 2; }
+                    if( bDownFlag ) { if( nTargetT < m_cGridData.nYCount ) nTargetT = nTargetT + 1; }
                 }
                 if( nTargetT % 3 == 1 )
                 {
                     if( bUpFlag ) { if( nTargetT > 0 ) nTargetT = nTargetT - 1; }
-                    if( bDownFlag ) { if( nTargetT < m_cGridData.nYCount ) nTargetT = nTargetT + 1; }
+                    if( bDownFlag ) { if( nTargetT < m_cGridData.nYCount ) nTargetT = nTargetT + 2; }
                 }
             }
             return true;
