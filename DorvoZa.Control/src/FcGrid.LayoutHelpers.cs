@@ -488,8 +488,8 @@ namespace DorvoZa.Control
             strDispStyleLinkand = strDispStyleLinkand.Replace( "hh", nHour2.ToString( "00" ) );
             strDispStyleLinkand = strDispStyleLinkand.Replace( "mm", nMinute.ToString( "00" ) );
             strDispStyleLinkand = strDispStyleLinkand.Replace( "ss", nSecond.ToString( "00" ) );
-            strDispStyleLinkand = strDispStyleLinkand.Replace( "WWW", "火曜日" );
-            strDispStyleLinkand = strDispStyleLinkand.Replace( "w", "火" );
+            strDispStyleLinkand = strDispStyleLinkand.Replace( "WWW", FcPriCom.GetWeekString( dtData.Value.Year * 10000 + dtData.Value.Month * 100 + dtData.Value.Day ) + "曜日" );
+            strDispStyleLinkand = strDispStyleLinkand.Replace( "w", FcPriCom.GetWeekString( dtData.Value.Year * 10000 + dtData.Value.Month * 100 + dtData.Value.Day ) );
 
             switch( cCell.eTimeZoneSelect )
             {
