@@ -493,8 +493,8 @@ namespace DorvoZa.Control
 
             switch( cCell.eTimeZoneSelect )
             {
-                case FcDate.eTimeZoneSelect.Nomal: strDispStyleLinkand = strDispStyleLinkand.Replace( "tt", "AM" ); break;
-                case FcDate.eTimeZoneSelect.Kanji: strDispStyleLinkand = strDispStyleLinkand.Replace( "tt", "午前" ); break;
+                case FcDate.eTimeZoneSelect.Nomal: strDispStyleLinkand = strDispStyleLinkand.Replace( "tt", nHour < 12 ? "AM" : "PM" ); break;
+                case FcDate.eTimeZoneSelect.Kanji: strDispStyleLinkand = strDispStyleLinkand.Replace( "tt", nHour < 12 ? "午前" : "午後" ); break;
             }
 
             cCell.strCellDispData = strDispStyleLinkand;
