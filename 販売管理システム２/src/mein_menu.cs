@@ -348,7 +348,7 @@ namespace 販売管理システム２
         /// Replaces three library DLLs with their ".1" copies, once per database, using marker code
         /// 3. Only fcdate.1 is tested for existence. If fcgrid.1 or fcnumber.1 is missing,
         /// File.Copy throws after the earlier copies are done. The catch then shows the message,
-        /// and the marker is already set by that point.
+        /// and the marker, written only after the copies, stays unset, so the next start copies again.
         /// </summary>
         private void Version_up2()
         {
@@ -402,12 +402,10 @@ namespace 販売管理システム２
                     {
                         sMoji = com.ConvToString(m_rsData.OReader("管理文字"));
                         sQuery = "UPDATE  管理用 SET 管理文字 = '20241025' where 管理コード = 3";
-                        m_rsData.Open(sQuery, db.GetConnection);
                     }
                     else
                     {
                         sQuery = "INSERT INTO 管理用 ( 管理コード,管理文字) VALUES (" + 3 + ",'20241025')";
-                        m_rsData.Open(sQuery, db.GetConnection);
                     }
                     //DBバージョンチェック
                     if (sMoji != "20241025")
@@ -417,6 +415,7 @@ namespace 販売管理システム２
                         System.IO.File.Copy(fpath5, fpath7, true);
                         System.IO.File.Copy(fpath3, fpath4, true);
                     }
+                    m_rsData.Open(sQuery, db.GetConnection);
                 }
             }
             catch (Exception ex)
