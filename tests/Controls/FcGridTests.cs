@@ -123,6 +123,61 @@ namespace HanbaiKanri.Tests.Controls
             });
         }
 
+        [Fact]
+        public void With_a_three_row_scroll_unit_scrolling_down_keeps_the_top_row_on_the_unit()
+        {
+            Ui.Run(() =>
+            {
+                using (var form = new Form { Width = 600, Height = 400 })
+                {
+                    var grid = MakeGrid(form);
+                    grid.SetGrid_YCount = 30;
+                    grid.GridMake();
+                    grid.SetGrid_SetTaniScroll = 3;
+                    form.Show();
+                    grid.GridDisp(true);
+                    var tops = new List<int>();
+                    for (int i = 0; i < 29; i++) { grid.Press(Keys.Down); tops.Add(grid.GetGrid_TopY); }
+                    Assert.All(tops, t => Assert.Equal(0, (t - 1) % 3));
+                    Assert.True(tops.Last() > 1, string.Join(",", tops));
+                }
+            });
+        }
+
+        [Fact]
+        public void A_date_cell_with_a_weekday_format_shows_the_weekday_of_its_date()
+        {
+            Ui.Run(() =>
+            {
+                using (var form = new Form { Width = 600, Height = 400 })
+                {
+                    var grid = MakeGrid(form);
+                    grid.SetCell_DataStyle(1, 1, FcGrid.eDataStyle.Date);
+                    grid.SetCell_DateFromat(1, 1, FcDate.eDateFromat.JpnDateWeek_Model1);
+                    grid.SetCell_ValueString(1, 1, "20240101");     // a Monday
+                    var data = (FcGridData)typeof(FcGrid).GetField("m_cGridData", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).GetValue(grid);
+                    Assert.EndsWith("(月曜日)", data.getDispData(1, 1));
+                }
+            });
+        }
+
+        [Fact]
+        public void A_date_cell_with_a_time_format_shows_afternoon_for_an_afternoon_time()
+        {
+            Ui.Run(() =>
+            {
+                using (var form = new Form { Width = 600, Height = 400 })
+                {
+                    var grid = MakeGrid(form);
+                    grid.SetCell_DataStyle(1, 1, FcGrid.eDataStyle.Date);
+                    grid.SetCell_DateFromat(1, 1, FcDate.eDateFromat.Time_Model1);
+                    grid.SetCell_ValueString(1, 1, "150409");
+                    var data = (FcGridData)typeof(FcGrid).GetField("m_cGridData", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).GetValue(grid);
+                    Assert.Equal("午後 03:04:09", data.getDispData(1, 1));
+                }
+            });
+        }
+
         /// <summary>The grid of a screen opened as the menu opens it keeps to its designed place in the form.</summary>
         [Fact]
         public void A_screens_grid_stays_inside_the_screen_clear_of_its_buttons()
