@@ -134,6 +134,25 @@ namespace HanbaiKanri.Tests.Start
             });
         }
 
+        [Fact]
+        public void Library_copies_that_stop_at_a_missing_file_are_made_at_the_next_start()
+        {
+            Ui.Run(() =>
+            {
+                TestData.Fresh();
+                System.IO.File.WriteAllText("path.txt", Environment.CurrentDirectory);   // the .1 files and DLLs here
+                System.IO.File.WriteAllText("fcdate.1", "date");
+                System.IO.File.WriteAllText("fcnumber.1", "number");
+                Ui.AnswerMessageBoxes();
+                Start().Close();                                 // fcgrid.1 missing: the copying stops with a message
+                Assert.Single(Ui.Messages);
+                System.IO.File.WriteAllText("fcgrid.1", "grid");
+                Start().Close();
+                Assert.Equal("grid", System.IO.File.ReadAllText("fcgrid.dll"));
+                Assert.Equal("number", System.IO.File.ReadAllText("fcnumber.dll"));
+            });
+        }
+
         [Theory]
         [InlineData("UPDATE 製品登録 SET YMD = YMD - 10000", "お試し版の有効期限が切れています。製品登録を行いますか？", 2)]
         [InlineData("UPDATE 製品登録 SET PASS = PASS || 'X'", "お試し版の有効期限が確認できません。", 1)]
