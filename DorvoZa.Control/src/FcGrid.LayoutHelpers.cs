@@ -488,13 +488,13 @@ namespace DorvoZa.Control
             strDispStyleLinkand = strDispStyleLinkand.Replace( "hh", nHour2.ToString( "00" ) );
             strDispStyleLinkand = strDispStyleLinkand.Replace( "mm", nMinute.ToString( "00" ) );
             strDispStyleLinkand = strDispStyleLinkand.Replace( "ss", nSecond.ToString( "00" ) );
-            strDispStyleLinkand = strDispStyleLinkand.Replace( "WWW", "火曜日" );
-            strDispStyleLinkand = strDispStyleLinkand.Replace( "w", "火" );
+            strDispStyleLinkand = strDispStyleLinkand.Replace( "WWW", FcPriCom.GetWeekString( dtData.Value.Year * 10000 + dtData.Value.Month * 100 + dtData.Value.Day ) + "曜日" );
+            strDispStyleLinkand = strDispStyleLinkand.Replace( "w", FcPriCom.GetWeekString( dtData.Value.Year * 10000 + dtData.Value.Month * 100 + dtData.Value.Day ) );
 
             switch( cCell.eTimeZoneSelect )
             {
-                case FcDate.eTimeZoneSelect.Nomal: strDispStyleLinkand = strDispStyleLinkand.Replace( "tt", "AM" ); break;
-                case FcDate.eTimeZoneSelect.Kanji: strDispStyleLinkand = strDispStyleLinkand.Replace( "tt", "午前" ); break;
+                case FcDate.eTimeZoneSelect.Nomal: strDispStyleLinkand = strDispStyleLinkand.Replace( "tt", nHour < 12 ? "AM" : "PM" ); break;
+                case FcDate.eTimeZoneSelect.Kanji: strDispStyleLinkand = strDispStyleLinkand.Replace( "tt", nHour < 12 ? "午前" : "午後" ); break;
             }
 
             cCell.strCellDispData = strDispStyleLinkand;
@@ -876,12 +876,12 @@ namespace DorvoZa.Control
                 if( nTargetT % 3 == 2 )
                 {
                     if( bUpFlag ) { if( nTargetT > 0 ) nTargetT = nTargetT - 2; }
-                    if( bDownFlag ) { if( nTargetT < m_cGridData.nYCount ) nTargetT = nTargetT + 2; }
+                    if( bDownFlag ) { if( nTargetT < m_cGridData.nYCount ) nTargetT = nTargetT + 1; }
                 }
                 if( nTargetT % 3 == 1 )
                 {
                     if( bUpFlag ) { if( nTargetT > 0 ) nTargetT = nTargetT - 1; }
-                    if( bDownFlag ) { if( nTargetT < m_cGridData.nYCount ) nTargetT = nTargetT + 1; }
+                    if( bDownFlag ) { if( nTargetT < m_cGridData.nYCount ) nTargetT = nTargetT + 2; }
                 }
             }
             return true;
