@@ -686,9 +686,9 @@ private int tanto_yomi()
 					// the stock figure read for the row is shown unchanged.
 					if (syori_kbn == 0 && sy_knm <= 1)
 					{
-						// su is negative here after the sign flip, so adding it lowers the stock
-						// by the quantity, e.g. 20 + (−3) = 17.
-						zai_su = g_zai_su[gyo-1] + com.ConvToInt(su);
+						// su is negative here after the sign flip, so subtracting it raises the
+						// stock by the quantity returned, e.g. 20 − (−3) = 23.
+						zai_su = g_zai_su[gyo-1] - com.ConvToInt(su);
 					}
 					else
 					{
