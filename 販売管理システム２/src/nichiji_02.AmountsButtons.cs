@@ -147,10 +147,10 @@ namespace 販売管理システム２
 					if (this.syori_kbn == 0)
 					{
 						// Returns take stock away. Both values here are already negative, so
-						// subtracting num3 raises the running amount and subtracting the positive
-						// num6 lowers the stock count. num4 and num then feed the running display.
-						num4 = this.g_zai_su[gyo - 1] - this.com.ConvToInt(num6);
-						num = this.g_zai_kin[gyo - 1] - this.com.ConvToInt(num3);
+						// adding them lowers the stock count and the running amount. num4 and num
+						// then feed the running display.
+						num4 = this.g_zai_su[gyo - 1] + this.com.ConvToInt(num6);
+						num = this.g_zai_kin[gyo - 1] + this.com.ConvToInt(num3);
 						break;
 					}
 					num4 = this.g_zai_su[gyo - 1];
