@@ -184,13 +184,13 @@ namespace 販売管理システム２
             {
                 fcGrid1.SetCell_DateFromat(1, 1, 1, 5000, DorvoZa.Control.FcDate.eDateFromat.DateYMD_Model1);
             }
-            fcGrid1.SetCell_DataStyle(2, 1, 3, 100, DorvoZa.Control.FcGrid.eDataStyle.Number);
+            fcGrid1.SetCell_DataStyle(2, 1, 3, 5000, DorvoZa.Control.FcGrid.eDataStyle.Number);
 
             //文字列指定
             fcGrid1.SetCell_DataStyle(4, 1, 4, 100, DorvoZa.Control.FcGrid.eDataStyle.Text);
 
             //金額
-            fcGrid1.SetCell_DataStyle(5, 1, 5, 100, DorvoZa.Control.FcGrid.eDataStyle.Number);
+            fcGrid1.SetCell_DataStyle(5, 1, 5, 5000, DorvoZa.Control.FcGrid.eDataStyle.Number);
 
 
             fcGrid1.SetCell_CustomFormat(2, 1, 2, 5000, "########");
