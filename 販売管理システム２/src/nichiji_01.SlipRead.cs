@@ -342,7 +342,7 @@ namespace 販売管理システム２
 					return -1;
 				}
 				// syori_kbn holds 99 while the slip is checked and loaded, and goes back to 0 once
-				// loading ends.
+				// loading ends or the number is found to be a new slip.
 				syori_kbn = 99;
 
 				//制御マスタ参照
@@ -371,6 +371,7 @@ namespace 販売管理システム２
 							}
 							// Returns 1, not 0, so the caller can tell a fresh slip from a loaded
 							// one; nothing is loaded into the grid on this path.
+							syori_kbn = 0;
 							return 1;
 						//伝票番号修正
 						} else {
