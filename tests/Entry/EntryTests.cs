@@ -238,6 +238,47 @@ namespace HanbaiKanri.Tests
         }
 
         [Fact]
+        public void SalesReturnLineRaisesTheShownStock()
+        {
+            Ui.Run(() =>
+            {
+                string data = Masters();
+                Screen.Exec(data, "UPDATE 商品マスタファイル SET kkbn = 1 WHERE code = 'A001'");
+                Ui.AnswerMessageBoxes();
+                var f = SalesHeader();
+                var g = Screen.Get<FcGrid>(f, "fcGrid2");
+                SalesLine(f, g, 1, "A001", 3, 13);                // 返品 of 3, none on hand
+                Assert.Equal("【3】", g.GetCell_ValueString(6, 1).Replace(" ", ""));
+                f.Close();
+            });
+        }
+
+        [Fact]
+        public void PurchaseReturnLineLowersTheShownStockAndItsAmount()
+        {
+            Ui.Run(() =>
+            {
+                string data = Masters();
+                Screen.Exec(data, "UPDATE 商品マスタファイル SET kkbn = 1 WHERE code = 'A001'");
+                Ui.AnswerMessageBoxes();
+                var f = Screen.Open(new nichiji_02());
+                var g = Screen.Get<FcGrid>(f, "fcGrid2");
+                Screen.Get<ComboBox>(f, "comboBox1").Focus();
+                for (int i = 0; i < 4; i++) Key(f, Keys.Return);   // 伝票番号, 伝票区分, 日付 → 仕入先
+                Screen.Get<FcNumber>(f, "fcNumber2").ValueNumber = 7;
+                Key(f, Keys.Return);                 // supplier read → 担当
+                Key(f, Keys.Return);                 // → grid
+                g.SetCell_ValueNumber(1, 1, 33);     // 返品 of 5 at 600, none on hand
+                g.SetCell_ValueString(1, 2, "A001");
+                Grid(f, "fcGrid2_FcGrid_KeyDown", g, Keys.Return, At(1, 2));
+                g.SetCell_ValueNumber(3, 1, 5);
+                Grid(f, "fcGrid2_FcGrid_KeyDown", g, Keys.Return, At(4, 1));
+                Assert.Equal(new[] { "【-5】", "-3,000" }, new[] { g.GetCell_ValueString(5, 1).Replace(" ", ""), g.GetCell_ValueString(5, 2).Trim() });
+                f.Close();
+            });
+        }
+
+        [Fact]
         public void EmptyCustomerCodeKeepsTheCursorOnTheCustomer()
         {
             Ui.Run(() =>
