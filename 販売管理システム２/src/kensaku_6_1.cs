@@ -218,10 +218,9 @@ namespace 販売管理システム２ {
 			}
 			sql += " order by kana,code";
 			m_data.Open(sql, db.GetConnection);
-			// dlsp_cls runs only when at least one row matched, so an empty result leaves the
-			// earlier rows on screen.
+			// The grid is cleared before every search, so a search with no match leaves it empty.
+			dlsp_cls();
 			if(!m_data.EOF()) {
-				dlsp_cls();
 				m_data.MoveFirst();
 				while(m_data.EOF() == false) {
 					fcGrid4.SetCell_ValueString(1, i, com.ConvToString(m_data.OReader("kana")));
