@@ -305,11 +305,10 @@ namespace 販売管理システム２ {
             }
             w1 = w1 + " order by code";
             m_data.Open(w1, db.GetConnection);
-            // The grid is cleared only when there is at least one match; with no match the earlier
-            // rows stay shown.
+            // The grid is cleared before every search, so a search with no match leaves it empty.
+            dlsp_cls();
             if (!m_data.EOF()) {
 
-                dlsp_cls();
                 m_data.MoveFirst();
                 // Data rows start at 1 because row 0 holds the headings.
                 int sw = 1;
