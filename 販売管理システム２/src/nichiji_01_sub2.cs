@@ -524,8 +524,8 @@ namespace 販売管理システム２
         #region kakunou();	//　抽出条件指定
         void ken_main_set()
         {
-            // Only the first 12 kept lines are drawn, even though the grid has 5000 rows.
-            for (int i = 0, j = 1; j < 13 && i < 5000; i++)
+            // Every kept line is drawn, up to the grid's 5000 rows.
+            for (int i = 0, j = 1; j <= 5000 && i < 5000; i++)
             {
                 // Slots that kakunou did not fill are zero and are skipped.
                 if (wk_denno[i] > 0 && wk_gyo[i] > 0)
