@@ -241,6 +241,46 @@ namespace HanbaiKanri.Tests
             });
         }
 
+        [Fact]
+        public void CustomerLedgerEnquiryShowsLinesPastTheTwelfth()
+        {
+            Ui.Run(() =>
+            {
+                string data = Data();
+                for (int denno = 601; denno <= 611; denno++)   // eleven more sales: thirteen lines in all
+                    Screen.Exec(data, "insert into 明細ファイル (denno, gyo, kbn, ymd, tcode, scode, kingaku, hinmei, sflag) values (?, 1, 12, 20250515, 1001, 1001, 100, 'みかん', 0)", denno);
+                Ui.AnswerMessageBoxes();
+                var f = Screen.Open(new nichiji_01_sub2 { code1 = 0, kbn = 2 });
+                var code = Screen.Get<FcNumber>(f, "fcNumber2");
+                code.ValueNumber = 1001;
+                code.Focus();
+                Screen.Click(f, "button5");                 // 明細表示/F8
+                string last = Screen.Get<FcGrid>(f, "fcGrid2").GetCell_ValueString(2, 13);
+                f.Close();
+
+                Assert.Contains("611- 1", last);
+            });
+        }
+
+        [Fact]
+        public void CustomerNameSearchShowsNothingForANameThatMatchesNothing()
+        {
+            Ui.Run(() =>
+            {
+                Data();
+                Ui.AnswerMessageBoxes();
+                var f = Screen.Open(new kensaku_7 { code1 = 1 });
+                Screen.Get<FcText>(f, "fcText1").Text = "山田";
+                Daily.Books.Key(f, "fcText1", Keys.Return);    // 検索
+                Screen.Get<FcText>(f, "fcText1").Text = "高橋";
+                Daily.Books.Key(f, "fcText1", Keys.Return);
+                int code = (int)Screen.Get<FcGrid>(f, "fcGrid4").GetCell_ValueDecimal(1, 1);
+                f.Close();
+
+                Assert.Equal(0, code);
+            });
+        }
+
         // ---- supplier side ------------------------------------------------------------------
 
         [Fact]
