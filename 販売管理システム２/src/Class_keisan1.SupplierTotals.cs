@@ -853,35 +853,23 @@ namespace 販売管理システム２
                 strSql = strSql + "," + bf.wkrinji_rec.ni_kurikin;
 
                 String str = "";
+                String str1 = "";
+                String str2 = "";
+                String str3 = "";
+                String str4 = "";
                 for (int jj = 0; jj < 5; jj++)
                 {
                     str = str + com.ConvToString(bf.wkrinji_rec.ni_uri_sir[jj]) + ",";
+                    str1 = str1 + com.ConvToString(bf.wkrinji_rec.ni_hen_nebiki[jj]) + ",";
+                    str2 = str2 + com.ConvToString(bf.wkrinji_rec.ni_zeikin[jj]) + ",";
+                    str3 = str3 + com.ConvToString(bf.wkrinji_rec.ni_nyu_harai[jj]) + ",";
+                    str4 = str4 + com.ConvToString(bf.wkrinji_rec.ni_cyousei[jj]) + ",";
                 }
                 strSql = strSql + ",'" + com.ConvToString(str) + "'";
-                str = "";
-                for (int jj = 0; jj < 5; jj++)
-                {
-                    str = str + com.ConvToString(bf.wkrinji_rec.ni_hen_nebiki[jj]) + ",";
-                }
-                strSql = strSql + ",'" + com.ConvToString(str) + "'";
-                str = "";
-                for (int jj = 0; jj < 5; jj++)
-                {
-                    str = str + com.ConvToString(bf.wkrinji_rec.ni_zeikin[jj]) + ",";
-                }
-                strSql = strSql + ",'" + com.ConvToString(str) + "'";
-                str = "";
-                for (int jj = 0; jj < 5; jj++)
-                {
-                    str = str + com.ConvToString(bf.wkrinji_rec.ni_nyu_harai[jj]) + ",";
-                }
-                strSql = strSql + ",'" + com.ConvToString(str) + "'";
-                str = "";
-                for (int jj = 0; jj < 5; jj++)
-                {
-                    str = str + com.ConvToString(bf.wkrinji_rec.ni_cyousei[jj]) + ",";
-                }
-                strSql = strSql + ",'" + com.ConvToString(str) + "'";
+                strSql = strSql + ",'" + com.ConvToString(str1) + "'";
+                strSql = strSql + ",'" + com.ConvToString(str2) + "'";
+                strSql = strSql + ",'" + com.ConvToString(str3) + "'";
+                strSql = strSql + ",'" + com.ConvToString(str4) + "'";
                 strSql = strSql + "," + bf.wkrinji_rec.sy_kurisu;
                 strSql = strSql + "," + bf.wkrinji_rec.sy_kurikin;
                 strSql = strSql + "," + bf.wkrinji_rec.sy_zaisu;
