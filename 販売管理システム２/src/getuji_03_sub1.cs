@@ -146,7 +146,6 @@ namespace 販売管理システム２
             comboBox1.SelectedIndex = 0;
             comboBox2.Items.Add(new CalsaLio.MyComboBoxItem(com.ConvToString(0), "  0...全　　分　　類"));                                                      //全分類
             //分類登録画面
-            int xx = 1;
             string wk;
             // Categories are loaded in code order for the control-file year.
             wk = "select* from 分類マスタファイル where nendo = " + cf.cntl_rec.nendo + " order by code";
@@ -162,7 +161,6 @@ namespace 販売管理システム２
                         // shows a code of 0 as empty, and PadLeft right-aligns it to 3 characters,
                         // for example "  7...name".
                         comboBox2.Items.Add(new CalsaLio.MyComboBoxItem(com.ConvToString(com.ConvToInt(m_BUNRUI.OReader("code"))), com.ConvToInt(m_BUNRUI.OReader("code")).ToString("###").PadLeft(3, ' ') + "..." + com.ConvToString(m_BUNRUI.OReader("name1"))));
-                        xx++;
                         m_BUNRUI.MoveNext();
                     }
                 }
