@@ -551,7 +551,7 @@ namespace 販売管理システム２
         void ken_main_set()
         {
             // Every kept line is drawn, up to the grid's 5000 rows.
-            for (int i = 0, j = 1; j <= 5000 && i < 5000; i++)
+            for (int i = 0, j = 1; i < 5000; i++)
             {
                 // Slots that kakunou did not fill are zero and are skipped.
                 if (wk_denno[i] > 0 && wk_gyo[i] > 0)
