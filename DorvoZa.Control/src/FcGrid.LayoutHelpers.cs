@@ -441,6 +441,8 @@ namespace DorvoZa.Control
             // and 13:04:09 gives 130409.
             int nInpDt = dtData.Value.Year * 10000 + dtData.Value.Month * 100 + dtData.Value.Day;
             int nInpTm = dtData.Value.Hour * 10000 + dtData.Value.Minute * 100 + dtData.Value.Second;
+            // The weekday is taken before nInpDt may be turned into an era date below.
+            string strWeek = FcPriCom.GetWeekString( nInpDt );
             // A format that contains "NG", "n" or "g" causes nInpDt to be converted in place by
             // xml_SeiToWa. The year digits taken from it below then come from the converted value.
             if( strDispStyleLinkand.IndexOf( "NG" ) >= 0 || strDispStyleLinkand.IndexOf( "n" ) >= 0 || strDispStyleLinkand.IndexOf( "g" ) >= 0 )
@@ -488,8 +490,8 @@ namespace DorvoZa.Control
             strDispStyleLinkand = strDispStyleLinkand.Replace( "hh", nHour2.ToString( "00" ) );
             strDispStyleLinkand = strDispStyleLinkand.Replace( "mm", nMinute.ToString( "00" ) );
             strDispStyleLinkand = strDispStyleLinkand.Replace( "ss", nSecond.ToString( "00" ) );
-            strDispStyleLinkand = strDispStyleLinkand.Replace( "WWW", FcPriCom.GetWeekString( dtData.Value.Year * 10000 + dtData.Value.Month * 100 + dtData.Value.Day ) + "曜日" );
-            strDispStyleLinkand = strDispStyleLinkand.Replace( "w", FcPriCom.GetWeekString( dtData.Value.Year * 10000 + dtData.Value.Month * 100 + dtData.Value.Day ) );
+            strDispStyleLinkand = strDispStyleLinkand.Replace( "WWW", strWeek + "曜日" );
+            strDispStyleLinkand = strDispStyleLinkand.Replace( "w", strWeek );
 
             switch( cCell.eTimeZoneSelect )
             {
