@@ -32,6 +32,10 @@ namespace HanbaiKanri.Tests.Controls
             return grid;
         }
 
+        // The text a cell shows, as the grid formatted it.
+        static string Shown(FcGrid grid, int x, int y) =>
+            ((FcGridData)typeof(FcGrid).GetField("m_cGridData", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).GetValue(grid)).getDispData(x, y);
+
         [Fact]
         public void Cells_are_filled_and_moving_raises_CellMove_and_KeyDown()
         {
@@ -155,8 +159,7 @@ namespace HanbaiKanri.Tests.Controls
                     grid.SetCell_DataStyle(1, 1, FcGrid.eDataStyle.Date);
                     grid.SetCell_DateFromat(1, 1, FcDate.eDateFromat.JpnDateWeek_Model1);
                     grid.SetCell_ValueString(1, 1, "20240101");     // a Monday
-                    var data = (FcGridData)typeof(FcGrid).GetField("m_cGridData", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).GetValue(grid);
-                    Assert.EndsWith("(月曜日)", data.getDispData(1, 1));
+                    Assert.EndsWith("(月曜日)", Shown(grid, 1, 1));
                 }
             });
         }
@@ -172,8 +175,7 @@ namespace HanbaiKanri.Tests.Controls
                     grid.SetCell_DataStyle(1, 1, FcGrid.eDataStyle.Date);
                     grid.SetCell_DateFromat(1, 1, FcDate.eDateFromat.Time_Model1);
                     grid.SetCell_ValueString(1, 1, "150409");
-                    var data = (FcGridData)typeof(FcGrid).GetField("m_cGridData", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).GetValue(grid);
-                    Assert.Equal("午後 03:04:09", data.getDispData(1, 1));
+                    Assert.Equal("午後 03:04:09", Shown(grid, 1, 1));
                 }
             });
         }
