@@ -3051,7 +3051,7 @@ namespace 販売管理システム２
                         prfmt_rec.yy[j] = com.ConvToInt(item[j]);
                     }
                 }
-                item = com.ConvToString(m_prfmt.OReader("yy")).Split(',');           // 月
+                item = com.ConvToString(m_prfmt.OReader("mm")).Split(',');           // 月
                 i = item.GetLength(0);
                 if (i >= 1)
                 {
@@ -3361,7 +3361,7 @@ namespace 販売管理システム２
                         prfmt_rec.tzei[j] = com.ConvToInt(item[j]);
                     }
                 }
-                item = com.ConvToString(m_prfmt.OReader("tzei")).Split(',');            // 毎月消費税
+                item = com.ConvToString(m_prfmt.OReader("tsei")).Split(',');            // 毎月請求額
                 i = item.GetLength(0);
                 if (i >= 1)
                 {
@@ -3514,7 +3514,7 @@ namespace 販売管理システム２
                     prfmt_rec.tkuri[i] = 0;                                 // 毎月繰越し
                     prfmt_rec.turi[i] = 0;                                  // 毎月売上
                     prfmt_rec.tzei[i] = 0;                                  // 毎月消費税
-                    prfmt_rec.tsei[i] = 0;                                  // 毎月消費税
+                    prfmt_rec.tsei[i] = 0;                                  // 毎月請求額
                     prfmt_rec.zandaka[i] = 0;                               // 毎月残高
                     prfmt_rec.nyukin[i] = 0;                                // 入金日
                     prfmt_rec.meiymd[i] = 0;                                // 明細日
