@@ -772,9 +772,8 @@ namespace DorvoZa.Control
             if (!fuc_memoryChk(X, Y)) return;
 
             decimal nData;
-            // The value is stored as an eight-digit yyyymmdd number; dtData must have a value,
-            // because .Value is read directly.
-            string strData = dtData.Value.Year.ToString("0000") + dtData.Value.Month.ToString("00") + dtData.Value.Day.ToString("00");
+            // The value is stored as an eight-digit yyyymmdd number; null clears the cell.
+            string strData = dtData.HasValue ? dtData.Value.Year.ToString("0000") + dtData.Value.Month.ToString("00") + dtData.Value.Day.ToString("00") : "00000000";
             m_cGridData.lstGyo[Y].lstCell[X].strCellData = strData;
             decimal.TryParse(strData, out nData);
             m_cGridData.lstGyo[Y].lstCell[X].decCellData = nData;
