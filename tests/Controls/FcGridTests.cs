@@ -180,6 +180,22 @@ namespace HanbaiKanri.Tests.Controls
             });
         }
 
+        [Fact]
+        public void A_date_cell_set_to_no_date_is_cleared()
+        {
+            Ui.Run(() =>
+            {
+                using (var form = new Form { Width = 600, Height = 400 })
+                {
+                    var grid = MakeGrid(form);
+                    grid.SetCell_DataStyle(1, 1, FcGrid.eDataStyle.Date);
+                    grid.SetCell_ValueDatetime(1, 1, new System.DateTime(2024, 1, 1));
+                    grid.SetCell_ValueDatetime(1, 1, null);
+                    Assert.Equal(("", 0), (Shown(grid, 1, 1), grid.GetCell_ValueInt(1, 1)));
+                }
+            });
+        }
+
         /// <summary>The grid of a screen opened as the menu opens it keeps to its designed place in the form.</summary>
         [Fact]
         public void A_screens_grid_stays_inside_the_screen_clear_of_its_buttons()

@@ -120,7 +120,7 @@ namespace HanbaiKanri.Tests.Maintenance
             Ui.Run(() =>
             {
                 string data = Fresh();
-                Exec(data, "insert into 印刷フォーマットデータファイル (code, ymax, size1, tokcode) values (2, 150, 3, '1,2,')");
+                Exec(data, "insert into 印刷フォーマットデータファイル (code, ymax, size1, tokcode, yy, mm, tzei, tsei) values (2, 150, 3, '1,2,', '1,', '2,', '3,', '4,')");
                 Exec(data, "insert into 印刷フローチャートファイル (style_no, module_no, turn_no, tum_no, ymax) values (1, 1, 1, 1, 99)");
                 var db = new CalsaLio.ComDBAccess { path_word = data };
                 db.ConnectionDataBase();
@@ -130,6 +130,7 @@ namespace HanbaiKanri.Tests.Maintenance
                 Assert.Equal(0, bf.prfmt_read());
                 db.UnConnectionDataBase();
                 Assert.Equal((2, 150, 3, 2), (bf.prfmt_rec.code, bf.prfmt_rec.ymax, bf.prfmt_rec.size, bf.prfmt_rec.tokcode[1]));
+                Assert.Equal((1, 2, 3, 4), (bf.prfmt_rec.yy[0], bf.prfmt_rec.mm[0], bf.prfmt_rec.tzei[0], bf.prfmt_rec.tsei[0]));
             });
         }
     }
