@@ -594,8 +594,8 @@ namespace 販売管理システム２
             }
             string xw = "select * from 得意先データファイル where code " + " = " + code1 +  " and nendo = " + cf.cntl_rec.nendo ;
             m_data2.Open(xw, db.GetConnection);
-            // Only an existing row for this customer and year is updated. When no row exists,
-            // nothing is inserted.
+            // An existing row for this customer and year is updated. When no row exists (a
+            // customer not yet saved in the master), one is inserted with these figures.
             if (m_data2.EOF() == false)
             {
                 xw = "UPDATE 得意先データファイル SET ";
@@ -611,6 +611,10 @@ namespace 販売管理システム２
                 // from the control file.
                 xw = xw + " where nendo = " + cf.cntl_rec.nendo + " and code = " + code1;
                 m_data2.Open(xw, db.GetConnection);
+            }
+            else
+            {
+                m_data2.Open("insert into 得意先データファイル ( code, nendo, den, kuri, nyu, cyo, uri, hen, ara, zei ) VALUES ( ?, ?, ?, ?, ?, ?, ?, ?, ?, ? )", db.GetConnection, code1, (int)cf.cntl_rec.nendo, sql, sql1, sql2, sql3, sql4, sql5, sql6, sql7);
             }
             string msg = "登録完了しました。";
             string caption = "《 確認 》";
