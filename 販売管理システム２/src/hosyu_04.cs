@@ -91,7 +91,12 @@ namespace 販売管理システム２
             cf.cntl_write();
 
             string folder = dest + "\\" + com.GetDateTime();
-            com.CopyDirectory(path, folder);
+            if (com.CopyDirectory(path, folder) == false)
+            {
+                MessageBox.Show("バックアップに失敗しました。", "《 確認 》", MessageBoxButtons.OK, MessageBoxIcon.Information);
+                fcText1.Focus();
+                return;
+            }
             long size = com.GetDirectorySize(new DirectoryInfo(folder));
             label3.Text = folder + "  " + size.ToString("#,##0") + " バイト";
 

@@ -119,7 +119,12 @@ namespace 販売管理システム２
                 return;
             }
 
-            com.CopyDirectory((string)folders[listBox1.SelectedIndex], path);
+            if (com.CopyDirectory((string)folders[listBox1.SelectedIndex], path) == false)
+            {
+                MessageBox.Show("データの復帰に失敗しました。", "《 確認 》", MessageBoxButtons.OK, MessageBoxIcon.Information);
+                listBox1.Focus();
+                return;
+            }
 
             MessageBox.Show("データを復帰しました。", "《 確認 》", MessageBoxButtons.OK, MessageBoxIcon.Information);
             button2.Focus();

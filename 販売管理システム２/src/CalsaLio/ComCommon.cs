@@ -1339,10 +1339,10 @@ namespace CalsaLio
 
         /// <summary>
         /// ディレクトリを丸ごとコピーする
-        /// 戻り値：なし
+        /// 戻り値：true 全てコピーした　false エラーで途中まで
         /// 引　数：コピー元　コピー先
         /// </summary>
-        public void CopyDirectory(string sourceDirName, string destDirName)
+        public bool CopyDirectory(string sourceDirName, string destDirName)
         {
             try
             {
@@ -1354,7 +1354,7 @@ namespace CalsaLio
                 if (destDirName[destDirName.Length - 1] != Path.DirectorySeparatorChar)
                     destDirName = destDirName + Path.DirectorySeparatorChar;
 
-                // Files are overwritten. An error stops the copy partway without reporting it.
+                // Files are overwritten. An error stops the copy partway and gives false.
                 string[] files = Directory.GetFiles(sourceDirName);
                 foreach (string file in files)
                 {
@@ -1363,11 +1363,14 @@ namespace CalsaLio
                 string[] dirs = Directory.GetDirectories(sourceDirName);
                 foreach (string dir in dirs)
                 {
-                    CopyDirectory(dir, destDirName + Path.GetFileName(dir));
+                    if (!CopyDirectory(dir, destDirName + Path.GetFileName(dir)))
+                        return false;
                 }
+                return true;
             }
             catch (Exception ex)
             {
+                return false;
             }
         }
 
