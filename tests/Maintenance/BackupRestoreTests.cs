@@ -36,5 +36,33 @@ namespace HanbaiKanri.Tests.Maintenance
                 Assert.Equal("山田商店", Value(data, "select name1 from 得意先マスタファイル where code = ?", 1001));
             });
         }
+
+        [Fact]
+        public void A_copy_that_fails_is_not_told_as_done()
+        {
+            Ui.Run(() =>
+            {
+                string data = TestData.FreshWithServPass();
+                string backup = Path.Combine(Path.GetDirectoryName(data), "bk");
+                File.WriteAllText(backup, "");   // a file, so no backup folder can be made in it
+                Ui.AnswerMessageBoxes();
+
+                var f = Open(new hosyu_04());
+                Get<FcText>(f, "fcText1").Text = backup;
+                Click(f, "button1");
+                f.Close();
+
+                File.Delete(backup);   // the backup has a folder where the data folder has a file
+                Directory.CreateDirectory(Path.Combine(backup, "20200101000000", "sub"));
+                File.WriteAllText(Path.Combine(data, "sub"), "");
+                var r = Open(new sonota_datafuki());
+                Get<ListBox>(r, "listBox1").SelectedIndex = 0;
+                Click(r, "button1");
+                r.Close();
+
+                Assert.Contains(Ui.Messages, m => m.Contains("バックアップに失敗しました。"));
+                Assert.Contains(Ui.Messages, m => m.Contains("データの復帰に失敗しました。"));
+            });
+        }
     }
 }
