@@ -97,12 +97,23 @@ namespace CalsaLio
         private double ToRoundUp_main(double dblValue, int iDigits)
         {
             double dblRet = dblValue;
+            if (dblValue > 0)
+            {
+                // The 1e-6 nudge toward zero absorbs binary error before ceiling: 1.1 * 100 is
+                // 110.00000000000001, which would round up to 1.11. Inputs within 1e-6 above a
+                // step stay at it.
+                dblRet = dblValue - 0.000001;
+            }
+            else if (dblValue < 0)
+            {
+                dblRet = dblValue + 0.000001;
+            }
             //引数の桁数分移動
             double dblDigits = Math.Pow(10, iDigits);
             // Rounds away from zero: 1.231 at 2 digits gives 1.24, and -1.231 gives -1.24. Zero
             // takes the else branch and stays 0. A negative iDigits rounds to tens, hundreds and
             // so on.
-            if (dblRet > 0)
+            if (dblValue > 0)
             {
                 return Math.Ceiling(dblRet * dblDigits) / dblDigits;
             }

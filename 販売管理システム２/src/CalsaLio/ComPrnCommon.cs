@@ -1083,11 +1083,23 @@ namespace CalsaLio
         private double ToRoundUp_main(double dblValue, int iDigits)
         {
             double dTemp = dblValue;
+
+            // The 0.000001 nudge toward zero stops a stored value such as 1.1 (1.1 * 100 is
+            // 110.00000000000001) from rounding up to 1.11. A value within 0.000001 above a step
+            // boundary stays at that boundary.
+            if (dblValue > 0)
+            {
+                dTemp = dblValue - 0.000001;
+            }
+            else if (dblValue < 0)
+            {
+                dTemp = dblValue + 0.000001;
+            }
             double iPOW = System.Math.Pow(10.0, iDigits);
 
             // Positive values use Ceiling and everything else uses Floor, so both signs move away
             // from zero. Zero stays 0.
-            if (dTemp > 0)
+            if (dblValue > 0)
             {
                 return System.Math.Ceiling(dTemp * iPOW) / iPOW;
             }
