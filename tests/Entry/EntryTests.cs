@@ -365,5 +365,14 @@ namespace HanbaiKanri.Tests
             using (var g = System.Drawing.Graphics.FromImage(bmp))
                 Assert.False(prn.PrnAveText2(g, 10, 10, 50, ""));
         }
+
+        [Fact]
+        public void RoundingUpAnExactValueKeepsIt()
+        {
+            // Amounts and tax rounded up (kin_sw / zei_sw 9) go through ToRoundUp; 1.1 * 100 is 110.00000000000001.
+            Assert.Equal(1.1, new CalsaLio.ComPrnCommon().ToRoundUp(1.1, 2));
+            Assert.Equal(1.1, new CalsaLio.ComCommon().ToRoundUp(1.1, 2));
+            Assert.Equal(110, new CalsaLio.ComCommon().ToRoundUp(1.1 * 100, 0));
+        }
     }
 }
