@@ -540,7 +540,7 @@ namespace 販売管理システム２
                         buf = buf.TrimEnd();
                         // The code is padded with spaces before Substring(0, 12), so codes shorter
                         // than 12 characters do not throw.
-                        buf = buf + "          ";
+                        buf = buf + "            ";
                         // Only codes for which Zenkaku_Check returns false are recalculated. All
                         // other products are passed over.
                         if (com.Zenkaku_Check(buf) == false)
