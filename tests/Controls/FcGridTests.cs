@@ -148,51 +148,47 @@ namespace HanbaiKanri.Tests.Controls
             });
         }
 
+        // A grid whose cell (1, 1) holds dates, on a form, on the UI thread.
+        static void InDateCell(System.Action<KeyedGrid> act) => Ui.Run(() =>
+        {
+            using (var form = new Form { Width = 600, Height = 400 })
+            {
+                var grid = MakeGrid(form);
+                grid.SetCell_DataStyle(1, 1, FcGrid.eDataStyle.Date);
+                act(grid);
+            }
+        });
+
         [Fact]
         public void A_date_cell_with_a_weekday_format_shows_the_weekday_of_its_date()
         {
-            Ui.Run(() =>
+            InDateCell(grid =>
             {
-                using (var form = new Form { Width = 600, Height = 400 })
-                {
-                    var grid = MakeGrid(form);
-                    grid.SetCell_DataStyle(1, 1, FcGrid.eDataStyle.Date);
-                    grid.SetCell_DateFromat(1, 1, FcDate.eDateFromat.JpnDateWeek_Model1);
-                    grid.SetCell_ValueString(1, 1, "20240101");     // a Monday
-                    Assert.EndsWith("(月曜日)", Shown(grid, 1, 1));
-                }
+                grid.SetCell_DateFromat(1, 1, FcDate.eDateFromat.JpnDateWeek_Model1);
+                grid.SetCell_ValueString(1, 1, "20240101");     // a Monday
+                Assert.EndsWith("(月曜日)", Shown(grid, 1, 1));
             });
         }
 
         [Fact]
         public void A_date_cell_with_a_time_format_shows_afternoon_for_an_afternoon_time()
         {
-            Ui.Run(() =>
+            InDateCell(grid =>
             {
-                using (var form = new Form { Width = 600, Height = 400 })
-                {
-                    var grid = MakeGrid(form);
-                    grid.SetCell_DataStyle(1, 1, FcGrid.eDataStyle.Date);
-                    grid.SetCell_DateFromat(1, 1, FcDate.eDateFromat.Time_Model1);
-                    grid.SetCell_ValueString(1, 1, "150409");
-                    Assert.Equal("午後 03:04:09", Shown(grid, 1, 1));
-                }
+                grid.SetCell_DateFromat(1, 1, FcDate.eDateFromat.Time_Model1);
+                grid.SetCell_ValueString(1, 1, "150409");
+                Assert.Equal("午後 03:04:09", Shown(grid, 1, 1));
             });
         }
 
         [Fact]
         public void A_date_cell_set_to_no_date_is_cleared()
         {
-            Ui.Run(() =>
+            InDateCell(grid =>
             {
-                using (var form = new Form { Width = 600, Height = 400 })
-                {
-                    var grid = MakeGrid(form);
-                    grid.SetCell_DataStyle(1, 1, FcGrid.eDataStyle.Date);
-                    grid.SetCell_ValueDatetime(1, 1, new System.DateTime(2024, 1, 1));
-                    grid.SetCell_ValueDatetime(1, 1, null);
-                    Assert.Equal(("", 0), (Shown(grid, 1, 1), grid.GetCell_ValueInt(1, 1)));
-                }
+                grid.SetCell_ValueDatetime(1, 1, new System.DateTime(2024, 1, 1));
+                grid.SetCell_ValueDatetime(1, 1, null);
+                Assert.Equal(("", 0), (Shown(grid, 1, 1), grid.GetCell_ValueInt(1, 1)));
             });
         }
 
